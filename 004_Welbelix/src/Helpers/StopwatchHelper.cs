@@ -1,0 +1,24 @@
+using System.Diagnostics;
+using Android.Util;
+
+namespace Welbelix.Helpers
+{
+    public class StopwatchHelper
+    {
+        static Stopwatch watch;
+        public StopwatchHelper()
+        {
+        }
+
+        /// <summary>
+        /// Start and Stop do nothing, so timing calls cost nothing.
+        /// </summary>
+        public static void Start()
+        {
+        }
+
+        public static void Stop(string name)
+        {
+        }
+    }
+}

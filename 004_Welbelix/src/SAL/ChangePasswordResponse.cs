@@ -1,0 +1,9 @@
+namespace Welbelix.SAL
+{
+    /// <summary>
+    /// Has no fields of its own; only the BaseResponse members are returned.
+    /// </summary>
+    public class ChangePasswordResponse : BaseResponse
+    {
+    }
+}

@@ -1,0 +1,34 @@
+using System;
+using System.Runtime.Serialization;
+using System.Xml;
+
+namespace Welbelix.SAL
+{
+	using System.Diagnostics;
+	using System.CodeDom.Compiler;
+	using System.ComponentModel;
+	using System.Xml.Serialization;
+	using System.Runtime.Serialization;
+		
+	[DebuggerStepThrough()]
+	[GeneratedCode("System.Xml", "2.0.50727.3038")]
+	[Serializable()]
+	[DesignerCategory("code")]
+	public partial class GetFriendRequestResponse : BaseResponse {
+        [DataMember()]  
+        [XmlArrayItem("item", IsNullable = false)]        
+        public FriendRequestResult[] list {
+            get; set;
+        }
+
+        [DataMember()]
+        public int count {
+            get; set;
+        }
+
+        [DataMember()]
+        public int total_count {
+            get; set;
+        }
+    }
+}

@@ -1,0 +1,6 @@
+namespace Welbelix.SAL
+{
+	using Welbelix;
+	using System.ServiceModel;
+	using System.Json;
+}

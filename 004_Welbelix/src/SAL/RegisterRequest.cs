@@ -1,0 +1,37 @@
+using System;
+using System.Xml;
+using System.Runtime.Serialization;
+
+namespace Welbelix.SAL
+{
+	using System.Diagnostics;
+	using System.CodeDom.Compiler;
+	using System.ComponentModel;
+	using System.Runtime.Serialization;
+		
+	[DebuggerStepThrough()]
+	[GeneratedCode("System.Xml", "2.0.50727.3038")]
+	[Serializable()]
+	[DesignerCategory("code")]
+	[DataContractAttribute()]
+    public class RegisterRequest
+    {
+        [DataMember()]
+        public string mobile { get; set; }
+        
+        [DataMember()]
+        public string email { get; set; }
+        
+        [DataMember()]
+        public string device_id { get; set; }
+        
+        [DataMember()]
+        public string password { get; set; }
+        
+        [DataMember()]
+        public string third_source { get; set; }
+        
+        [DataMember()]
+        public string third_uid { get; set; }
+    }
+}
