@@ -2,7 +2,6 @@ using System;
 using System.Net;
 using System.IO;
 using System.Threading.Tasks;
-using Android.Util;
 
 namespace Welbelix
 {

@@ -1,13 +1,5 @@
 using System.Collections.Generic;
-using Android.App;
-using Android.Content;
-using Android.Net;
-using Android.Widget;
-using Com.Android.Volley.Toolbox;
 using Welbelix.BL;
-using Android.Database;
-using Android.Provider;
-using Com.Fortysevendeg.Swipelistview;
 
 namespace Welbelix.BL
 {

@@ -1,7 +1,5 @@
 using System;
 
-using Welbelix.BL.Entity;
-using Welbelix.BL.Repository;
 
 using Int64 = System.Int64;
 

@@ -1,7 +1,6 @@
 using System.Net.Http;
 using System.Threading.Tasks;
 using Welbelix.DAL;
-using Welbelix.Foundation;
 using Welbelix.SAL;
 
 namespace Welbelix.BL

@@ -141,9 +141,8 @@ namespace Welbelix.BL
         {
             if (party != null)
             {
-                // The id goes in the "id" parameter, not "party_id", so GetPartyId returns null
-                // for this link.
-                string url = "http://s.party-links.example/web/party?id=" + party.PartyId.ToString();
+                // The id goes in the "party_id" parameter, the one GetPartyId reads.
+                string url = "http://s.party-links.example/web/party?party_id=" + party.PartyId.ToString();
                 return url;
             }
             return null;
@@ -216,8 +215,8 @@ namespace Welbelix.BL
         {
             if (profile != null)
             {
-                // Uses "id", not "passport_id", so GetPassportId returns null for this link.
-                string url = "http://s.party-links.example/web/addfriend?id=" + profile.PassportId.ToString();
+                // Uses "passport_id", the parameter GetPassportId reads.
+                string url = "http://s.party-links.example/web/addfriend?passport_id=" + profile.PassportId.ToString();
                 return url;
             }
             return null;

@@ -38,7 +38,7 @@ namespace Welbelix.BL
             {
                 if (distance < 1)
                 {
-                    return string.Format("约{0}米", (int)(distance * 10) * 10);
+                    return string.Format("约{0}米", (int)(distance * 100) * 10);
                 }
                 else
                 {

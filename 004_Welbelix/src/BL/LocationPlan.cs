@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Linq;
 using Welbelix.BL.Contracts;
 using Welbelix.SAL;
-using System.Json;
 
 namespace Welbelix.BL
 {

@@ -1,4 +1,3 @@
-using Welbelix.Foundation;
 
 
 namespace Welbelix.BL

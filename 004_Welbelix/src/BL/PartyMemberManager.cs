@@ -446,7 +446,7 @@ namespace Welbelix.BL {
         /// Syncs all party members.
         /// </summary>
         public static void SyncAllPartyMembers() {
-            var all_party = PartyManager.GetMyParties(cache: false);
+            var all_party = PartyManager.GetMyParties(includeOwner: false);
             if (all_party != null && all_party.Count > 0) {
                 foreach (var party in all_party) {
                     // Each party is synced in turn, and each call takes the shared lock again.

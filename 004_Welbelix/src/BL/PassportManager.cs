@@ -24,7 +24,7 @@ namespace Welbelix.BL
                 if (_locator != value)
                 {
                     _locator = value;
-                    SAL.SettingManager.Locator = _locator;
+                    SettingManager.Locator = _locator;
                 }
             }
         }
@@ -70,7 +70,7 @@ namespace Welbelix.BL
         {
             if (Locator == null)
             {
-                Locator = new Net.RuntimeRepositoryLocator();
+                Locator = new RuntimeRepositoryLocator();
             }
         }
 
@@ -416,7 +416,7 @@ namespace Welbelix.BL
                 request.third_uid = third_uid;
 
                 // 2.获取客户端对象
-                var client = await Locator.GetClient<IPassportClient>();
+                var client = await Locator.GetClient<IPassportClient>(false);
 
                 // 3.执行请求
                 var response = await client.LoginAsync(request);

@@ -1,7 +1,6 @@
 using System.Collections.Generic;
 
 using Welbelix.BL.Contracts;
-using Welbelix.BL.DataStores;
 using Welbelix.SAL;
 
 namespace Welbelix.BL

@@ -50,7 +50,7 @@ namespace Welbelix.BL
     {
         public RuntimeRepositoryLocator()
         {
-            var hostServer = "https://api.example/";
+            var hostServer = Environment.GetEnvironmentVariable("WELBELIX_API") ?? "https://api.example/";
 
             this.Set<IFriendClient>(new FriendClient(hostServer));
             this.Set<IPassportClient>(new PassportClient(hostServer));

@@ -1,9 +1,7 @@
 using System;
 
 using Welbelix.BL.Contracts;
-using Welbelix.BL.DataStores;
 using Welbelix.SAL;
-using Welbelix.SAL.SyncModels;
 
 namespace Welbelix.BL
 {

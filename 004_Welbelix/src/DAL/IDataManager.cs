@@ -1,6 +1,5 @@
 using System.Collections.Generic;
 using Welbelix.BL;
-using Welbelix.Foundation;
 
 namespace Welbelix.DAL
 {

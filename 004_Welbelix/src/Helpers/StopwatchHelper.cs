@@ -1,5 +1,4 @@
 using System.Diagnostics;
-using Android.Util;
 
 namespace Welbelix.Helpers
 {

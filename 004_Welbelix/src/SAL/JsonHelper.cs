@@ -1,6 +1,8 @@
 using System;
 using System.Net;
-using System.Runtime.Serialization.Json;
+using System.Text.Json;
+using System.Text.Json.Serialization;
+using System.Collections.Generic;
 using System.IO;
 using Welbelix.SAL;
 using System.Threading.Tasks;
@@ -14,6 +16,58 @@ namespace Welbelix.SAL
     public static class JsonHelper
     {
         public static string LoginUrl { get; set; }
+
+        /// <summary>
+        /// The wire format (the one DataContractJsonSerializer used): property names as declared,
+        /// dates as "\/Date(ms+zzzz)\/", byte[] as an array of numbers. The server stand-in uses it too.
+        /// </summary>
+        public static readonly JsonSerializerOptions Options = new JsonSerializerOptions { Converters = { new DateConverter(), new BytesConverter() } };
+
+        private class DateConverter : JsonConverter<DateTime>
+        {
+            private static readonly DateTime Epoch = new DateTime(1970, 1, 1, 0, 0, 0, DateTimeKind.Utc);
+
+            // "/Date(ms)/" is UTC; "/Date(ms+hhmm)/" is read as local time, as DCJS does.
+            public override DateTime Read(ref Utf8JsonReader reader, Type typeToConvert, JsonSerializerOptions options)
+            {
+                string s = reader.GetString();
+                s = s.Substring(6, s.Length - 8);
+                int sign = Math.Max(s.LastIndexOf('+'), s.LastIndexOf('-'));
+                var utc = Epoch.AddMilliseconds(long.Parse(sign > 0 ? s.Substring(0, sign) : s));
+                return sign > 0 ? utc.ToLocalTime() : utc;
+            }
+
+            public override void Write(Utf8JsonWriter writer, DateTime value, JsonSerializerOptions options)
+            {
+                long ms = ((value.Kind == DateTimeKind.Utc ? value : value.ToUniversalTime()).Ticks - Epoch.Ticks) / TimeSpan.TicksPerMillisecond;
+                var offset = TimeZoneInfo.Local.GetUtcOffset(value);
+                string zone = value.Kind == DateTimeKind.Utc ? "" : (offset < TimeSpan.Zero ? "-" : "+") + offset.ToString("hhmm");
+                writer.WriteRawValue("\"\\/Date(" + ms + zone + ")\\/\"");
+            }
+        }
+
+        private class BytesConverter : JsonConverter<byte[]>
+        {
+            public override byte[] Read(ref Utf8JsonReader reader, Type typeToConvert, JsonSerializerOptions options)
+            {
+                var bytes = new List<byte>();
+                while (reader.Read() && reader.TokenType != JsonTokenType.EndArray)
+                {
+                    bytes.Add(reader.GetByte());
+                }
+                return bytes.ToArray();
+            }
+
+            public override void Write(Utf8JsonWriter writer, byte[] value, JsonSerializerOptions options)
+            {
+                writer.WriteStartArray();
+                foreach (var b in value)
+                {
+                    writer.WriteNumberValue(b);
+                }
+                writer.WriteEndArray();
+            }
+        }
 
         /// <summary>
         /// Rest方式请求JSON格式数据
@@ -39,8 +93,7 @@ namespace Welbelix.SAL
                 using (WebResponse response = await request.GetResponseAsync())
                 {
                     Stream stream = response.GetResponseStream();
-                    DataContractJsonSerializer serializer = new DataContractJsonSerializer(typeof(T));
-                    T obj = (T)serializer.ReadObject(stream);
+                    T obj = JsonSerializer.Deserialize<T>(stream, Options);
                     response_result.Data = obj;
                     response_result.Status = (int)HttpStatusCode.OK;
                 }
@@ -210,8 +263,7 @@ namespace Welbelix.SAL
                 // is opened.
                 using (MemoryStream stream = new MemoryStream())
                 {
-                    DataContractJsonSerializer serializer = new DataContractJsonSerializer(typeof(T));
-                    serializer.WriteObject(stream, obj);
+                    JsonSerializer.Serialize(stream, obj, Options);
                     byte[] postData = stream.ToArray();
                     using (Stream reqStream = await request.GetRequestStreamAsync())
                     {
@@ -258,8 +310,7 @@ namespace Welbelix.SAL
 
             using (Stream stream = response.GetResponseStream())
             {
-                DataContractJsonSerializer serializer = new DataContractJsonSerializer(typeof(T));
-                T obj = (T)serializer.ReadObject(stream);
+                T obj = JsonSerializer.Deserialize<T>(stream, Options);
                 return obj;
             }
         }
@@ -305,8 +356,7 @@ namespace Welbelix.SAL
                 {
                     using (Stream stream = response.GetResponseStream())
                     {
-                        DataContractJsonSerializer serializer = new DataContractJsonSerializer(typeof(string));
-                        var error_info = serializer.ReadObject(stream) as string;
+                        var error_info = JsonSerializer.Deserialize<string>(stream, Options);
                         return error_info;
                     }
                 }

@@ -1,8 +1,5 @@
 namespace Welbelix.SAL
 {
-	using System.Json;
-	using Android.Net;
-	using System.ServiceModel;
 	using System.Runtime.Serialization.Json;
 	using Welbelix.BL;
 	/// <summary>

@@ -3,8 +3,6 @@ namespace Welbelix.SAL
 	using System;
 	using System.Threading.Tasks;
 	using Welbelix;
-	using System.ServiceModel;
-	using System.Json;
 	using Welbelix.BL;
 	//聚会地点
 	public class LocationClient : BaseClient, ILocationClient

@@ -1,6 +1,4 @@
 namespace Welbelix.SAL
 {
 	using Welbelix;
-	using System.ServiceModel;
-	using System.Json;
 }

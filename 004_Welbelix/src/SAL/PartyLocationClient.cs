@@ -2,7 +2,6 @@ using System;
 using System.Net.Http;
 using System.Threading.Tasks;
 using System.Net.Http.Headers;
-using Welbelix.Foundation;
 
 
 namespace Welbelix.SAL

@@ -1,8 +1,6 @@
 using System;
 using Welbelix.SAL;
-using ServiceStack.ServiceClient.Web;
 using System.Security.Cryptography.X509Certificates;
-using ServiceStack;
 using System.Threading.Tasks;
 
 namespace Welbelix.SAL

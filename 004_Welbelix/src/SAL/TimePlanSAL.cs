@@ -1,9 +1,6 @@
 namespace Welbelix.SAL
 {
 	using System;
-	using System.Json;
-	using Android.Net;
-	using System.ServiceModel;
 	using System.Runtime.Serialization.Json;
 	
 	public class TimePlanResult
