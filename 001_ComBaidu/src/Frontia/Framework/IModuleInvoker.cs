@@ -33,7 +33,7 @@ namespace Com.Baidu.Frontia.Framework {
 			get { return typeof (IModuleInvoker); }
 		}
 
-		public static Com.Baidu.Frontia.Framework.IModule GetObject (IntPtr handle, Android.Runtime.JniHandleOwnership transfer)
+		public static Com.Baidu.Frontia.Framework.IModule GetObject (IntPtr handle, global::Android.Runtime.JniHandleOwnership transfer)
 		{
 			return Java.Lang.Object.GetObject<Com.Baidu.Frontia.Framework.IModule> (handle, transfer);
 		}
@@ -69,7 +69,7 @@ namespace Com.Baidu.Frontia.Framework {
 			// Called from Java: the handles belong to the caller's frame, so ownership is not
 			// taken over.
 			Com.Baidu.Frontia.Framework.IModule __this = Java.Lang.Object.GetObject<Com.Baidu.Frontia.Framework.IModule> (jnienv, native__this, JniHandleOwnership.DoNotTransfer);
-			string p0 = Android.Runtime.JNIEnv.GetString (native_p0, JniHandleOwnership.DoNotTransfer);
+			string p0 = global::Android.Runtime.JNIEnv.GetString (native_p0, JniHandleOwnership.DoNotTransfer);
 			__this.Init (p0);
 		}
 #pragma warning restore 0169

@@ -109,7 +109,7 @@ namespace Com.Baidu.Android.Pushservice.Apiproxy {
 
 		static IntPtr id_bind_Landroid_content_Context_I;
 		[Register ("bind", "(Landroid/content/Context;I)V", "")]
-		public static unsafe void Bind (Android.Content.Context p0, int p1)
+		public static unsafe void Bind (global::Android.Content.Context p0, int p1)
 		{
 			if (id_bind_Landroid_content_Context_I == IntPtr.Zero)
 				id_bind_Landroid_content_Context_I = JNIEnv.GetStaticMethodID (class_ref, "bind", "(Landroid/content/Context;I)V");
@@ -120,7 +120,7 @@ namespace Com.Baidu.Android.Pushservice.Apiproxy {
 
 		static IntPtr id_bindGroup_Landroid_content_Context_Ljava_lang_String_;
 		[Register ("bindGroup", "(Landroid/content/Context;Ljava/lang/String;)V", "")]
-		public static unsafe void BindGroup (Android.Content.Context p0, string p1)
+		public static unsafe void BindGroup (global::Android.Content.Context p0, string p1)
 		{
 			if (id_bindGroup_Landroid_content_Context_Ljava_lang_String_ == IntPtr.Zero)
 				id_bindGroup_Landroid_content_Context_Ljava_lang_String_ = JNIEnv.GetStaticMethodID (class_ref, "bindGroup", "(Landroid/content/Context;Ljava/lang/String;)V");
@@ -134,7 +134,7 @@ namespace Com.Baidu.Android.Pushservice.Apiproxy {
 
 		static IntPtr id_delTags_Landroid_content_Context_Ljava_util_List_;
 		[Register ("delTags", "(Landroid/content/Context;Ljava/util/List;)V", "")]
-		public static unsafe void DelTags (Android.Content.Context p0, System.Collections.Generic.IList<string> p1)
+		public static unsafe void DelTags (global::Android.Content.Context p0, System.Collections.Generic.IList<string> p1)
 		{
 			if (id_delTags_Landroid_content_Context_Ljava_util_List_ == IntPtr.Zero)
 				id_delTags_Landroid_content_Context_Ljava_util_List_ = JNIEnv.GetStaticMethodID (class_ref, "delTags", "(Landroid/content/Context;Ljava/util/List;)V");
@@ -148,7 +148,7 @@ namespace Com.Baidu.Android.Pushservice.Apiproxy {
 
 		static IntPtr id_deleteMessages_Landroid_content_Context_arrayLjava_lang_String_;
 		[Register ("deleteMessages", "(Landroid/content/Context;[Ljava/lang/String;)V", "")]
-		public static unsafe void DeleteMessages (Android.Content.Context p0, string[] p1)
+		public static unsafe void DeleteMessages (global::Android.Content.Context p0, string[] p1)
 		{
 			if (id_deleteMessages_Landroid_content_Context_arrayLjava_lang_String_ == IntPtr.Zero)
 				id_deleteMessages_Landroid_content_Context_arrayLjava_lang_String_ = JNIEnv.GetStaticMethodID (class_ref, "deleteMessages", "(Landroid/content/Context;[Ljava/lang/String;)V");
@@ -168,7 +168,7 @@ namespace Com.Baidu.Android.Pushservice.Apiproxy {
 
 		static IntPtr id_disableLbs_Landroid_content_Context_;
 		[Register ("disableLbs", "(Landroid/content/Context;)V", "")]
-		public static unsafe void DisableLbs (Android.Content.Context p0)
+		public static unsafe void DisableLbs (global::Android.Content.Context p0)
 		{
 			if (id_disableLbs_Landroid_content_Context_ == IntPtr.Zero)
 				id_disableLbs_Landroid_content_Context_ = JNIEnv.GetStaticMethodID (class_ref, "disableLbs", "(Landroid/content/Context;)V");
@@ -177,7 +177,7 @@ namespace Com.Baidu.Android.Pushservice.Apiproxy {
 
 		static IntPtr id_enableLbs_Landroid_content_Context_;
 		[Register ("enableLbs", "(Landroid/content/Context;)V", "")]
-		public static unsafe void EnableLbs (Android.Content.Context p0)
+		public static unsafe void EnableLbs (global::Android.Content.Context p0)
 		{
 			if (id_enableLbs_Landroid_content_Context_ == IntPtr.Zero)
 				id_enableLbs_Landroid_content_Context_ = JNIEnv.GetStaticMethodID (class_ref, "enableLbs", "(Landroid/content/Context;)V");
@@ -186,7 +186,7 @@ namespace Com.Baidu.Android.Pushservice.Apiproxy {
 
 		static IntPtr id_fetchGroupMessages_Landroid_content_Context_Ljava_lang_String_II;
 		[Register ("fetchGroupMessages", "(Landroid/content/Context;Ljava/lang/String;II)V", "")]
-		public static unsafe void FetchGroupMessages (Android.Content.Context p0, string p1, int p2, int p3)
+		public static unsafe void FetchGroupMessages (global::Android.Content.Context p0, string p1, int p2, int p3)
 		{
 			if (id_fetchGroupMessages_Landroid_content_Context_Ljava_lang_String_II == IntPtr.Zero)
 				id_fetchGroupMessages_Landroid_content_Context_Ljava_lang_String_II = JNIEnv.GetStaticMethodID (class_ref, "fetchGroupMessages", "(Landroid/content/Context;Ljava/lang/String;II)V");
@@ -199,7 +199,7 @@ namespace Com.Baidu.Android.Pushservice.Apiproxy {
 
 		static IntPtr id_fetchMessages_Landroid_content_Context_II;
 		[Register ("fetchMessages", "(Landroid/content/Context;II)V", "")]
-		public static unsafe void FetchMessages (Android.Content.Context p0, int p1, int p2)
+		public static unsafe void FetchMessages (global::Android.Content.Context p0, int p1, int p2)
 		{
 			if (id_fetchMessages_Landroid_content_Context_II == IntPtr.Zero)
 				id_fetchMessages_Landroid_content_Context_II = JNIEnv.GetStaticMethodID (class_ref, "fetchMessages", "(Landroid/content/Context;II)V");
@@ -208,7 +208,7 @@ namespace Com.Baidu.Android.Pushservice.Apiproxy {
 
 		static IntPtr id_getGroupInfo_Landroid_content_Context_Ljava_lang_String_;
 		[Register ("getGroupInfo", "(Landroid/content/Context;Ljava/lang/String;)V", "")]
-		public static unsafe void GetGroupInfo (Android.Content.Context p0, string p1)
+		public static unsafe void GetGroupInfo (global::Android.Content.Context p0, string p1)
 		{
 			if (id_getGroupInfo_Landroid_content_Context_Ljava_lang_String_ == IntPtr.Zero)
 				id_getGroupInfo_Landroid_content_Context_Ljava_lang_String_ = JNIEnv.GetStaticMethodID (class_ref, "getGroupInfo", "(Landroid/content/Context;Ljava/lang/String;)V");
@@ -219,7 +219,7 @@ namespace Com.Baidu.Android.Pushservice.Apiproxy {
 
 		static IntPtr id_getGroupList_Landroid_content_Context_;
 		[Register ("getGroupList", "(Landroid/content/Context;)V", "")]
-		public static unsafe void GetGroupList (Android.Content.Context p0)
+		public static unsafe void GetGroupList (global::Android.Content.Context p0)
 		{
 			if (id_getGroupList_Landroid_content_Context_ == IntPtr.Zero)
 				id_getGroupList_Landroid_content_Context_ = JNIEnv.GetStaticMethodID (class_ref, "getGroupList", "(Landroid/content/Context;)V");
@@ -228,7 +228,7 @@ namespace Com.Baidu.Android.Pushservice.Apiproxy {
 
 		static IntPtr id_getGroupMessageCounts_Landroid_content_Context_Ljava_lang_String_;
 		[Register ("getGroupMessageCounts", "(Landroid/content/Context;Ljava/lang/String;)V", "")]
-		public static unsafe void GetGroupMessageCounts (Android.Content.Context p0, string p1)
+		public static unsafe void GetGroupMessageCounts (global::Android.Content.Context p0, string p1)
 		{
 			if (id_getGroupMessageCounts_Landroid_content_Context_Ljava_lang_String_ == IntPtr.Zero)
 				id_getGroupMessageCounts_Landroid_content_Context_Ljava_lang_String_ = JNIEnv.GetStaticMethodID (class_ref, "getGroupMessageCounts", "(Landroid/content/Context;Ljava/lang/String;)V");
@@ -239,7 +239,7 @@ namespace Com.Baidu.Android.Pushservice.Apiproxy {
 
 		static IntPtr id_getMessageCounts_Landroid_content_Context_;
 		[Register ("getMessageCounts", "(Landroid/content/Context;)V", "")]
-		public static unsafe void GetMessageCounts (Android.Content.Context p0)
+		public static unsafe void GetMessageCounts (global::Android.Content.Context p0)
 		{
 			if (id_getMessageCounts_Landroid_content_Context_ == IntPtr.Zero)
 				id_getMessageCounts_Landroid_content_Context_ = JNIEnv.GetStaticMethodID (class_ref, "getMessageCounts", "(Landroid/content/Context;)V");
@@ -252,7 +252,7 @@ namespace Com.Baidu.Android.Pushservice.Apiproxy {
 		/// </summary>
 		static IntPtr id_init_Landroid_content_Context_Ljava_lang_String_;
 		[Register ("init", "(Landroid/content/Context;Ljava/lang/String;)V", "")]
-		public static unsafe void Init (Android.Content.Context p0, string p1)
+		public static unsafe void Init (global::Android.Content.Context p0, string p1)
 		{
 			if (id_init_Landroid_content_Context_Ljava_lang_String_ == IntPtr.Zero)
 				id_init_Landroid_content_Context_Ljava_lang_String_ = JNIEnv.GetStaticMethodID (class_ref, "init", "(Landroid/content/Context;Ljava/lang/String;)V");
@@ -263,7 +263,7 @@ namespace Com.Baidu.Android.Pushservice.Apiproxy {
 
 		static IntPtr id_init_Landroid_content_Context_Ljava_lang_String_Ljava_lang_String_;
 		[Register ("init", "(Landroid/content/Context;Ljava/lang/String;Ljava/lang/String;)V", "")]
-		public static unsafe void Init (Android.Content.Context p0, string p1, string p2)
+		public static unsafe void Init (global::Android.Content.Context p0, string p1, string p2)
 		{
 			if (id_init_Landroid_content_Context_Ljava_lang_String_Ljava_lang_String_ == IntPtr.Zero)
 				id_init_Landroid_content_Context_Ljava_lang_String_Ljava_lang_String_ = JNIEnv.GetStaticMethodID (class_ref, "init", "(Landroid/content/Context;Ljava/lang/String;Ljava/lang/String;)V");
@@ -278,7 +278,7 @@ namespace Com.Baidu.Android.Pushservice.Apiproxy {
 
 		static IntPtr id_initFromAKSK_Landroid_content_Context_Ljava_lang_String_;
 		[Register ("initFromAKSK", "(Landroid/content/Context;Ljava/lang/String;)V", "")]
-		public static unsafe void InitFromAKSK (Android.Content.Context p0, string p1)
+		public static unsafe void InitFromAKSK (global::Android.Content.Context p0, string p1)
 		{
 			if (id_initFromAKSK_Landroid_content_Context_Ljava_lang_String_ == IntPtr.Zero)
 				id_initFromAKSK_Landroid_content_Context_Ljava_lang_String_ = JNIEnv.GetStaticMethodID (class_ref, "initFromAKSK", "(Landroid/content/Context;Ljava/lang/String;)V");
@@ -292,7 +292,7 @@ namespace Com.Baidu.Android.Pushservice.Apiproxy {
 		/// The Java method returns a boolean, hence "Z" at the end of the signature.
 		/// </summary>
 		[Register ("isConnected", "(Landroid/content/Context;)Z", "")]
-		public static unsafe bool IsConnected (Android.Content.Context p0)
+		public static unsafe bool IsConnected (global::Android.Content.Context p0)
 		{
 			if (id_isConnected_Landroid_content_Context_ == IntPtr.Zero)
 				id_isConnected_Landroid_content_Context_ = JNIEnv.GetStaticMethodID (class_ref, "isConnected", "(Landroid/content/Context;)Z");
@@ -304,7 +304,7 @@ namespace Com.Baidu.Android.Pushservice.Apiproxy {
 
 		static IntPtr id_isPushEnabled_Landroid_content_Context_;
 		[Register ("isPushEnabled", "(Landroid/content/Context;)Z", "")]
-		public static unsafe bool IsPushEnabled (Android.Content.Context p0)
+		public static unsafe bool IsPushEnabled (global::Android.Content.Context p0)
 		{
 			if (id_isPushEnabled_Landroid_content_Context_ == IntPtr.Zero)
 				id_isPushEnabled_Landroid_content_Context_ = JNIEnv.GetStaticMethodID (class_ref, "isPushEnabled", "(Landroid/content/Context;)Z");
@@ -315,7 +315,7 @@ namespace Com.Baidu.Android.Pushservice.Apiproxy {
 
 		static IntPtr id_listTags_Landroid_content_Context_;
 		[Register ("listTags", "(Landroid/content/Context;)V", "")]
-		public static unsafe void ListTags (Android.Content.Context p0)
+		public static unsafe void ListTags (global::Android.Content.Context p0)
 		{
 			if (id_listTags_Landroid_content_Context_ == IntPtr.Zero)
 				id_listTags_Landroid_content_Context_ = JNIEnv.GetStaticMethodID (class_ref, "listTags", "(Landroid/content/Context;)V");
@@ -324,7 +324,7 @@ namespace Com.Baidu.Android.Pushservice.Apiproxy {
 
 		static IntPtr id_resumeWork_Landroid_content_Context_;
 		[Register ("resumeWork", "(Landroid/content/Context;)V", "")]
-		public static unsafe void ResumeWork (Android.Content.Context p0)
+		public static unsafe void ResumeWork (global::Android.Content.Context p0)
 		{
 			if (id_resumeWork_Landroid_content_Context_ == IntPtr.Zero)
 				id_resumeWork_Landroid_content_Context_ = JNIEnv.GetStaticMethodID (class_ref, "resumeWork", "(Landroid/content/Context;)V");
@@ -333,7 +333,7 @@ namespace Com.Baidu.Android.Pushservice.Apiproxy {
 
 		static IntPtr id_sdkBind_Landroid_content_Context_ILjava_lang_String_I;
 		[Register ("sdkBind", "(Landroid/content/Context;ILjava/lang/String;I)V", "")]
-		public static unsafe void SdkBind (Android.Content.Context p0, int p1, string p2, int p3)
+		public static unsafe void SdkBind (global::Android.Content.Context p0, int p1, string p2, int p3)
 		{
 			if (id_sdkBind_Landroid_content_Context_ILjava_lang_String_I == IntPtr.Zero)
 				id_sdkBind_Landroid_content_Context_ILjava_lang_String_I = JNIEnv.GetStaticMethodID (class_ref, "sdkBind", "(Landroid/content/Context;ILjava/lang/String;I)V");
@@ -346,7 +346,7 @@ namespace Com.Baidu.Android.Pushservice.Apiproxy {
 
 		static IntPtr id_sdkStartWork_Landroid_content_Context_Ljava_lang_String_I;
 		[Register ("sdkStartWork", "(Landroid/content/Context;Ljava/lang/String;I)V", "")]
-		public static unsafe void SdkStartWork (Android.Content.Context p0, string p1, int p2)
+		public static unsafe void SdkStartWork (global::Android.Content.Context p0, string p1, int p2)
 		{
 			if (id_sdkStartWork_Landroid_content_Context_Ljava_lang_String_I == IntPtr.Zero)
 				id_sdkStartWork_Landroid_content_Context_Ljava_lang_String_I = JNIEnv.GetStaticMethodID (class_ref, "sdkStartWork", "(Landroid/content/Context;Ljava/lang/String;I)V");
@@ -361,7 +361,7 @@ namespace Com.Baidu.Android.Pushservice.Apiproxy {
 		/// </summary>
 		static IntPtr id_sendMsgToUser_Landroid_content_Context_Ljava_lang_String_Ljava_lang_String_Ljava_lang_String_Ljava_lang_String_;
 		[Register ("sendMsgToUser", "(Landroid/content/Context;Ljava/lang/String;Ljava/lang/String;Ljava/lang/String;Ljava/lang/String;)V", "")]
-		public static unsafe void SendMsgToUser (Android.Content.Context p0, string p1, string p2, string p3, string p4)
+		public static unsafe void SendMsgToUser (global::Android.Content.Context p0, string p1, string p2, string p3, string p4)
 		{
 			if (id_sendMsgToUser_Landroid_content_Context_Ljava_lang_String_Ljava_lang_String_Ljava_lang_String_Ljava_lang_String_ == IntPtr.Zero)
 				id_sendMsgToUser_Landroid_content_Context_Ljava_lang_String_Ljava_lang_String_Ljava_lang_String_Ljava_lang_String_ = JNIEnv.GetStaticMethodID (class_ref, "sendMsgToUser", "(Landroid/content/Context;Ljava/lang/String;Ljava/lang/String;Ljava/lang/String;Ljava/lang/String;)V");
@@ -380,7 +380,7 @@ namespace Com.Baidu.Android.Pushservice.Apiproxy {
 
 		static IntPtr id_setAccessToken_Landroid_content_Context_Ljava_lang_String_;
 		[Register ("setAccessToken", "(Landroid/content/Context;Ljava/lang/String;)V", "")]
-		public static unsafe void SetAccessToken (Android.Content.Context p0, string p1)
+		public static unsafe void SetAccessToken (global::Android.Content.Context p0, string p1)
 		{
 			if (id_setAccessToken_Landroid_content_Context_Ljava_lang_String_ == IntPtr.Zero)
 				id_setAccessToken_Landroid_content_Context_Ljava_lang_String_ = JNIEnv.GetStaticMethodID (class_ref, "setAccessToken", "(Landroid/content/Context;Ljava/lang/String;)V");
@@ -391,7 +391,7 @@ namespace Com.Baidu.Android.Pushservice.Apiproxy {
 
 		static IntPtr id_setApiKey_Landroid_content_Context_Ljava_lang_String_;
 		[Register ("setApiKey", "(Landroid/content/Context;Ljava/lang/String;)V", "")]
-		public static unsafe void SetApiKey (Android.Content.Context p0, string p1)
+		public static unsafe void SetApiKey (global::Android.Content.Context p0, string p1)
 		{
 			if (id_setApiKey_Landroid_content_Context_Ljava_lang_String_ == IntPtr.Zero)
 				id_setApiKey_Landroid_content_Context_Ljava_lang_String_ = JNIEnv.GetStaticMethodID (class_ref, "setApiKey", "(Landroid/content/Context;Ljava/lang/String;)V");
@@ -402,7 +402,7 @@ namespace Com.Baidu.Android.Pushservice.Apiproxy {
 
 		static IntPtr id_setBduss_Landroid_content_Context_Ljava_lang_String_;
 		[Register ("setBduss", "(Landroid/content/Context;Ljava/lang/String;)V", "")]
-		public static unsafe void SetBduss (Android.Content.Context p0, string p1)
+		public static unsafe void SetBduss (global::Android.Content.Context p0, string p1)
 		{
 			if (id_setBduss_Landroid_content_Context_Ljava_lang_String_ == IntPtr.Zero)
 				id_setBduss_Landroid_content_Context_Ljava_lang_String_ = JNIEnv.GetStaticMethodID (class_ref, "setBduss", "(Landroid/content/Context;Ljava/lang/String;)V");
@@ -413,7 +413,7 @@ namespace Com.Baidu.Android.Pushservice.Apiproxy {
 
 		static IntPtr id_setTags_Landroid_content_Context_Ljava_util_List_;
 		[Register ("setTags", "(Landroid/content/Context;Ljava/util/List;)V", "")]
-		public static unsafe void SetTags (Android.Content.Context p0, System.Collections.Generic.IList<string> p1)
+		public static unsafe void SetTags (global::Android.Content.Context p0, System.Collections.Generic.IList<string> p1)
 		{
 			if (id_setTags_Landroid_content_Context_Ljava_util_List_ == IntPtr.Zero)
 				id_setTags_Landroid_content_Context_Ljava_util_List_ = JNIEnv.GetStaticMethodID (class_ref, "setTags", "(Landroid/content/Context;Ljava/util/List;)V");
@@ -429,7 +429,7 @@ namespace Com.Baidu.Android.Pushservice.Apiproxy {
 		/// </summary>
 		static IntPtr id_startWork_Landroid_content_Context_ILjava_lang_String_;
 		[Register ("startWork", "(Landroid/content/Context;ILjava/lang/String;)V", "")]
-		public static unsafe void StartWork (Android.Content.Context p0, int p1, string p2)
+		public static unsafe void StartWork (global::Android.Content.Context p0, int p1, string p2)
 		{
 			if (id_startWork_Landroid_content_Context_ILjava_lang_String_ == IntPtr.Zero)
 				id_startWork_Landroid_content_Context_ILjava_lang_String_ = JNIEnv.GetStaticMethodID (class_ref, "startWork", "(Landroid/content/Context;ILjava/lang/String;)V");
@@ -441,7 +441,7 @@ namespace Com.Baidu.Android.Pushservice.Apiproxy {
 
 		static IntPtr id_startWork_Landroid_content_Context_Ljava_lang_String_Ljava_lang_String_;
 		[Register ("startWork", "(Landroid/content/Context;Ljava/lang/String;Ljava/lang/String;)V", "")]
-		public static unsafe void StartWork (Android.Content.Context p0, string p1, string p2)
+		public static unsafe void StartWork (global::Android.Content.Context p0, string p1, string p2)
 		{
 			if (id_startWork_Landroid_content_Context_Ljava_lang_String_Ljava_lang_String_ == IntPtr.Zero)
 				id_startWork_Landroid_content_Context_Ljava_lang_String_Ljava_lang_String_ = JNIEnv.GetStaticMethodID (class_ref, "startWork", "(Landroid/content/Context;Ljava/lang/String;Ljava/lang/String;)V");
@@ -456,7 +456,7 @@ namespace Com.Baidu.Android.Pushservice.Apiproxy {
 
 		static IntPtr id_stopWork_Landroid_content_Context_;
 		[Register ("stopWork", "(Landroid/content/Context;)V", "")]
-		public static unsafe void StopWork (Android.Content.Context p0)
+		public static unsafe void StopWork (global::Android.Content.Context p0)
 		{
 			if (id_stopWork_Landroid_content_Context_ == IntPtr.Zero)
 				id_stopWork_Landroid_content_Context_ = JNIEnv.GetStaticMethodID (class_ref, "stopWork", "(Landroid/content/Context;)V");
@@ -465,7 +465,7 @@ namespace Com.Baidu.Android.Pushservice.Apiproxy {
 
 		static IntPtr id_tryConnect_Landroid_content_Context_;
 		[Register ("tryConnect", "(Landroid/content/Context;)V", "")]
-		public static unsafe void TryConnect (Android.Content.Context p0)
+		public static unsafe void TryConnect (global::Android.Content.Context p0)
 		{
 			if (id_tryConnect_Landroid_content_Context_ == IntPtr.Zero)
 				id_tryConnect_Landroid_content_Context_ = JNIEnv.GetStaticMethodID (class_ref, "tryConnect", "(Landroid/content/Context;)V");
@@ -474,7 +474,7 @@ namespace Com.Baidu.Android.Pushservice.Apiproxy {
 
 		static IntPtr id_unbind_Landroid_content_Context_;
 		[Register ("unbind", "(Landroid/content/Context;)V", "")]
-		public static unsafe void Unbind (Android.Content.Context p0)
+		public static unsafe void Unbind (global::Android.Content.Context p0)
 		{
 			if (id_unbind_Landroid_content_Context_ == IntPtr.Zero)
 				id_unbind_Landroid_content_Context_ = JNIEnv.GetStaticMethodID (class_ref, "unbind", "(Landroid/content/Context;)V");
@@ -483,7 +483,7 @@ namespace Com.Baidu.Android.Pushservice.Apiproxy {
 
 		static IntPtr id_unbindGroup_Landroid_content_Context_Ljava_lang_String_;
 		[Register ("unbindGroup", "(Landroid/content/Context;Ljava/lang/String;)V", "")]
-		public static unsafe void UnbindGroup (Android.Content.Context p0, string p1)
+		public static unsafe void UnbindGroup (global::Android.Content.Context p0, string p1)
 		{
 			if (id_unbindGroup_Landroid_content_Context_Ljava_lang_String_ == IntPtr.Zero)
 				id_unbindGroup_Landroid_content_Context_Ljava_lang_String_ = JNIEnv.GetStaticMethodID (class_ref, "unbindGroup", "(Landroid/content/Context;Ljava/lang/String;)V");
