@@ -63,7 +63,7 @@ namespace Welbelix
 
 		private async void Search()
 		{
-			var list = await ContactManager.Search (searchKeyword.Text);
+			var list = await ProfileManager.SearchPeople (searchKeyword.Text);
 			if (list != null && list.Count > 0) {
 				// Any dialog already shown under the "dialog" tag is removed in the same
 				// transaction, so repeated searches never stack two result dialogs.
@@ -100,7 +100,7 @@ namespace Welbelix
 
 		private async Task<Profile> GetProfile()
 		{
-			var profile = await ProfileManager.GetRemoteProfile ();
+			var profile = await ProfileManager.LoadProfile (PassportManager.GetPassportId ());
 			return profile;
 		}
 

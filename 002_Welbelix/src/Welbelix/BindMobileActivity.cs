@@ -1,8 +1,5 @@
-using JuhuiWang;
-using CoreHelper;
 
 using Welbelix.BL;
-using Welbelix.Entity;
 using System.Threading.Tasks;
 using Android.Graphics;
 using System;
@@ -18,7 +15,6 @@ using Android.Content.Res;
 #region
 using Android.Graphics.Drawables;
 using Android.Text;
-using PortalUtility.Common;
 #endregion
 
 namespace Welbelix
@@ -124,7 +120,7 @@ namespace Welbelix
 
             // The second argument is passed as 1 to mark what kind of text code is being sent.
             // Only a successful send moves the user on to the code panel.
-            bool success = await PassportManager.SentSmsCode(mobile,1);
+            bool success = await PassportManager.SendSmsCode(mobile);
             if (success)
             {
                 dialog.Dismiss();
@@ -237,13 +233,13 @@ namespace Welbelix
             var result = await PassportManager.VerifyMobile(mobile, randcode);
             if (result)
             {
-                bool success = await PassportManager.ChangePasswordByMobile(randcode, password);
+                bool success = !string.IsNullOrEmpty(await PassportManager.ResetPassword(mobile, randcode, password));
                 if (success)
                 {
                     SettingManager.SaveSetting("mobile_number", mobile);
                     // After the password changes, the local session is cleared and the dialog
                     // closes the screen, so the user has to sign in again.
-                    SettingManager.Logout();
+                    PassportManager.Logout();
                     AlertDialog dialog = new AlertDialog.Builder(this).SetTitle("操作成功").SetMessage("密码修改成功,需要您重新登陆,请牢记你设定的登陆密码").SetPositiveButton("确定", DialogClick).Show();
                 }
                 else

@@ -139,7 +139,7 @@ namespace Welbelix
 				{
 					// If not logged in, a local passport is tried first; only when that fails does
 					// the user go to login and this screen close.
-					if (PassportManager.SetupLocalPassport ()) {
+					if (await PassportManager.TryLogin ()) {
 					} else {
 						Intent intent = new Intent(this, typeof(LoginActivity));
 						this.StartActivity(intent);
@@ -154,18 +154,13 @@ namespace Welbelix
 
 					if(!FriendManager.IsFriend(friend_id))
 					{
-						if(!PassportManager.IsUserOnline())
-						{
-							NotifyHelper.NotifyError (this, "添加失败，请确认网络连接是否可用");
-							return;
-						}
                         // The remark is encoded with the platform default encoding and then
                         // decoded as UTF-8 before being sent.
                         var text = ((EditText)FindViewById(Resource.Id.remarkTextView)).Text;
                         var remark = Encoding.Default.GetBytes(text);
                         var message = UTF8Encoding.UTF8.GetString(remark);
                         var result = await Task<bool>.Run(()=>{
-                            return FriendManager.SendFriendRequest(friend_id, message);
+                            return FriendManager.ApplyFriend(friend_id);
                         });
 
 						if(result)
@@ -208,15 +203,11 @@ namespace Welbelix
 
 							// A cached bitmap is shown as a copy; on a cache miss the download
 							// manager loads it, and the placeholder stays until then.
-							Bitmap bitmap = ProfilePhotoDownloadManager.GetUserPhoto(profile.PhotoUrl);	
-							if(bitmap ==null)
-								ProfilePhotoDownloadManager.LoadProfile(profile,this);
-							else
-								this.imageView.SetImageBitmap( ProfilePhotoDownloadManager.CopyBitmap(bitmap));
+							ImageHelper.LoadImage(this, imageView, profile.PhotoUrl, Resource.Drawable.account_26);
 						} 
 
-						if (profile.Age.HasValue) {
-							age.Text = profile.Age.Value.ToString ();
+						if (profile.Birthday.HasValue) {
+							age.Text = (DateTime.Now.Year - profile.Birthday.Value.Year).ToString ();
 							age.Visibility = ViewStates.Visible;
 
 						} else {
@@ -232,16 +223,7 @@ namespace Welbelix
 							sexTextView.Visibility = ViewStates.Gone;
 						}
 
-						SocialManager socialManager = new SocialManager();
-
-						List<TagItem> tagItems = socialManager.GetMyTagNames(profile.PassportId);
-						string tagText = "";
-						if(tagItems != null)
-						foreach(TagItem tagItem in tagItems)
-						{
-							if(tagItem != null)
-								tagText = (tagText == ""?"":tagText+"、")+ tagItem.name;
-						}
+						string tagText = (FriendManager.GetFriendTags(profile.PassportId) ?? "").Replace(",", "、");
 
 						tags.Text = tagText == "" ? "没有标签" : tagText;
 
@@ -326,8 +308,6 @@ namespace Welbelix
 			{
 				NotifyHelper.NotifyError (this, "好友删除成功");
 				DisplayProfile();
-				// Marks the friend list changed before closing this screen.
-				ProfileManager.UpdateFriend (false);
 
 				this.Finish();
 			}

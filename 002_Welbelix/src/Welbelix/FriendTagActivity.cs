@@ -8,7 +8,6 @@ using Android.Content;
 using Android.Views;
 using Android.Views.InputMethods;
 
-using Welbelix.Core;
 using Welbelix.BL;
 using Welbelix.Adapters;
 namespace Welbelix
@@ -36,9 +35,9 @@ namespace Welbelix
             base.OnCreate(bundle);
             // The progress feature must be requested before SetContentView; Android throws if a
             // window feature is requested after content is added.
-            Window.RequestFeature(WindowFeatures.IndeterminateProgress);         
+            Window.RequestFeature(WindowFeatures.CustomTitle);         
             SetContentView(Resource.Layout.FriendTag);
-            Window.SetFeatureInt(WindowFeatures.IndeterminateProgress, Resource.Layout.TitleBar);
+            Window.SetFeatureInt(WindowFeatures.CustomTitle, Resource.Layout.TitleBar);
             SetTitle("设定好友标记");
             
             listview = FindViewById<ListView>(Resource.Id.friendTagListView);
@@ -130,7 +129,9 @@ namespace Welbelix
         
         private async void SaveClick(object sender,System.EventArgs e)
         {
-            var result = await AlertHelper.GetConfirmAction(this);
+            var confirm = new System.Threading.Tasks.TaskCompletionSource<bool>();
+            new AlertDialog.Builder(this).SetMessage("确定要修改好友标记吗？").SetPositiveButton("确定", (s, a) => confirm.TrySetResult(true)).SetNegativeButton("取消", (s, a) => confirm.TrySetResult(false)).Show();
+            var result = await confirm.Task;
             if(result)
             {
                 string selectedtags = string.Empty;
@@ -145,9 +146,9 @@ namespace Welbelix
                 // The local object is updated before the await, so it changes even if ModifyTag
                 // throws.
                 friend.Tags = selectedtags;
-                await FriendManager.ModifyTag(PassportManager.GetPassportId(),friend.FriendPassportId,selectedtags);
+                await FriendManager.SetTags(friend,selectedtags);
                 
-                AlertHelper.ShowToast(this,"修改标记成功！");
+                NotifyHelper.NotifySuccess(this,"修改标记成功！");
                 this.Finish();
             }
         }

@@ -8,7 +8,6 @@ using Android.Content;
 using Android.Views;
 using Android.Views.InputMethods;
 
-using Welbelix.Core;
 using Welbelix.BL;
 using Welbelix.Adapters;
 namespace Welbelix
@@ -30,9 +29,9 @@ namespace Welbelix
             base.OnCreate(bundle);
             // The progress feature must be requested before SetContentView; Android throws if a
             // window feature is requested after content is added.
-            Window.RequestFeature(WindowFeatures.IndeterminateProgress);         
+            Window.RequestFeature(WindowFeatures.CustomTitle);         
             SetContentView(Resource.Layout.InviteFriend);
-            Window.SetFeatureInt(WindowFeatures.IndeterminateProgress, Resource.Layout.TitleBar);
+            Window.SetFeatureInt(WindowFeatures.CustomTitle, Resource.Layout.TitleBar);
             SetTitle("选择好友");
             
             friendListView = FindViewById<ListView>(Resource.Id.inviteFriendListView);
@@ -103,6 +102,36 @@ namespace Welbelix
                     }
                 }
             );
+        }
+
+        /// <summary>
+        /// Invites the checked friends (adapter.SelectedTags holds their passport ids) and closes.
+        /// </summary>
+        private async void SaveClick(object sender, System.EventArgs e)
+        {
+            if(party == null || adapter == null || adapter.SelectedTags.Count == 0)
+            {
+                NotifyHelper.NotifyError(this, "请选择好友");
+                return;
+            }
+            LoadingHelper.ShowLoading(this, "正在发送邀请...");
+            try
+            {
+                var ok = await InviteManager.InviteFriend(party, adapter.SelectedTags.ToArray());
+                LoadingHelper.HideLoading(this);
+                if(ok)
+                {
+                    NotifyHelper.NotifySuccess(this, "邀请已发送");
+                    Finish();
+                }
+                else
+                    NotifyHelper.NotifyError(this, "邀请发送失败，请稍后再试");
+            }
+            catch(System.Exception ex)
+            {
+                LoadingHelper.HideLoading(this);
+                NotifyHelper.NotifyError(this, ex.Message);
+            }
         }
     }
 }

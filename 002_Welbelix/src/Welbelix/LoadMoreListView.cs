@@ -91,6 +91,15 @@ namespace Welbelix
                 LoadMoreListener.LoadMore(this);
         }
 
+        /// <summary>
+        /// The last page has come: the footer goes and no more loads are offered.
+        /// </summary>
+        public void RemoveFooterView()
+        {
+            is_end = true;
+            this.RemoveFooterView(loadMoreView);
+        }
+
         public void LoadMoreComplete()
         {
             is_loading = false;

@@ -175,11 +175,37 @@ namespace Welbelix
 		{
 			// The list is reloaded whether or not the vote succeeded, so the view reflects the
 			// server state either way.
-			var voted = await PartyPlanManager.VotePlan (APIURLs.ZanLocationPlan, plan);
+			var voted = await PartyPlanManager.VotePlan (plan);
 			if (voted) {
 				PartyPlanManager.FlagLocationPlanRead (party);
 			}
 			PopulateDataAsync ();
+		}
+
+		/// <summary>
+		/// Proposes a place. The plan is returned at once for the detail card; the server call runs
+		/// behind it and fills in the plan's id, and then the plan is shown (OnShowLocationPlan).
+		/// </summary>
+		public LocationPlan NewLocationPlan (string location, Com.Amap.Api.Services.Core.LatLonPoint point, string address)
+		{
+			var plan = new LocationPlan { PartyId = party.PartyId, Location = location, Latitude = point.Latitude, Longitude = point.Longitude,
+				Address = address, IsPlanOwner = true };
+			UploadLocationPlan (plan);
+			return plan;
+		}
+
+		async void UploadLocationPlan (LocationPlan plan)
+		{
+			try {
+				if (await PartyPlanManager.NewLocationPlan (plan)) {
+					HandleOnShowLocationPlan (this, plan);
+					PopulateDataAsync ();
+					return;
+				}
+			} catch (Exception ex) {
+				System.Diagnostics.Debug.WriteLine (ex.Message + ex.StackTrace);
+			}
+			context.RunOnUiThread (() => NotifyHelper.NotifyError (context, "添加建议地点失败，请稍后再试"));
 		}
 
 		void HandleOnSet (object sender, LocationPlan plan)

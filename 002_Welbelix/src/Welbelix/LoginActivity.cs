@@ -10,7 +10,6 @@ using Android.Util;
 using Android.Content.PM;
 using Welbelix.BL;
 using Welbelix;
-using Welbelix.BL.Account;
 using CN.Sharesdk.Framework;
 using CN.Sharesdk.Tencent.Qzone;
 using CN.Sharesdk.Sina.Weibo;
@@ -179,6 +178,68 @@ namespace Welbelix
 			}
 			else
 				e.Handled=false;
+		}
+
+		protected override void OnStart ()
+		{
+			base.OnStart ();
+			accountPanel.Visibility=ViewStates.Visible;
+			passwordPanel.Visibility=ViewStates.Visible;
+		}
+
+		async void Login ()
+		{
+			if (string.IsNullOrEmpty (account.Text) || string.IsNullOrEmpty (password.Text)) {
+				NotifyHelper.NotifyError (this, "请输入账号和密码");
+				return;
+			}
+			KeyboardHelper.HideKeyboard (this);
+			LoadingHelper.ShowLoading (this, "正在登陆...");
+			try {
+				var ok = await PassportManager.Login (account.Text.Trim (), password.Text);
+				LoadingHelper.HideLoading (this);
+				if (ok)
+					OpenMain ();
+				else
+					NotifyHelper.NotifyError (this, "账号或密码错误");
+			} catch (Exception ex) {
+				LoadingHelper.HideLoading (this);
+				NotifyHelper.NotifyError (this, ex.Message);
+			}
+		}
+
+		/// <summary>
+		/// A known third-party account logs in; a new one is registered and then completes its profile.
+		/// </summary>
+		async void OnThirdLogin_Completed (object sender, CompleteEventArgs e)
+		{
+			var source = e.P0.Name.ToLower ();
+			var uid = e.P0.Db.UserId;
+			try {
+				var ok = await PassportManager.LoginByThird (source, uid);
+				var registered = !ok && !string.IsNullOrEmpty (await PassportManager.RegisterByThird (source, uid));
+				RunOnUiThread (() => {
+					LoadingHelper.HideLoading (this);
+					if (registered) {
+						StartActivity (typeof(RegisterInfoActivity));
+						Finish ();
+					} else if (ok)
+						OpenMain ();
+					else
+						NotifyHelper.NotifyError (this, "登陆失败，请稍后再试");
+				});
+			} catch (Exception ex) {
+				RunOnUiThread (() => {
+					LoadingHelper.HideLoading (this);
+					NotifyHelper.NotifyError (this, ex.Message);
+				});
+			}
+		}
+
+		void OpenMain ()
+		{
+			StartActivity (typeof(MainActivity));
+			Finish ();
 		}
 	}
 }

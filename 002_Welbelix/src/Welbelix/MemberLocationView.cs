@@ -269,7 +269,7 @@ namespace Welbelix
         /// </summary>
         private async void ShareMyLocation(AMapLocation location)
         {
-            bool retval = await Welbelix.BL.MemberLocationManager.ShareMyLocationAsync(party.PartyId, location, DateTime.Now.AddHours(1));
+            bool retval = await Welbelix.BL.MemberLocationManager.ShareMyLocationAsync(party.PartyId, location.Latitude, location.Longitude, DateTime.Now.AddHours(1));
         }
     }
 }

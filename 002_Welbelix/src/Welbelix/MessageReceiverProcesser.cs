@@ -31,7 +31,7 @@ namespace Welbelix
 			Task.Run (async () => {
 				try {
 					if (!string.IsNullOrEmpty (data)) {
-						var message_result = JsonHelper.ParseFromJson <MessageResult> (data);
+						var message_result = BL.JsonHelper.ParseFromJson <MessageResult> (data);
 						if (message_result != null) {
 							var message = Message.GetMessage (message_result);
 							if (message != null) {

@@ -13,7 +13,6 @@ using Android.Views.InputMethods;
 using Android.Widget;
 using Welbelix.BL;
 using Welbelix.SAL;
-using Com.Umeng.Analytics;
 
 namespace Welbelix
 {
@@ -84,7 +83,7 @@ namespace Welbelix
             cancelpanel = FindViewById<LinearLayout>(Resource.Id.cancelpanel);
             cancelpanel.Visibility = ViewStates.Invisible;
 
-            contentpanel = FindViewById<RelativeLayout>(Resource.Id.content);
+            detailPanel = contentpanel = FindViewById<RelativeLayout>(Resource.Id.content);
 
 
             var pid = Intent.GetStringExtra("party_id");
@@ -301,9 +300,11 @@ namespace Welbelix
             if (invite != null)
             {
                 invite.IsRead = true;
-                var service = AppContext.GetPartyService();
-                var ret = await service.ApplyQuitParty(party, invite.ID);
+                var ret = await InviteManager.RejectInvitation(invite);
+                LoadParty();
             }
+            else if (party != null && await PartyManager.QuitParty(party))
+                Finish();
         }
 
         private Invite GetInvite()
@@ -351,8 +352,8 @@ namespace Welbelix
             if (invite != null)
             {
                 invite.IsRead = true;
-                var service = AppContext.GetPartyService();
-                var ret = await service.ApplyJoinParty(party, invite.ID);
+                var ret = await InviteManager.AcceptionInvitation(invite);
+                LoadParty();
             }
         }
         #endregion
@@ -379,17 +380,16 @@ namespace Welbelix
             {
                 if (party == null)
                 {
-                    var myservice = AppContext.GetPartyService();
-                    party = await myservice.GetParty(partyid);
+                    party = PartyManager.GetParty(partyid);
                     FlagIsRead();
                 }
 
                 if (party != null)
                 {
                     name.Text = party.Name;
-                    if (!string.IsNullOrEmpty(party.Desc))
+                    if (!string.IsNullOrEmpty(party.Description))
                     {
-                        desc.Text = party.Desc;
+                        desc.Text = party.Description;
                         descpanel.Visibility = ViewStates.Visible;
                     }
                     else
@@ -399,7 +399,7 @@ namespace Welbelix
 
                     if (party.BeginTime != null)
                     {
-                        time.Text = ECEmotion.DisplayEmotion(this, party.GetBeginTimeText());
+                        time.Text = party.BeginTime.ToPartyTimeFormat();
                         time.Visibility = ViewStates.Visible;
                         timeimage.Visibility = ViewStates.Visible;
                     }
@@ -411,7 +411,7 @@ namespace Welbelix
 
                     if (!string.IsNullOrEmpty(party.Address))
                     {
-                        location.Text = ECEmotion.DisplayEmotion(this, party.Address);
+                        location.Text = party.Address;
                         location.Visibility = ViewStates.Visible;
                         locationimage.Visibility = ViewStates.Visible;
                     }
@@ -434,12 +434,9 @@ namespace Welbelix
                         cancelpanel.Visibility = ViewStates.Gone;
                     }
 
-                    if (party != null && party.Category >= 0 && party.Category <= 3)
+                    if (party != null && !string.IsNullOrEmpty(party.PartyType))
                     {
-                        if (string.IsNullOrEmpty(party.PhotoUrl))
-                        {
-                            typeimage.SetImageResource(Values.GetPartyTypeImage(party.Category));
-                        }
+                        typeimage.SetImageResource(PartyTypeLocator.GetImage(party.PartyType));
                     }
 
                     PopulateMemberData();
@@ -472,19 +469,19 @@ namespace Welbelix
                 var invite = GetInvite();
                 if (invite != null)
                 {
-                    if (invite.Type == InviteType.Accept)
+                    if (invite.Accepted == true)
                     {
                         invitepanel.Visibility = ViewStates.Visible;
                         ignoreButton.Visibility = ViewStates.Visible;
                         joinButton.Visibility = ViewStates.Visible;
                     }
-                    if (invite.Type == InviteType.Reject)
+                    if (invite.Accepted == false)
                     {
                         invitepanel.Visibility = ViewStates.Visible;
                         ignoreButton.Visibility = ViewStates.Gone;
                         joinButton.Visibility = ViewStates.Visible;
                     }
-                    if (invite.Type == InviteType.Receive)
+                    if (invite.Accepted == null)
                     {
                         invitepanel.Visibility = ViewStates.Visible;
                         ignoreButton.Visibility = ViewStates.Visible;
@@ -497,6 +494,22 @@ namespace Welbelix
                 }
             });
         }
+        /// <summary>
+        /// A "party_id" that is no local id may be a server id (a web link): a party cached under that id is
+        /// opened by its local id.
+        /// </summary>
+        private bool ReadCacheParty()
+        {
+            var pid = Intent.GetStringExtra("party_id");
+            var cached = string.IsNullOrEmpty(pid) ? null : PartyManager.GetParty(pid);
+            if (cached == null || cached.ID == partyid)
+                return false;
+            var intent = new Intent(this, typeof(PartyDetailActivity));
+            intent.PutExtra("party_id", cached.ID.ToString());
+            StartActivity(intent);
+            return true;
+        }
+
         private void FlagIsRead()
         {
             var invite = GetInvite();
@@ -683,10 +696,9 @@ namespace Welbelix
 
         private async void CancelParty(object sender, DialogClickEventArgs e)
         {
-            var myservice = AppContext.GetPartyService();
             if (party != null)
             {
-                var ret = await myservice.CancelParty(party);
+                var ret = await PartyManager.CancelParty(party);
                 if (ret)
                 {
                     CanceledPartyNotification("聚会已被取消！ ");

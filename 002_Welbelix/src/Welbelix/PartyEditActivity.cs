@@ -439,18 +439,14 @@ namespace Welbelix
             {
                 needref = true;
             }
-            if (await PartyManager.Update(party))
+            if (string.IsNullOrEmpty(party.PartyId) ? !string.IsNullOrEmpty(await PartyManager.CreateParty(party)) : await PartyManager.UpdateParty(party))
             {
                 NotifyHelper.NotifySuccess(this, "保存成功");
-                string op_party_id = await PartyManager.UploadParty(party);
                 party = PartyManager.GetParty(party.PartyId);
-                party.Modified = false;
-                PartyManager.SaveBusinessEntity(party);
-                PartyManager.SaveEditedParty(party);
                 if (needref)
                 {
                     Intent myIntent = new Intent(this, typeof(PartyDetailActivity));
-                    myIntent.PutExtra("party_id", op_party_id);
+                    myIntent.PutExtra("party_id", party.ID.ToString());
                     StartActivity(myIntent);
                 }
                 Finish();

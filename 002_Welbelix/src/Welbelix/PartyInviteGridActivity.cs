@@ -426,6 +426,30 @@ namespace Welbelix
 				});
 				return items;
 			}
+
+			/// <summary>
+			/// Invites every friend that carries one of the selected tags.
+			/// </summary>
+			private async void SelectTag_ConfirmClick (object sender, DialogClickEventArgs e)
+			{
+				var friends = FriendManager.GetFriends (selected_tags.ToArray ());
+				if (friends == null || friends.Count == 0) {
+					NotifyHelper.NotifyError (this, "所选标签下没有好友", null);
+					return;
+				}
+				LoadingHelper.ShowLoading (this, "正在发送邀请...");
+				try {
+					var ok = await InviteManager.InviteFriend (party, friends.Select (o => o.FriendId).ToArray ());
+					LoadingHelper.HideLoading (this);
+					if (ok)
+						NotifyHelper.NotifySuccess (this, "邀请已发送");
+					else
+						NotifyHelper.NotifyError (this, "邀请发送失败，请稍后再试", null);
+				} catch (Exception ex) {
+					LoadingHelper.HideLoading (this);
+					NotifyHelper.NotifyError (this, ex.Message, null);
+				}
+			}
 		}
 
 		public class PartyInviteItem

@@ -448,7 +448,7 @@ namespace Welbelix
 		public void OpenMapWithMessage(Message message){
 			if (message != null) {
 				if(!string.IsNullOrEmpty(message.Content)){
-					var share = JsonHelper.ParseFromJson<ShareLocationMessage>(message.Content);
+					var share = BL.JsonHelper.ParseFromJson<ShareLocationMessage>(message.Content);
 					if(share != null){
 						if(share.tag == "m"){
 							MemberLocation memberLocation = MemberLocationManager.GetLocation(message.PartyId, message.PassportId);

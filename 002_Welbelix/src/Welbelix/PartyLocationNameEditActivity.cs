@@ -9,7 +9,6 @@ using Android.Views;
 using Android.Widget;
 
 using Welbelix.BL;
-using Welbelix.UI;
 namespace Welbelix
 {
 	[Activity (Label = "PartyLocationNameEditActivity", Theme="@style/custom_title", ScreenOrientation=Android.Content.PM.ScreenOrientation.Portrait )]			

@@ -372,12 +372,12 @@ namespace Welbelix
         {
             // Returns 0 when no loaded message has a server MessageId yet.
             var ticks = GetFirstTicks();
-            var items = await MessageManager.GetOldMessages(this.party.PartyId, ticks);
+            var items = await MessageManager.LoadPartyMessages(this.party.PartyId, ticks > 0 ? ticks.ToString() : null);
 
             if (items != null && items.Count > 0)
             {
                 this.InsertOldMessages(items);
-                this.list.RefreshCompleted();
+                this.list.RefreshComplete();
             }
             else
             {
@@ -388,7 +388,7 @@ namespace Welbelix
                 {
                     // This uses the partyid field parsed from the intent, while the rest uses
                     // party.PartyId; they match only when the party lookup succeeded.
-                    var success = MessageManager.SyncMessages(this.partyid);
+                    var success = MessageManager.LoadPartyMessages(this.party.PartyId).Result.Count > 0;
                     RunOnUiThread(() =>
                     {
                         if (pd != null && pd.IsShowing)
@@ -404,7 +404,7 @@ namespace Welbelix
                         {
                             // Only the failure path ends the refresh here; on success it is left
                             // to the continuous reload.
-                            list.RefreshCompleted();
+                            list.RefreshComplete();
                         }
                     });
                 });

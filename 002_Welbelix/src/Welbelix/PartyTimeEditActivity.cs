@@ -12,10 +12,7 @@ using Android.Views;
 using Android.Widget;
 
 using MonoDroid.TimesSquare;
-using Welbelix.Adapter;
-using Welbelix.Helper;
 using Welbelix.BL;
-using Welbelix.UI;
 namespace Welbelix
 {
 	/// <summary>

@@ -6,12 +6,11 @@ using System.IO;
 using Android.App;
 using Android.Content;
 using Android.OS;
+using Android.Views;
 using Android.Widget;
 using Android.Graphics;
 
-using Welbelix.Core;
 using Welbelix.BL;
-using Welbelix.Sync;
 
 namespace Welbelix
 {
@@ -66,9 +65,9 @@ namespace Welbelix
             femaleButton.Click+=Female_Click;
             change_photo.Click+=ChangePhoto_Click;           
             logout.Click+=Logout_Click;
-            password.Click += ChangePassword_Click;
-            nick.Click+=ChangeNick_Click;
-            birthday.Click += ChangeBirthday_Click;
+            change_password.Click += ChangePassword_Click;
+            change_nick.Click+=ChangeNick_Click;
+            change_birthday.Click += ChangeBirthday_Click;
             bind_mobile.Click += BindMobile_Click;       
         }
 
@@ -107,7 +106,7 @@ namespace Welbelix
                 case DATE_DIALOG_ID:
                     // Months in DatePickerDialog are 0-based, so March (3) is passed as 2; with no
                     // birthday today is shown.
-                    DateTime dt = myProfile.Birthday.HasValue ? myProfile.Birthday.Value.Date : DateTime.Now.Date;
+                    DateTime dt = myProfile != null && myProfile.Birthday.HasValue ? myProfile.Birthday.Value.Date : DateTime.Now.Date;
                     return new DatePickerDialog (this, OnDateSet, dt.Year, dt.Month - 1, dt.Day);
             }
             return null;
@@ -307,7 +306,7 @@ namespace Welbelix
             // PickImageId.
             if (resultCode != Result.Ok) return;
             //调用Gallery返回的
-            if(requestCode == PickImageId)
+            if(requestCode == PickImageId || requestCode == PHOTORESOULT)
             {
                 #region 处理拍照返回并保存到数据库
                 // The "data" extra holds a bitmap when the picker returns one directly; otherwise
@@ -324,7 +323,8 @@ namespace Welbelix
                     // grows as needed.
                     photo.Compress(Bitmap.CompressFormat.Jpeg, 100, stream);
                     
-                    myProfile.Photo = stream.ToArray();
+                    myProfile.PhotoUrl = await ProfileManager.UploadPhoto(stream.ToArray()) ?? myProfile.PhotoUrl;
+                    SaveProfile(myProfile);
                 }
                 else if(data != null)
                 {
@@ -377,16 +377,16 @@ namespace Welbelix
                 {
                     // Photo bytes are compared only when the edited profile has a photo; a removed
                     // photo does not count as a change.
-                    if(profile.Photo != null)
+                    if(profile.PhotoUrl != null)
                     {
-                        if(curProfile.Photo == null)
+                        if(curProfile.PhotoUrl == null)
                         {
                             isModified = true;
                         }
                         else
                         {
                             //需要进行两个头像的编码格式对比
-                            var isSame = CheckHelper.CompareBytes(profile.Photo,curProfile.Photo);
+                            var isSame = profile.PhotoUrl == curProfile.PhotoUrl;
                             isModified = !isSame;
                         }
                     }
@@ -410,23 +410,7 @@ namespace Welbelix
                 
                 if(!isModified
                     && curProfile != null
-                    &&
-                    curProfile.Email != profile.Email)
-                {
-                    isModified = true;
-                }
-                
-                if(!isModified
-                    && curProfile != null
                     && curProfile.Sex!= profile.Sex
-                    )
-                {
-                    isModified = true;
-                }
-
-                if(!isModified
-                    && curProfile != null
-                    && curProfile.PhoneNumber != profile.PhoneNumber
                     )
                 {
                     isModified = true;
@@ -434,10 +418,8 @@ namespace Welbelix
                 
                 // Saves and starts a sync whatever isModified is, marking the record pending for
                 // the sync service.
-                profile.SyncStatus = SyncStatus.Pending;
-                ProfileManager.Save(profile);
-        
-                IActionNotifier.I.NotifyCommand(SyncActions.SYNC_PROFILE);
+                ProfileManager.SaveProfile(profile);
+                await ProfileManager.UploadMyProfile();
             }catch(Exception e){
                 NotifyHelper.NotifyError(this,e.Message);
             }
@@ -451,6 +433,22 @@ namespace Welbelix
         protected override void OnStop()
         {
             base.OnStop();
+        }
+
+        /// <summary>
+        /// After a confirmation: stops the notifications, logs out and returns to LoginActivity, closing the home screen.
+        /// </summary>
+        private void Logout_Click(object sender, EventArgs e)
+        {
+            new AlertDialog.Builder(this).SetTitle("提示").SetMessage("确定要退出登录吗？")
+                .SetPositiveButton("确定", async (s, a) => {
+                    await com.welbelix.app.WelbelixApp.Current.UnregisterNotification();
+                    PassportManager.Logout();
+                    StartActivity(typeof(LoginActivity));
+                    (Parent ?? this).Finish();
+                })
+                .SetNegativeButton("取消", (s, a) => { })
+                .Show();
         }
     }
 }

@@ -398,12 +398,4 @@ namespace Welbelix
 			child.Measure (childWidthSpec, childHeightSpec);
 		}
 	}
-
-	/// <summary>
-	/// Called on the UI thread when the user releases past the threshold.
-	/// </summary>
-	public interface IRefreshListener
-	{
-		void OnRefresh (RefreshListView listView);
-	}
 }

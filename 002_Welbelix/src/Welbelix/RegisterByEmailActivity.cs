@@ -8,7 +8,6 @@ using Android.Util;
 using Android.Views;
 using Android.Widget;
 
-using Welbelix.Util;
 namespace Welbelix
 {
 	[Activity (Label = "RegisterActivity", ScreenOrientation=Android.Content.PM.ScreenOrientation.Portrait, ConfigurationChanges=Android.Content.PM.ConfigChanges.Keyboard, Theme= "@style/custom_title" )]			
@@ -98,5 +97,50 @@ namespace Welbelix
 			
             return base.OnKeyDown(keyCode, e);
         }
+
+		/// <summary>
+		/// Registers the e-mail account (which also logs in), then the user completes the profile.
+		/// </summary>
+		private async void RegisterConfirm()
+		{
+			var email = emailTextView.Text;
+			var password = passwordTextView.Text;
+			if(string.IsNullOrEmpty(email) || string.IsNullOrEmpty(password))
+			{
+				NotifyHelper.NotifyError(this, "请输入邮箱和密码");
+				return;
+			}
+			if(password != repeatTextView.Text)
+			{
+				NotifyHelper.NotifyError(this, "密码与确认密码不一致");
+				return;
+			}
+			if(in_register_processing)
+				return;
+			in_register_processing = true;
+			loadingPanel.Visibility = ViewStates.Visible;
+			try
+			{
+				var passportId = await BL.PassportManager.RegisterByEmail(email.Trim(), password);
+				if(string.IsNullOrEmpty(passportId))
+				{
+					NotifyHelper.NotifyError(this, "注册失败，请稍后再试");
+				}
+				else
+				{
+					StartActivity(typeof(RegisterInfoActivity));
+					Finish();
+				}
+			}
+			catch(Exception ex)
+			{
+				NotifyHelper.NotifyError(this, ex.Message);
+			}
+			finally
+			{
+				in_register_processing = false;
+				loadingPanel.Visibility = ViewStates.Invisible;
+			}
+		}
 	}
 }

@@ -14,9 +14,6 @@ using Android.Database;
 using Android.Provider;
 using Android.Runtime;
 
-using PopViewHelper;
-using MyParty.Core;
-using MyParty;
 using Welbelix.BL;
 
 namespace Welbelix
@@ -148,7 +145,7 @@ namespace Welbelix
                 NotifyHelper.NotifyError(this, "请输入手机号");
                 return;
             }
-            if( !PassportManager.IsValidMobileFormat(mobile))
+            if( !IsValidMobileFormat(mobile))
             {
                 NotifyHelper.NotifyError(this, "手机号格式有误");
                 return;
@@ -158,7 +155,7 @@ namespace Welbelix
             // Runs off the UI thread so the network call does not block input. The button stays
             // enabled, so repeated taps send repeated requests.
             var result = await Task<bool>.Run(()=>{
-                return PassportManager.SendVerifyCode(mobile);
+                return PassportManager.SendSmsCode(mobile);
             });
 
             if(result)
@@ -184,7 +181,7 @@ namespace Welbelix
                 NotifyHelper.NotifyError(this, "请输入手机号");
                 return;
             }
-            if( !PassportManager.IsValidMobileFormat(mobile))
+            if( !IsValidMobileFormat(mobile))
             {
                 NotifyHelper.NotifyError(this, "手机号格式有误");
                 return;
@@ -198,7 +195,7 @@ namespace Welbelix
             }
 
             var result = await Task<bool>.Run(()=>{
-                return PassportManager.Validate(mobile, code);
+                return PassportManager.VerifyMobile(mobile, code);
             });
 
             if(result)
@@ -331,7 +328,7 @@ namespace Welbelix
                 this.confirmButton.Enabled = false;
 
                 var result = await Task<string>.Run(()=>{
-                    return PassportManager.RegisterWithMobile(mobile, this.password, photo_url, city_id, sex);
+                    return PassportManager.RegisterByMobile(mobile, this.password);
                 });
 
                 this.confirmButton.Enabled = true;
@@ -357,6 +354,12 @@ namespace Welbelix
             }
         }
 
-
+        /// <summary>
+        /// A mainland mobile number: 11 digits starting with 1.
+        /// </summary>
+        static bool IsValidMobileFormat(string mobile)
+        {
+            return System.Text.RegularExpressions.Regex.IsMatch(mobile, "^1[0-9]{10}$");
+        }
     }
 }

@@ -10,7 +10,6 @@ using Android.Util;
 using Android.Views;
 using Android.Widget;
 
-using Welbelix.Util;
 namespace Welbelix
 {
 	[Activity (Label = "RegisterInfoActivity", Theme= "@style/custom_title",  ScreenOrientation=Android.Content.PM.ScreenOrientation.Portrait )]			
@@ -184,6 +183,80 @@ namespace Welbelix
 			intent.PutExtra("outputY", 128); 
 			intent.PutExtra("return-data", true); 
 			StartActivityForResult(intent, PHOTORESOULT); 
-		} 
+		}
+
+		/// <summary>
+		/// Saves the nickname, sex, birthday and photo of the new account, uploads them and opens the home screen.
+		/// </summary>
+		private async void SaveProfile_Click(object sender, EventArgs e)
+		{
+			if(string.IsNullOrEmpty(nameTextView.Text))
+			{
+				NotifyHelper.NotifyError(this, "请输入昵称");
+				return;
+			}
+			var profile = BL.ProfileManager.GetMyProfile() ?? new BL.Profile { PassportId = BL.PassportManager.GetPassportId() };
+			profile.Nickname = nameTextView.Text.Trim();
+			profile.Sex = sex;
+			if(birthday != default(DateTime))
+				profile.Birthday = birthday;
+			if(!string.IsNullOrEmpty(photo_url))
+				profile.PhotoUrl = photo_url;
+			completeButton.Enabled = false;
+			loadingPanel.Visibility = ViewStates.Visible;
+			try
+			{
+				BL.ProfileManager.SaveProfile(profile);
+				if(await BL.ProfileManager.UploadMyProfile())
+				{
+					StartActivity(typeof(MainActivity));
+					Finish();
+				}
+				else
+					NotifyHelper.NotifyError(this, "保存失败，请稍后再试");
+			}
+			catch(Exception ex)
+			{
+				NotifyHelper.NotifyError(this, ex.Message);
+			}
+			finally
+			{
+				completeButton.Enabled = true;
+				loadingPanel.Visibility = ViewStates.Invisible;
+			}
+		}
+
+		/// <summary>
+		/// A picked image is cropped (PHOTORESOULT); the cropped photo is shown and uploaded, keeping its url.
+		/// </summary>
+		protected override async void OnActivityResult(int requestCode, Result resultCode, Intent data)
+		{
+			base.OnActivityResult(requestCode, resultCode, data);
+			if(resultCode != Result.Ok || data == null)
+				return;
+			if(requestCode == PickImageId)
+			{
+				startPhotoZoom(data.Data);
+			}
+			else if(requestCode == PHOTORESOULT && data.Extras != null)
+			{
+				var photo = (Bitmap)data.Extras.Get("data");
+				if(photo == null)
+					return;
+				imageview.SetImageBitmap(photo);
+				var stream = new System.IO.MemoryStream();
+				photo.Compress(Bitmap.CompressFormat.Jpeg, 100, stream);
+				loadingPanel.Visibility = ViewStates.Visible;
+				try
+				{
+					photo_url = await BL.ProfileManager.UploadPhoto(stream.ToArray());
+				}
+				catch(Exception ex)
+				{
+					NotifyHelper.NotifyError(this, ex.Message);
+				}
+				loadingPanel.Visibility = ViewStates.Invisible;
+			}
+		}
 	}
 }

@@ -14,7 +14,6 @@ namespace Welbelix {
         }
         
         public static void UpdateIdValues() {
-            global::Welbelix.Core.Resource.String.library_name = global::Welbelix.Resource.String.library_name;
         }
         
         public class Animation {
@@ -309,6 +308,9 @@ namespace Welbelix {
             
             // aapt resource value: 0x7f060031
             public const int vpi__light_theme = 2131099697;
+            
+            // aapt resource value: 0x7f060032
+            public const int separator = 2131099698;
             
             static Color() {
                 Android.Runtime.ResourceIdManager.UpdateIdValues();
@@ -1518,6 +1520,195 @@ namespace Welbelix {
             // aapt resource value: 0x7f02016f
             public const int voice_unread = 2130837871;
             
+            // aapt resource value: 0x7f020170
+            public const int account_26 = 2130837872;
+            
+            // aapt resource value: 0x7f020171
+            public const int afternoon = 2130837873;
+            
+            // aapt resource value: 0x7f020172
+            public const int arrow = 2130837874;
+            
+            // aapt resource value: 0x7f020173
+            public const int bg_invite = 2130837875;
+            
+            // aapt resource value: 0x7f020174
+            public const int bg_invite_canceled = 2130837876;
+            
+            // aapt resource value: 0x7f020175
+            public const int clock_unknown = 2130837877;
+            
+            // aapt resource value: 0x7f020176
+            public const int dawn = 2130837878;
+            
+            // aapt resource value: 0x7f020177
+            public const int default_photo = 2130837879;
+            
+            // aapt resource value: 0x7f020178
+            public const int dusk = 2130837880;
+            
+            // aapt resource value: 0x7f020179
+            public const int ease_adj_voice = 2130837881;
+            
+            // aapt resource value: 0x7f02017a
+            public const int fancusnotic = 2130837882;
+            
+            // aapt resource value: 0x7f02017b
+            public const int forenoon = 2130837883;
+            
+            // aapt resource value: 0x7f02017c
+            public const int friendLogo2 = 2130837884;
+            
+            // aapt resource value: 0x7f02017d
+            public const int head_b = 2130837885;
+            
+            // aapt resource value: 0x7f02017e
+            public const int ic_calendaritem_status_finished = 2130837886;
+            
+            // aapt resource value: 0x7f02017f
+            public const int ic_input_contacts = 2130837887;
+            
+            // aapt resource value: 0x7f020180
+            public const int ic_launcher = 2130837888;
+            
+            // aapt resource value: 0x7f020181
+            public const int icon_menu_more = 2130837889;
+            
+            // aapt resource value: 0x7f020182
+            public const int icon_party_cancel = 2130837890;
+            
+            // aapt resource value: 0x7f020183
+            public const int icon_party_modify = 2130837891;
+            
+            // aapt resource value: 0x7f020184
+            public const int icon_party_quit = 2130837892;
+            
+            // aapt resource value: 0x7f020185
+            public const int img_female_icon = 2130837893;
+            
+            // aapt resource value: 0x7f020186
+            public const int img_male_icon = 2130837894;
+            
+            // aapt resource value: 0x7f020187
+            public const int list_item_bg_1 = 2130837895;
+            
+            // aapt resource value: 0x7f020188
+            public const int list_item_bg_2 = 2130837896;
+            
+            // aapt resource value: 0x7f020189
+            public const int location = 2130837897;
+            
+            // aapt resource value: 0x7f02018a
+            public const int location_unknown = 2130837898;
+            
+            // aapt resource value: 0x7f02018b
+            public const int menu = 2130837899;
+            
+            // aapt resource value: 0x7f02018c
+            public const int night = 2130837900;
+            
+            // aapt resource value: 0x7f02018d
+            public const int noon = 2130837901;
+            
+            // aapt resource value: 0x7f02018e
+            public const int participated_b = 2130837902;
+            
+            // aapt resource value: 0x7f02018f
+            public const int party_location_simple = 2130837903;
+            
+            // aapt resource value: 0x7f020190
+            public const int party_location_undecided = 2130837904;
+            
+            // aapt resource value: 0x7f020191
+            public const int party_status_cancel = 2130837905;
+            
+            // aapt resource value: 0x7f020192
+            public const int party_status_invite = 2130837906;
+            
+            // aapt resource value: 0x7f020193
+            public const int party_status_running = 2130837907;
+            
+            // aapt resource value: 0x7f020194
+            public const int party_time_undecided = 2130837908;
+            
+            // aapt resource value: 0x7f020195
+            public const int passport_m = 2130837909;
+            
+            // aapt resource value: 0x7f020196
+            public const int playvoice_0p = 2130837910;
+            
+            // aapt resource value: 0x7f020197
+            public const int profile_default_42x42 = 2130837911;
+            
+            // aapt resource value: 0x7f020198
+            public const int remove_friend_2 = 2130837912;
+            
+            // aapt resource value: 0x7f020199
+            public const int returnhero = 2130837913;
+            
+            // aapt resource value: 0x7f02019a
+            public const int searchLocation = 2130837914;
+            
+            // aapt resource value: 0x7f02019b
+            public const int social_myfriend = 2130837915;
+            
+            // aapt resource value: 0x7f02019c
+            public const int social_myfriendgroup = 2130837916;
+            
+            // aapt resource value: 0x7f02019d
+            public const int social_sms = 2130837917;
+            
+            // aapt resource value: 0x7f02019e
+            public const int social_weixin = 2130837918;
+            
+            // aapt resource value: 0x7f02019f
+            public const int social_weixin_circle = 2130837919;
+            
+            // aapt resource value: 0x7f0201a0
+            public const int timetracker1 = 2130837920;
+            
+            // aapt resource value: 0x7f0201a1
+            public const int timetracker10 = 2130837921;
+            
+            // aapt resource value: 0x7f0201a2
+            public const int timetracker11 = 2130837922;
+            
+            // aapt resource value: 0x7f0201a3
+            public const int timetracker12 = 2130837923;
+            
+            // aapt resource value: 0x7f0201a4
+            public const int timetracker2 = 2130837924;
+            
+            // aapt resource value: 0x7f0201a5
+            public const int timetracker3 = 2130837925;
+            
+            // aapt resource value: 0x7f0201a6
+            public const int timetracker4 = 2130837926;
+            
+            // aapt resource value: 0x7f0201a7
+            public const int timetracker5 = 2130837927;
+            
+            // aapt resource value: 0x7f0201a8
+            public const int timetracker6 = 2130837928;
+            
+            // aapt resource value: 0x7f0201a9
+            public const int timetracker7 = 2130837929;
+            
+            // aapt resource value: 0x7f0201aa
+            public const int timetracker8 = 2130837930;
+            
+            // aapt resource value: 0x7f0201ab
+            public const int timetracker9 = 2130837931;
+            
+            // aapt resource value: 0x7f0201ac
+            public const int unknown_male = 2130837932;
+            
+            // aapt resource value: 0x7f0201ad
+            public const int unparticipate_b = 2130837933;
+            
+            // aapt resource value: 0x7f0201ae
+            public const int yes = 2130837934;
+            
             static Drawable() {
                 Android.Runtime.ResourceIdManager.UpdateIdValues();
             }
@@ -2641,6 +2832,693 @@ namespace Welbelix {
             // aapt resource value: 0x7f0b0001
             public const int vertical = 2131427329;
             
+            // aapt resource value: 0x7f0b0173
+            public const int AccountName = 2131427699;
+            
+            // aapt resource value: 0x7f0b0174
+            public const int EXTENSIONS = 2131427700;
+            
+            // aapt resource value: 0x7f0b0175
+            public const int FriendName = 2131427701;
+            
+            // aapt resource value: 0x7f0b0176
+            public const int FriendNameID = 2131427702;
+            
+            // aapt resource value: 0x7f0b0177
+            public const int FriendProfilePictureImageView = 2131427703;
+            
+            // aapt resource value: 0x7f0b0178
+            public const int ImageButtonMonthLeft = 2131427704;
+            
+            // aapt resource value: 0x7f0b0179
+            public const int ImageButtonMonthRight = 2131427705;
+            
+            // aapt resource value: 0x7f0b017a
+            public const int LocationEmptyTextView = 2131427706;
+            
+            // aapt resource value: 0x7f0b017b
+            public const int RefreshListView_Head_iv_arrow = 2131427707;
+            
+            // aapt resource value: 0x7f0b017c
+            public const int RefreshListView_Head_pb_loading = 2131427708;
+            
+            // aapt resource value: 0x7f0b017d
+            public const int RefreshListView_Head_tv_lastupdated = 2131427709;
+            
+            // aapt resource value: 0x7f0b017e
+            public const int RefreshListView_Head_tv_tips = 2131427710;
+            
+            // aapt resource value: 0x7f0b017f
+            public const int accept_btn = 2131427711;
+            
+            // aapt resource value: 0x7f0b0180
+            public const int accoutPanel = 2131427712;
+            
+            // aapt resource value: 0x7f0b0181
+            public const int add = 2131427713;
+            
+            // aapt resource value: 0x7f0b0182
+            public const int addfriend = 2131427714;
+            
+            // aapt resource value: 0x7f0b0183
+            public const int address = 2131427715;
+            
+            // aapt resource value: 0x7f0b0184
+            public const int addtag = 2131427716;
+            
+            // aapt resource value: 0x7f0b0185
+            public const int age = 2131427717;
+            
+            // aapt resource value: 0x7f0b0186
+            public const int backButton = 2131427718;
+            
+            // aapt resource value: 0x7f0b0187
+            public const int bind_mobile = 2131427719;
+            
+            // aapt resource value: 0x7f0b0188
+            public const int birthday = 2131427720;
+            
+            // aapt resource value: 0x7f0b0189
+            public const int birthday_layout = 2131427721;
+            
+            // aapt resource value: 0x7f0b018a
+            public const int btnHelp = 2131427722;
+            
+            // aapt resource value: 0x7f0b018b
+            public const int btnLogin = 2131427723;
+            
+            // aapt resource value: 0x7f0b018c
+            public const int btnOk = 2131427724;
+            
+            // aapt resource value: 0x7f0b018d
+            public const int btnQQ = 2131427725;
+            
+            // aapt resource value: 0x7f0b018e
+            public const int btnRegister = 2131427726;
+            
+            // aapt resource value: 0x7f0b018f
+            public const int btnWeibo = 2131427727;
+            
+            // aapt resource value: 0x7f0b0190
+            public const int buttonSave = 2131427728;
+            
+            // aapt resource value: 0x7f0b0191
+            public const int cancel_label = 2131427729;
+            
+            // aapt resource value: 0x7f0b0192
+            public const int cancelpanel = 2131427730;
+            
+            // aapt resource value: 0x7f0b0193
+            public const int change_birthday = 2131427731;
+            
+            // aapt resource value: 0x7f0b0194
+            public const int change_nick = 2131427732;
+            
+            // aapt resource value: 0x7f0b0195
+            public const int change_password = 2131427733;
+            
+            // aapt resource value: 0x7f0b0196
+            public const int change_photo = 2131427734;
+            
+            // aapt resource value: 0x7f0b0197
+            public const int checkBox = 2131427735;
+            
+            // aapt resource value: 0x7f0b0198
+            public const int checkBoxTagSelect = 2131427736;
+            
+            // aapt resource value: 0x7f0b0199
+            public const int codeTextView = 2131427737;
+            
+            // aapt resource value: 0x7f0b019a
+            public const int completeButton = 2131427738;
+            
+            // aapt resource value: 0x7f0b019b
+            public const int confirmButton = 2131427739;
+            
+            // aapt resource value: 0x7f0b019c
+            public const int content = 2131427740;
+            
+            // aapt resource value: 0x7f0b019d
+            public const int create_party = 2131427741;
+            
+            // aapt resource value: 0x7f0b019e
+            public const int desc = 2131427742;
+            
+            // aapt resource value: 0x7f0b019f
+            public const int descpanel = 2131427743;
+            
+            // aapt resource value: 0x7f0b01a0
+            public const int diff_btn_mobilecode = 2131427744;
+            
+            // aapt resource value: 0x7f0b01a1
+            public const int diff_edit_code = 2131427745;
+            
+            // aapt resource value: 0x7f0b01a2
+            public const int diff_edit_mobile = 2131427746;
+            
+            // aapt resource value: 0x7f0b01a3
+            public const int diff_edit_newpass1 = 2131427747;
+            
+            // aapt resource value: 0x7f0b01a4
+            public const int diff_edit_newpass2 = 2131427748;
+            
+            // aapt resource value: 0x7f0b01a5
+            public const int diff_mobile_panel1 = 2131427749;
+            
+            // aapt resource value: 0x7f0b01a6
+            public const int diff_mobile_panel3 = 2131427750;
+            
+            // aapt resource value: 0x7f0b01a7
+            public const int diff_mobile_send_submit = 2131427751;
+            
+            // aapt resource value: 0x7f0b01a8
+            public const int diff_passwrod_usemoble = 2131427752;
+            
+            // aapt resource value: 0x7f0b01a9
+            public const int diffpassword_panel2 = 2131427753;
+            
+            // aapt resource value: 0x7f0b01aa
+            public const int emailEditText = 2131427754;
+            
+            // aapt resource value: 0x7f0b01ab
+            public const int female = 2131427755;
+            
+            // aapt resource value: 0x7f0b01ac
+            public const int filterButton = 2131427756;
+            
+            // aapt resource value: 0x7f0b01ad
+            public const int find = 2131427757;
+            
+            // aapt resource value: 0x7f0b01ae
+            public const int friendIntroTextView = 2131427758;
+            
+            // aapt resource value: 0x7f0b01af
+            public const int friendTagListView = 2131427759;
+            
+            // aapt resource value: 0x7f0b01b0
+            public const int friend_panel_1 = 2131427760;
+            
+            // aapt resource value: 0x7f0b01b1
+            public const int friend_panel_2 = 2131427761;
+            
+            // aapt resource value: 0x7f0b01b2
+            public const int friendimageView = 2131427762;
+            
+            // aapt resource value: 0x7f0b01b3
+            public const int head = 2131427763;
+            
+            // aapt resource value: 0x7f0b01b4
+            public const int ignore = 2131427764;
+            
+            // aapt resource value: 0x7f0b01b5
+            public const int imagePhoto = 2131427765;
+            
+            // aapt resource value: 0x7f0b01b6
+            public const int imageView = 2131427766;
+            
+            // aapt resource value: 0x7f0b01b7
+            public const int imagebutton = 2131427767;
+            
+            // aapt resource value: 0x7f0b01b8
+            public const int imagepanel = 2131427768;
+            
+            // aapt resource value: 0x7f0b01b9
+            public const int imageview1 = 2131427769;
+            
+            // aapt resource value: 0x7f0b01ba
+            public const int imageview2 = 2131427770;
+            
+            // aapt resource value: 0x7f0b01bb
+            public const int imageview3 = 2131427771;
+            
+            // aapt resource value: 0x7f0b01bc
+            public const int imageview4 = 2131427772;
+            
+            // aapt resource value: 0x7f0b01bd
+            public const int imageview5 = 2131427773;
+            
+            // aapt resource value: 0x7f0b01be
+            public const int imageview6 = 2131427774;
+            
+            // aapt resource value: 0x7f0b01bf
+            public const int imgGvIcon = 2131427775;
+            
+            // aapt resource value: 0x7f0b01c0
+            public const int imgMyselfPhoto = 2131427776;
+            
+            // aapt resource value: 0x7f0b01c1
+            public const int infoTextView = 2131427777;
+            
+            // aapt resource value: 0x7f0b01c2
+            public const int introTextView = 2131427778;
+            
+            // aapt resource value: 0x7f0b01c3
+            public const int inviteFriendListView = 2131427779;
+            
+            // aapt resource value: 0x7f0b01c4
+            public const int invitepanel = 2131427780;
+            
+            // aapt resource value: 0x7f0b01c5
+            public const int join_member_image = 2131427781;
+            
+            // aapt resource value: 0x7f0b01c6
+            public const int jointimeTxt = 2131427782;
+            
+            // aapt resource value: 0x7f0b01c7
+            public const int lblIgnore = 2131427783;
+            
+            // aapt resource value: 0x7f0b01c8
+            public const int leftbutton = 2131427784;
+            
+            // aapt resource value: 0x7f0b01c9
+            public const int leftimage = 2131427785;
+            
+            // aapt resource value: 0x7f0b01ca
+            public const int listViewMessage = 2131427786;
+            
+            // aapt resource value: 0x7f0b01cb
+            public const int listViewParty = 2131427787;
+            
+            // aapt resource value: 0x7f0b01cc
+            public const int list_party = 2131427788;
+            
+            // aapt resource value: 0x7f0b01cd
+            public const int listview = 2131427789;
+            
+            // aapt resource value: 0x7f0b01ce
+            public const int ll_more = 2131427790;
+            
+            // aapt resource value: 0x7f0b01cf
+            public const int lmprogress = 2131427791;
+            
+            // aapt resource value: 0x7f0b01d0
+            public const int loadingPanel = 2131427792;
+            
+            // aapt resource value: 0x7f0b01d1
+            public const int loadmorelistview = 2131427793;
+            
+            // aapt resource value: 0x7f0b01d2
+            public const int location = 2131427794;
+            
+            // aapt resource value: 0x7f0b01d3
+            public const int locationimage = 2131427795;
+            
+            // aapt resource value: 0x7f0b01d4
+            public const int locationname = 2131427796;
+            
+            // aapt resource value: 0x7f0b01d5
+            public const int locationpanel = 2131427797;
+            
+            // aapt resource value: 0x7f0b01d6
+            public const int locationtimepanel = 2131427798;
+            
+            // aapt resource value: 0x7f0b01d7
+            public const int logout = 2131427799;
+            
+            // aapt resource value: 0x7f0b01d8
+            public const int male = 2131427800;
+            
+            // aapt resource value: 0x7f0b01d9
+            public const int mapView = 2131427801;
+            
+            // aapt resource value: 0x7f0b01da
+            public const int memberlist = 2131427802;
+            
+            // aapt resource value: 0x7f0b01db
+            public const int memberpanel = 2131427803;
+            
+            // aapt resource value: 0x7f0b01dc
+            public const int menu_action = 2131427804;
+            
+            // aapt resource value: 0x7f0b01dd
+            public const int messageTextView = 2131427805;
+            
+            // aapt resource value: 0x7f0b01de
+            public const int message_count = 2131427806;
+            
+            // aapt resource value: 0x7f0b01df
+            public const int mobile = 2131427807;
+            
+            // aapt resource value: 0x7f0b01e0
+            public const int mobileTextView = 2131427808;
+            
+            // aapt resource value: 0x7f0b01e1
+            public const int name = 2131427809;
+            
+            // aapt resource value: 0x7f0b01e2
+            public const int nameImageView = 2131427810;
+            
+            // aapt resource value: 0x7f0b01e3
+            public const int nameText = 2131427811;
+            
+            // aapt resource value: 0x7f0b01e4
+            public const int nameimage = 2131427812;
+            
+            // aapt resource value: 0x7f0b01e5
+            public const int newContactView = 2131427813;
+            
+            // aapt resource value: 0x7f0b01e6
+            public const int nickname = 2131427814;
+            
+            // aapt resource value: 0x7f0b01e7
+            public const int nicknameTxt = 2131427815;
+            
+            // aapt resource value: 0x7f0b01e8
+            public const int ownerTxt = 2131427816;
+            
+            // aapt resource value: 0x7f0b01e9
+            public const int owner_imageview = 2131427817;
+            
+            // aapt resource value: 0x7f0b01ea
+            public const int panel1 = 2131427818;
+            
+            // aapt resource value: 0x7f0b01eb
+            public const int panel2 = 2131427819;
+            
+            // aapt resource value: 0x7f0b01ec
+            public const int panelGridView = 2131427820;
+            
+            // aapt resource value: 0x7f0b01ed
+            public const int partyNameTxt = 2131427821;
+            
+            // aapt resource value: 0x7f0b01ee
+            public const int party_description = 2131427822;
+            
+            // aapt resource value: 0x7f0b01ef
+            public const int party_item_desc = 2131427823;
+            
+            // aapt resource value: 0x7f0b01f0
+            public const int party_item_infopanel = 2131427824;
+            
+            // aapt resource value: 0x7f0b01f1
+            public const int party_item_location = 2131427825;
+            
+            // aapt resource value: 0x7f0b01f2
+            public const int party_item_location_image = 2131427826;
+            
+            // aapt resource value: 0x7f0b01f3
+            public const int party_item_locationpanel = 2131427827;
+            
+            // aapt resource value: 0x7f0b01f4
+            public const int party_item_member = 2131427828;
+            
+            // aapt resource value: 0x7f0b01f5
+            public const int party_item_member_image = 2131427829;
+            
+            // aapt resource value: 0x7f0b01f6
+            public const int party_item_memberpanel = 2131427830;
+            
+            // aapt resource value: 0x7f0b01f7
+            public const int party_item_message_count = 2131427831;
+            
+            // aapt resource value: 0x7f0b01f8
+            public const int party_item_name = 2131427832;
+            
+            // aapt resource value: 0x7f0b01f9
+            public const int party_item_owner = 2131427833;
+            
+            // aapt resource value: 0x7f0b01fa
+            public const int party_item_owner_image = 2131427834;
+            
+            // aapt resource value: 0x7f0b01fb
+            public const int party_item_statusimg = 2131427835;
+            
+            // aapt resource value: 0x7f0b01fc
+            public const int party_item_time = 2131427836;
+            
+            // aapt resource value: 0x7f0b01fd
+            public const int party_item_time_image = 2131427837;
+            
+            // aapt resource value: 0x7f0b01fe
+            public const int party_item_timepanel = 2131427838;
+            
+            // aapt resource value: 0x7f0b01ff
+            public const int party_location = 2131427839;
+            
+            // aapt resource value: 0x7f0b0200
+            public const int party_member_image = 2131427840;
+            
+            // aapt resource value: 0x7f0b0201
+            public const int party_members_count = 2131427841;
+            
+            // aapt resource value: 0x7f0b0202
+            public const int party_name = 2131427842;
+            
+            // aapt resource value: 0x7f0b0203
+            public const int party_time = 2131427843;
+            
+            // aapt resource value: 0x7f0b0204
+            public const int partyaccept = 2131427844;
+            
+            // aapt resource value: 0x7f0b0205
+            public const int partylocation_linear = 2131427845;
+            
+            // aapt resource value: 0x7f0b0206
+            public const int partyname_linear = 2131427846;
+            
+            // aapt resource value: 0x7f0b0207
+            public const int partyreject = 2131427847;
+            
+            // aapt resource value: 0x7f0b0208
+            public const int partytalk = 2131427848;
+            
+            // aapt resource value: 0x7f0b0209
+            public const int partytime_linear = 2131427849;
+            
+            // aapt resource value: 0x7f0b020a
+            public const int passwordEditText = 2131427850;
+            
+            // aapt resource value: 0x7f0b020b
+            public const int passwordPanel = 2131427851;
+            
+            // aapt resource value: 0x7f0b020c
+            public const int passwordTextView = 2131427852;
+            
+            // aapt resource value: 0x7f0b020d
+            public const int photochange = 2131427853;
+            
+            // aapt resource value: 0x7f0b020e
+            public const int profileLoadingPanel = 2131427854;
+            
+            // aapt resource value: 0x7f0b020f
+            public const int profile_image = 2131427855;
+            
+            // aapt resource value: 0x7f0b0210
+            public const int profilelistview = 2131427856;
+            
+            // aapt resource value: 0x7f0b0211
+            public const int quitpanel = 2131427857;
+            
+            // aapt resource value: 0x7f0b0212
+            public const int react_genderFemale = 2131427858;
+            
+            // aapt resource value: 0x7f0b0213
+            public const int react_genderMale = 2131427859;
+            
+            // aapt resource value: 0x7f0b0214
+            public const int refreshlistview = 2131427860;
+            
+            // aapt resource value: 0x7f0b0215
+            public const int registerByEmail = 2131427861;
+            
+            // aapt resource value: 0x7f0b0216
+            public const int registerByMobile = 2131427862;
+            
+            // aapt resource value: 0x7f0b0217
+            public const int reject_btn = 2131427863;
+            
+            // aapt resource value: 0x7f0b0218
+            public const int remarkTextView = 2131427864;
+            
+            // aapt resource value: 0x7f0b0219
+            public const int repeatEditText = 2131427865;
+            
+            // aapt resource value: 0x7f0b021a
+            public const int repeatTextView = 2131427866;
+            
+            // aapt resource value: 0x7f0b021b
+            public const int requestpanel = 2131427867;
+            
+            // aapt resource value: 0x7f0b021c
+            public const int right = 2131427868;
+            
+            // aapt resource value: 0x7f0b021d
+            public const int rightbutton = 2131427869;
+            
+            // aapt resource value: 0x7f0b021e
+            public const int rightimage = 2131427870;
+            
+            // aapt resource value: 0x7f0b021f
+            public const int save_button = 2131427871;
+            
+            // aapt resource value: 0x7f0b0220
+            public const int searchKeyword = 2131427872;
+            
+            // aapt resource value: 0x7f0b0221
+            public const int searchpanel = 2131427873;
+            
+            // aapt resource value: 0x7f0b0222
+            public const int seek1 = 2131427874;
+            
+            // aapt resource value: 0x7f0b0223
+            public const int seek2 = 2131427875;
+            
+            // aapt resource value: 0x7f0b0224
+            public const int sendCodeButton = 2131427876;
+            
+            // aapt resource value: 0x7f0b0225
+            public const int sendinggif = 2131427877;
+            
+            // aapt resource value: 0x7f0b0226
+            public const int sex = 2131427878;
+            
+            // aapt resource value: 0x7f0b0227
+            public const int sexText = 2131427879;
+            
+            // aapt resource value: 0x7f0b0228
+            public const int start_info_panel = 2131427880;
+            
+            // aapt resource value: 0x7f0b0229
+            public const int start_panel = 2131427881;
+            
+            // aapt resource value: 0x7f0b022a
+            public const int status_imageview = 2131427882;
+            
+            // aapt resource value: 0x7f0b022b
+            public const int tagInput = 2131427883;
+            
+            // aapt resource value: 0x7f0b022c
+            public const int tagTextView = 2131427884;
+            
+            // aapt resource value: 0x7f0b022d
+            public const int tagpanel = 2131427885;
+            
+            // aapt resource value: 0x7f0b022e
+            public const int tags = 2131427886;
+            
+            // aapt resource value: 0x7f0b022f
+            public const int talkpanel = 2131427887;
+            
+            // aapt resource value: 0x7f0b0230
+            public const int tbMyLocation = 2131427888;
+            
+            // aapt resource value: 0x7f0b0231
+            public const int tblGvInvites = 2131427889;
+            
+            // aapt resource value: 0x7f0b0232
+            public const int textViewName = 2131427890;
+            
+            // aapt resource value: 0x7f0b0233
+            public const int text_name = 2131427891;
+            
+            // aapt resource value: 0x7f0b0234
+            public const int time = 2131427892;
+            
+            // aapt resource value: 0x7f0b0235
+            public const int timeTxt = 2131427893;
+            
+            // aapt resource value: 0x7f0b0236
+            public const int timeimage = 2131427894;
+            
+            // aapt resource value: 0x7f0b0237
+            public const int timeline = 2131427895;
+            
+            // aapt resource value: 0x7f0b0238
+            public const int timepanel = 2131427896;
+            
+            // aapt resource value: 0x7f0b0239
+            public const int timetext = 2131427897;
+            
+            // aapt resource value: 0x7f0b023a
+            public const int tips = 2131427898;
+            
+            // aapt resource value: 0x7f0b023b
+            public const int titletext = 2131427899;
+            
+            // aapt resource value: 0x7f0b023c
+            public const int tvMyLocationStatus = 2131427900;
+            
+            // aapt resource value: 0x7f0b023d
+            public const int txtFindPassword = 2131427901;
+            
+            // aapt resource value: 0x7f0b023e
+            public const int txtGvName = 2131427902;
+            
+            // aapt resource value: 0x7f0b023f
+            public const int txtPassword = 2131427903;
+            
+            // aapt resource value: 0x7f0b0240
+            public const int txtUserName = 2131427904;
+            
+            // aapt resource value: 0x7f0b0241
+            public const int txt_account = 2131427905;
+            
+            // aapt resource value: 0x7f0b0242
+            public const int txt_birthday = 2131427906;
+            
+            // aapt resource value: 0x7f0b0243
+            public const int txt_mobile = 2131427907;
+            
+            // aapt resource value: 0x7f0b0244
+            public const int txt_nick = 2131427908;
+            
+            // aapt resource value: 0x7f0b0245
+            public const int txt_password = 2131427909;
+            
+            // aapt resource value: 0x7f0b0246
+            public const int type = 2131427910;
+            
+            // aapt resource value: 0x7f0b0247
+            public const int typeLinearLayout = 2131427911;
+            
+            // aapt resource value: 0x7f0b0248
+            public const int typeimage = 2131427912;
+            
+            // aapt resource value: 0x7f0b0249
+            public const int unread = 2131427913;
+            
+            // aapt resource value: 0x7f0b024a
+            public const int userimage = 2131427914;
+            
+            // aapt resource value: 0x7f0b024b
+            public const int verifyMobileButton = 2131427915;
+            
+            // aapt resource value: 0x7f0b024c
+            public const int verify_mobile_panel = 2131427916;
+            
+            // aapt resource value: 0x7f0b024d
+            public const int voice = 2131427917;
+            
+            // aapt resource value: 0x7f0b024e
+            public const int voice_length = 2131427918;
+            
+            // aapt resource value: 0x7f0b024f
+            public const int PartyType1 = 2131427919;
+            
+            // aapt resource value: 0x7f0b0250
+            public const int PartyType2 = 2131427920;
+            
+            // aapt resource value: 0x7f0b0251
+            public const int PartyType3 = 2131427921;
+            
+            // aapt resource value: 0x7f0b0252
+            public const int PartyType4 = 2131427922;
+            
+            // aapt resource value: 0x7f0b0253
+            public const int PartyType5 = 2131427923;
+            
+            // aapt resource value: 0x7f0b0254
+            public const int PartyType6 = 2131427924;
+            
+            // aapt resource value: 0x7f0b0255
+            public const int PartyType7 = 2131427925;
+            
+            // aapt resource value: 0x7f0b0256
+            public const int PartyType8 = 2131427926;
+            
+            // aapt resource value: 0x7f0b0257
+            public const int PartyType9 = 2131427927;
+            
             static Id() {
                 Android.Runtime.ResourceIdManager.UpdateIdValues();
             }
@@ -2946,6 +3824,222 @@ namespace Welbelix {
             // aapt resource value: 0x7f03005c
             public const int week = 2130903132;
             
+            // aapt resource value: 0x7f03005d
+            public const int FriendRequestItem = 2130903133;
+            
+            // aapt resource value: 0x7f03005e
+            public const int FriendTag = 2130903134;
+            
+            // aapt resource value: 0x7f03005f
+            public const int InviteFriend = 2130903135;
+            
+            // aapt resource value: 0x7f030060
+            public const int ListParty = 2130903136;
+            
+            // aapt resource value: 0x7f030061
+            public const int LocationPlanLayout = 2130903137;
+            
+            // aapt resource value: 0x7f030062
+            public const int Login = 2130903138;
+            
+            // aapt resource value: 0x7f030063
+            public const int NewLocationPlanLayout = 2130903139;
+            
+            // aapt resource value: 0x7f030064
+            public const int PartyInviteGridLayout = 2130903140;
+            
+            // aapt resource value: 0x7f030065
+            public const int PartyLocationEditWindow = 2130903141;
+            
+            // aapt resource value: 0x7f030066
+            public const int PartyLocationMap = 2130903142;
+            
+            // aapt resource value: 0x7f030067
+            public const int PartyLocationMapEdit = 2130903143;
+            
+            // aapt resource value: 0x7f030068
+            public const int PartyLocationNameEdit = 2130903144;
+            
+            // aapt resource value: 0x7f030069
+            public const int PartyMessageTipsItem = 2130903145;
+            
+            // aapt resource value: 0x7f03006a
+            public const int PartyTimeEdit = 2130903146;
+            
+            // aapt resource value: 0x7f03006b
+            public const int Personal = 2130903147;
+            
+            // aapt resource value: 0x7f03006c
+            public const int ProfileListView = 2130903148;
+            
+            // aapt resource value: 0x7f03006d
+            public const int ReceiverLocationItem = 2130903149;
+            
+            // aapt resource value: 0x7f03006e
+            public const int ReceiverMessageItem = 2130903150;
+            
+            // aapt resource value: 0x7f03006f
+            public const int ReceiverVoiceItem = 2130903151;
+            
+            // aapt resource value: 0x7f030070
+            public const int RefreshListView = 2130903152;
+            
+            // aapt resource value: 0x7f030071
+            public const int RefreshListView_Head = 2130903153;
+            
+            // aapt resource value: 0x7f030072
+            public const int RegisterByEmailTab = 2130903154;
+            
+            // aapt resource value: 0x7f030073
+            public const int RegisterInfoTab = 2130903155;
+            
+            // aapt resource value: 0x7f030074
+            public const int RegisteredContactItem = 2130903156;
+            
+            // aapt resource value: 0x7f030075
+            public const int SearchPeople = 2130903157;
+            
+            // aapt resource value: 0x7f030076
+            public const int SenderLocationItem = 2130903158;
+            
+            // aapt resource value: 0x7f030077
+            public const int SenderMessageItem = 2130903159;
+            
+            // aapt resource value: 0x7f030078
+            public const int SenderVoiceItem = 2130903160;
+            
+            // aapt resource value: 0x7f030079
+            public const int TagInput = 2130903161;
+            
+            // aapt resource value: 0x7f03007a
+            public const int TitleBar = 2130903162;
+            
+            // aapt resource value: 0x7f03007b
+            public const int Title_Bar_Party_Location = 2130903163;
+            
+            // aapt resource value: 0x7f03007c
+            public const int Title_Bar_Sel_Location = 2130903164;
+            
+            // aapt resource value: 0x7f03007d
+            public const int add_contact_activity_item = 2130903165;
+            
+            // aapt resource value: 0x7f03007e
+            public const int add_friend_activity = 2130903166;
+            
+            // aapt resource value: 0x7f03007f
+            public const int contact_item = 2130903167;
+            
+            // aapt resource value: 0x7f030080
+            public const int custom_party_current_title = 2130903168;
+            
+            // aapt resource value: 0x7f030081
+            public const int custom_party_talk_title = 2130903169;
+            
+            // aapt resource value: 0x7f030082
+            public const int custom_title = 2130903170;
+            
+            // aapt resource value: 0x7f030083
+            public const int details_friend = 2130903171;
+            
+            // aapt resource value: 0x7f030084
+            public const int edit_mobile = 2130903172;
+            
+            // aapt resource value: 0x7f030085
+            public const int friend = 2130903173;
+            
+            // aapt resource value: 0x7f030086
+            public const int friend_item_2 = 2130903174;
+            
+            // aapt resource value: 0x7f030087
+            public const int friend_list_divider = 2130903175;
+            
+            // aapt resource value: 0x7f030088
+            public const int friend_requests = 2130903176;
+            
+            // aapt resource value: 0x7f030089
+            public const int friendtag_item = 2130903177;
+            
+            // aapt resource value: 0x7f03008a
+            public const int friendtaglistitem = 2130903178;
+            
+            // aapt resource value: 0x7f03008b
+            public const int item_simple_location = 2130903179;
+            
+            // aapt resource value: 0x7f03008c
+            public const int load_more_progress = 2130903180;
+            
+            // aapt resource value: 0x7f03008d
+            public const int location_member_item_self = 2130903181;
+            
+            // aapt resource value: 0x7f03008e
+            public const int navigation_titlebar = 2130903182;
+            
+            // aapt resource value: 0x7f03008f
+            public const int padded_title_cu = 2130903183;
+            
+            // aapt resource value: 0x7f030090
+            public const int party_current = 2130903184;
+            
+            // aapt resource value: 0x7f030091
+            public const int party_detail = 2130903185;
+            
+            // aapt resource value: 0x7f030092
+            public const int party_edit = 2130903186;
+            
+            // aapt resource value: 0x7f030093
+            public const int party_invite_grid_title = 2130903187;
+            
+            // aapt resource value: 0x7f030094
+            public const int party_joined_member = 2130903188;
+            
+            // aapt resource value: 0x7f030095
+            public const int party_listitem = 2130903189;
+            
+            // aapt resource value: 0x7f030096
+            public const int party_member_countview = 2130903190;
+            
+            // aapt resource value: 0x7f030097
+            public const int party_member_countview2 = 2130903191;
+            
+            // aapt resource value: 0x7f030098
+            public const int party_talk = 2130903192;
+            
+            // aapt resource value: 0x7f030099
+            public const int partygrid_item = 2130903193;
+            
+            // aapt resource value: 0x7f03009a
+            public const int partymember_item = 2130903194;
+            
+            // aapt resource value: 0x7f03009b
+            public const int partymemberitemview = 2130903195;
+            
+            // aapt resource value: 0x7f03009c
+            public const int popup_member_locations = 2130903196;
+            
+            // aapt resource value: 0x7f03009d
+            public const int profile_item = 2130903197;
+            
+            // aapt resource value: 0x7f03009e
+            public const int register_by_mobile = 2130903198;
+            
+            // aapt resource value: 0x7f03009f
+            public const int title = 2130903199;
+            
+            // aapt resource value: 0x7f0300a0
+            public const int title_party = 2130903200;
+            
+            // aapt resource value: 0x7f0300a1
+            public const int window_title = 2130903201;
+            
+            // aapt resource value: 0x7f0300a2
+            public const int LocationDetailView = 2130903202;
+            
+            // aapt resource value: 0x7f0300a3
+            public const int PartyTypeScreen = 2130903203;
+            
+            // aapt resource value: 0x7f0300a4
+            public const int RegisterCompleteScreen = 2130903204;
+            
             static Layout() {
                 Android.Runtime.ResourceIdManager.UpdateIdValues();
             }
@@ -3147,6 +4241,12 @@ namespace Welbelix {
             
             // aapt resource value: 0x7f050020
             public const int youdao = 2131034144;
+            
+            // aapt resource value: 0x7f050040
+            public const int detail_not_exits = 2131034176;
+            
+            // aapt resource value: 0x7f050041
+            public const int release_to_send = 2131034177;
             
             static String() {
                 Android.Runtime.ResourceIdManager.UpdateIdValues();

@@ -13,14 +13,13 @@ using Android.Views;
 
 namespace Android.App
 {
-	/// How a device drives it: on its main thread set ResourceClass and ResPath, StartApplication(app) (this makes the thread the UI
-	/// thread: Looper.Prepare), StartLauncher(appAssembly); then after each command run Looper.RunPending() until it returns 0
-	/// (Looper.WaitForWork / NextDueMillis tell when posted or delayed work is due). A screen: Top (its Title and Window.DecorView,
-	/// a view tree: ViewGroup.Children, View.Id -> IdName, Visibility/IsShown, TextView.Text, CompoundButton.Checked; a list's
-	/// children are its header views, the adapter's rows, its footer views), OpenDialog (TitleText, Lines(), Window.DecorView),
-	/// OpenMenu, Toasts, Notifications, ExternalIntents. Input: FindView(id) then View.Tap()/LongTap()/Drag(dy), TextView.Text = ...
-	/// (or DispatchKeyEvent for Enter), SeekBar.SetProgress(n, true), AdapterView.PerformItemClick(position) / PerformItemLongClick,
-	/// Dialog.Press(text), SelectMenuItem(title), Back(), ContentResolver.AddContact(name, phone).
+	/// How a device drives it: on its UI thread (Looper.Prepare) set ResourceClass and ResPath, StartApplication(app),
+	/// StartLauncher(appAssembly); after each input run Looper.RunPending () until it returns 0. A screen: Top (Title,
+	/// Window.DecorView: a view tree of ViewGroup.Children, View.Id -> IdName, IsShown, TextView.Text, ICheckable.Checked; a list's
+	/// children are its header views, its adapter's rows, its footer views), OpenDialog (TitleText, Lines (), Window.DecorView),
+	/// OpenMenu, Toasts, Notifications, ExternalIntents. Input: View.Tap ()/LongTap ()/Drag (dy)/DispatchKeyEvent, TextView.Text,
+	/// SeekBar.SetProgress (n, true), AdapterView.PerformItemClick (position), Dialog.Press (text), SelectMenuItem (title), Back (),
+	/// ContentResolver.AddContact (name, phone).
 	public static class Host
 	{
 		/// The app's R class (Welbelix.Resource, with nested Layout, Id, String, Drawable) and its Resources folder.
@@ -34,7 +33,6 @@ namespace Android.App
 		public static readonly SortedDictionary<int, Notification> Notifications = new SortedDictionary<int, Notification> ();
 		/// Intents no activity of this app answers (share, SMS, gallery): an outside app would get them.
 		public static readonly List<Intent> ExternalIntents = new List<Intent> ();
-		public static readonly List<Intent> Broadcasts = new List<Intent> ();
 		public static readonly List<Service> Services = new List<Service> ();
 		/// The options menu the user opened with the menu key (null when closed).
 		public static IMenu OpenMenu { get; private set; }
@@ -54,7 +52,7 @@ namespace Android.App
 		public static void StartLauncher (Assembly app)
 		{
 			var t = app.GetTypes ().First (x => x.GetCustomAttribute<ActivityAttribute> ()?.MainLauncher == true);
-			Launch (App, new Intent (App, t).AddFlags (ActivityFlags.NewTask), -1);
+			Launch (App, new Intent (App, t), -1);
 		}
 
 		internal static void Post (Action a) => Looper.MainLooper.Enqueue (a);
@@ -74,12 +72,11 @@ namespace Android.App
 			Post (() => {
 				var mode = type.GetCustomAttribute<ActivityAttribute> ()?.LaunchMode;
 				var old = Activities.LastOrDefault (x => x.GetType () == type && !x.IsFinishing);
-				if (old != null && (mode == Android.Content.PM.LaunchMode.SingleTask || (intent.Flags & ActivityFlags.ClearTop) != 0 ||
-					(mode == Android.Content.PM.LaunchMode.SingleTop && old == Top))) {
+				if (old != null && mode == Android.Content.PM.LaunchMode.SingleTask) {
 					foreach (var above in Activities.Skip (Activities.IndexOf (old) + 1).ToList ()) Remove (above);
 					old.Intent = intent;
 					old.DeliverNewIntent (intent);
-					old.BringUp ();
+					old.PerformResume ();
 					return;
 				}
 				var prev = Top;
@@ -89,7 +86,7 @@ namespace Android.App
 				a.ResultTo = requestCode >= 0 ? caller : null;
 				a.RequestCode = requestCode;
 				Activities.Add (a);
-				a.PerformCreate (null);
+				a.PerformCreate ();
 				if (!a.IsFinishing) a.PerformResume ();
 				if (prev != null && prev != Top) prev.PerformStop ();
 			});
@@ -103,7 +100,7 @@ namespace Android.App
 				Activities.Remove (a);
 				if (wasTop && a.ResultTo != null && !a.ResultTo.IsDestroyed)
 					a.ResultTo.DeliverResult (a.RequestCode, a.ResultCode, a.ResultData);
-				if (wasTop) Top?.BringUp ();
+				if (wasTop) Top?.PerformResume ();
 				a.PerformStop ();
 				a.PerformDestroy ();
 			});
@@ -121,17 +118,17 @@ namespace Android.App
 		/// What the phone's own apps answer: the gallery picks its one picture, the cropper returns it as a bitmap.
 		static Intent Answer (Intent i)
 		{
-			if (i.Action == Intent.ActionChooser) i = i.GetParcelableExtra (Intent.ExtraIntent) as Intent ?? i;
+			if (i.Action == Intent.ActionChooser) i = i.Extras.Get (Intent.ExtraIntent) as Intent;
 			var dir = Path.Combine (ResPath ?? ".", "drawable");
 			var picture = Directory.Exists (dir) ? Directory.GetFiles (dir, "*.png").OrderBy (f => f).FirstOrDefault () : null;
-			if ((i.Action == Intent.ActionGetContent || i.Action == Intent.ActionPick) && (i.Type ?? "image/").StartsWith ("image/") && picture != null)
-				return new Intent ().SetData (Android.Net.Uri.Parse ("file://" + picture));
+			if (i.Action == Intent.ActionGetContent && (i.Type ?? "image/").StartsWith ("image/") && picture != null)
+				return new Intent { Data = Android.Net.Uri.Parse ("file://" + picture) };
 			if (i.Action == "com.android.camera.action.CROP" && i.Data != null)
-				return new Intent ().PutExtra ("data", Android.Graphics.BitmapFactory.DecodeFile (i.Data.Path));
+				return new Intent ().PutExtra ("data", Android.Graphics.Bitmap.FromFile (i.Data.Path));
 			return null;
 		}
 
-		internal static ComponentName StartService (Context from, Intent intent)
+		internal static ComponentName StartService (Intent intent)
 		{
 			var type = intent.Component?.Type;
 			if (type == null) { ExternalIntents.Add (intent); return null; }
@@ -161,7 +158,6 @@ namespace Android.App
 			var a = Top?.KeyTarget;
 			if (a == null) return;
 			a.OnKeyDown (Keycode.Back, new KeyEvent (KeyEventActions.Down, Keycode.Back));
-			a.OnKeyUp (Keycode.Back, new KeyEvent (KeyEventActions.Up, Keycode.Back));
 		}
 
 		/// The menu key: builds the top activity's options menu.
@@ -170,7 +166,7 @@ namespace Android.App
 			var a = Top?.KeyTarget;
 			if (a == null) return null;
 			var m = new Menu ();
-			OpenMenu = a.OnCreateOptionsMenu (m) && a.OnPrepareOptionsMenu (m) && m.Size () > 0 ? m : null;
+			OpenMenu = a.OnCreateOptionsMenu (m) && m.Size () > 0 ? m : null;
 			return OpenMenu;
 		}
 
@@ -180,76 +176,54 @@ namespace Android.App
 			var a = Top?.KeyTarget;
 			var m = OpenMenu ?? ShowMenu ();
 			OpenMenu = null;
-			var item = m == null ? null : ((Menu) m).Items.FirstOrDefault (i => ((MenuItem) i).Title == title);
+			var item = m == null ? null : ((Menu) m).Items.FirstOrDefault (i => i.Title == title);
 			if (item == null || a == null) return false;
 			a.OnMenuItemSelected (0, item);
 			return true;
 		}
 
-		/// A view with this id on the open dialog, else on the top activity's window.
-		public static View FindView (int id) => OpenDialog?.FindViewById (id) ?? Top?.FindViewById (id);
-
 		// ---- resources ----
 		static readonly Dictionary<string, Dictionary<int, string>> names = new Dictionary<string, Dictionary<int, string>> ();
 		static Dictionary<string, string> strings;
 
+		/// A kind's names by id: the app's Resource.<kind>, or android's own ids ("android:Id").
 		static Dictionary<int, string> Table (string kind)
 		{
 			lock (names) {
 				if (names.TryGetValue (kind, out var t)) return t;
-				t = new Dictionary<int, string> ();
-				var nested = ResourceClass?.GetNestedType (kind);
-				if (nested != null)
-					foreach (var f in nested.GetFields (BindingFlags.Public | BindingFlags.Static))
-						if (f.FieldType == typeof (int)) t [(int) f.GetValue (null)] = f.Name;
-				return names [kind] = t;
+				var type = kind == "android:Id" ? typeof (Android.Resource.Id) : ResourceClass?.GetNestedType (kind);
+				return names [kind] = (type?.GetFields (BindingFlags.Public | BindingFlags.Static) ?? new FieldInfo [0])
+					.Where (f => f.FieldType == typeof (int)).GroupBy (f => (int) f.GetValue (null)).ToDictionary (g => g.Key, g => g.First ().Name);
 			}
 		}
 
 		/// The name of a resource id ("Id", 5 -> "login_button"), or null.
 		public static string ResourceName (string kind, int id) => Table (kind).TryGetValue (id, out var n) ? n : null;
-		/// The id of a resource name, or 0. An android: id ("@android:id/tabhost") gets a fixed id of its own.
+		/// The id of a resource name (its case may differ), or 0.
 		public static int ResourceId (string kind, string name)
 		{
-			foreach (var kv in Table (kind)) if (kv.Value == name) return kv.Key;
-			if (kind == "Id") foreach (var kv in Table (kind)) if (string.Equals (kv.Value, name, StringComparison.OrdinalIgnoreCase)) return kv.Key;
-			return 0;
+			var t = Table (kind);
+			var id = t.FirstOrDefault (kv => kv.Value == name).Key;
+			return id != 0 ? id : t.FirstOrDefault (kv => string.Equals (kv.Value, name, StringComparison.OrdinalIgnoreCase)).Key;
 		}
-		internal static int AndroidId (string name)
-		{
-			var t = Table ("android:Id");
-			foreach (var kv in t) if (kv.Value == name) return kv.Key;
-			var f = typeof (Android.Resource.Id).GetFields ().FirstOrDefault (x => string.Equals (x.Name, name.Replace ("_", ""), StringComparison.OrdinalIgnoreCase));
-			int id = f != null ? (int) f.GetValue (null) : 0x01021000 + t.Count;
-			t [id] = name;
-			return id;
-		}
+		internal static int AndroidId (string name) => ResourceId ("android:Id", name);
 		/// The name of a view id, from the app's Resource.Id or android's own ids.
 		public static string IdName (int id) => ResourceName ("Id", id) ?? ResourceName ("android:Id", id);
 
 		/// A string of Resources/values/*.xml by name.
-		public static string StringValue (string name)
+		internal static string StringValue (string name)
 		{
-			if (name == null) return null;
-			if (strings == null) {
-				var s = new Dictionary<string, string> ();
-				var dir = ResPath == null ? null : Path.Combine (ResPath, "values");
-				if (dir != null && Directory.Exists (dir))
-					foreach (var f in Directory.GetFiles (dir, "*.xml"))
-						foreach (var e in XDocument.Load (f).Root.Elements ("string"))
-							s [(string) e.Attribute ("name")] = e.Value;
-				strings = s;
-			}
-			return strings.TryGetValue (name, out var v) ? v : null;
+			strings ??= Directory.GetFiles (Path.Combine (ResPath, "values"), "*.xml").SelectMany (f => XDocument.Load (f).Root.Elements ("string"))
+				.GroupBy (e => (string) e.Attribute ("name")).ToDictionary (g => g.Key, g => g.Last ().Value);
+			return name != null && strings.TryGetValue (name, out var v) ? v : null;
 		}
 
-		/// The file of a layout resource id.
+		/// The file of a layout resource id (Resources/layout/<name>.axml).
 		internal static string LayoutFile (int id)
 		{
-			var name = ResourceName ("Layout", id) ?? throw new Android.Content.Res.Resources.NotFoundException ("layout " + id);
-			var dir = Path.Combine (ResPath ?? ".", "layout");
-			var f = Directory.Exists (dir) ? Directory.GetFiles (dir).FirstOrDefault (x => string.Equals (Path.GetFileNameWithoutExtension (x), name, StringComparison.OrdinalIgnoreCase)) : null;
-			return f ?? throw new Android.Content.Res.Resources.NotFoundException ("layout " + name);
+			var name = ResourceName ("Layout", id);
+			var f = name == null ? null : Directory.GetFiles (Path.Combine (ResPath, "layout")).FirstOrDefault (x => string.Equals (Path.GetFileNameWithoutExtension (x), name, StringComparison.OrdinalIgnoreCase));
+			return f ?? throw new Android.Content.Res.Resources.NotFoundException ("layout " + (name ?? id.ToString ()));
 		}
 	}
 }

@@ -95,7 +95,7 @@ namespace Welbelix.Adapters
 
 		private async Task<Profile> GetProfile()
 		{
-			var profile = await ProfileManager.GetRemoteProfile ();
+			var profile = await ProfileManager.LoadProfile (PassportManager.GetPassportId ());
 			return profile;
 		}
 

@@ -115,13 +115,14 @@ namespace Welbelix.Adapters
             Profile profile = request.Profile;
             // If the server reports no update, nothing is reloaded and OnCompleteRequest is not
             // raised.
-            var isUpdated = await FriendManager.RequestFriend(request.RequestId, false, "");
+            request.IsApproved = false;
+            var isUpdated = await FriendManager.AuditFriend(request);
             if (isUpdated)
             {
                 //refresh
                 try
                 {
-                    var friendRequests = await FriendManager.GetFriendRequest();
+                    var friendRequests = FriendManager.GetPendingFriendRequest(true);
                     // The list is cleared and refilled in place, so the list object passed to the
                     // constructor sees the new contents.
                     this.FriendRequests.Clear();
@@ -146,14 +147,15 @@ namespace Welbelix.Adapters
             int position = (int)((View)sender).Tag;
             FriendRequest request = this.FriendRequests[position];
             Profile profile = request.Profile;
-            var isUpdated = await FriendManager.RequestFriend(request.RequestId, true, "");
+            request.IsApproved = true;
+            var isUpdated = await FriendManager.AuditFriend(request);
 
             if (isUpdated)
             {
                 //refresh
                 try
                 {
-                    var friendRequests = await FriendManager.GetFriendRequest();
+                    var friendRequests = FriendManager.GetPendingFriendRequest(true);
                     this.FriendRequests.Clear();
                     foreach (var friendRequest in friendRequests)
                     {

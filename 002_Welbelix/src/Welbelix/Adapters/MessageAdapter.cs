@@ -286,7 +286,7 @@ namespace Welbelix.Adapters
                         }
                         try
                         {
-                            VoiceMessage voice = JsonHelper.ParseFromJson<VoiceMessage>(msg.Message.Content);
+                            VoiceMessage voice = BL.JsonHelper.ParseFromJson<VoiceMessage>(msg.Message.Content);
                             if (voice != null)
                             {
                                 holder.VoiceLength.Text = voice.len.ToString() + "\"";
@@ -487,7 +487,7 @@ namespace Welbelix.Adapters
                         // at once, so there is feedback during the download.
                         player.Stop();
 
-                        VoiceMessage voice = JsonHelper.ParseFromJson<VoiceMessage>(holder.Message.Content);
+                        VoiceMessage voice = BL.JsonHelper.ParseFromJson<VoiceMessage>(holder.Message.Content);
                         if (voice != null)
                         {
                             // Kept so that OnPlayCompletion can stop this row's animation. If the

@@ -196,16 +196,9 @@ namespace Welbelix.Adapters
             if (OnHandleRequest != null)
                 OnHandleRequest(this, new EventArgs());
 
-            FriendRequest request = new FriendRequest()
-            {
-                FriendId = model.PassportId,
-                Message = String.Format("你好，我是{0}，邀请你成为我的好友。", PassportManager.GetLocalProfile().Nickname),
-                FriendLocalMobile = new String(model.Mobile.TakeLast(8).ToArray())
-            };
-
             // The result is not checked; OnCompleteRequest fires either way so the activity hides
             // loading and reloads.
-            Boolean bSuccess = await FriendManager.RequestAddFriend(request);
+            Boolean bSuccess = await FriendManager.ApplyFriend(model.PassportId);
 
             if (OnCompleteRequest != null)
                 OnCompleteRequest(this, new EventArgs());
@@ -222,11 +215,10 @@ namespace Welbelix.Adapters
             if (OnHandleRequest != null)
                 OnHandleRequest(this, new EventArgs());
 
-            // The request is processed with a profile fetched fresh from the server, not with the
-            // cached request profile.
-            Profile profile = await ProfileManager.GetProfileFromServer(model.FriendId);
+            // The decision is sent with the request itself.
+            model.IsApproved = false;
 
-            Boolean bSuccess = await FriendManager.ProcessFriendRequest(profile, false);
+            Boolean bSuccess = await FriendManager.AuditFriend(model);
 
             if (OnCompleteRequest != null)
                 OnCompleteRequest(this, new EventArgs());
@@ -243,9 +235,9 @@ namespace Welbelix.Adapters
             if (OnHandleRequest != null)
                 OnHandleRequest(this, new EventArgs());
 
-            Profile profile = await ProfileManager.GetProfileFromServer(model.FriendId);
+            model.IsApproved = true;
 
-            Boolean bSuccess = await FriendManager.ProcessFriendRequest(profile, true);
+            Boolean bSuccess = await FriendManager.AuditFriend(model);
 
             if (OnCompleteRequest != null)
                 OnCompleteRequest(this, new EventArgs());

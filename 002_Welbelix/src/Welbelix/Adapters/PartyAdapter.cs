@@ -407,6 +407,35 @@ namespace Welbelix.Adapters
             }
         }
 
+        /// <summary>
+        /// Called on a worker thread; waits for the server. A failure is shown as a toast.
+        /// </summary>
+        private void SetInviteAccept(Invite invite)
+        {
+            AnswerInvite(InviteManager.AcceptionInvitation, invite, "接受邀请失败");
+        }
+
+        private void SetInviteReject(Invite invite)
+        {
+            AnswerInvite(InviteManager.RejectInvitation, invite, "拒绝邀请失败");
+        }
+
+        private void AnswerInvite(Func<Invite, Task<bool>> answer, Invite invite, string error)
+        {
+            string message = null;
+            try
+            {
+                if (!answer(invite).Result)
+                    message = error;
+            }
+            catch (Exception ex)
+            {
+                message = error + ":" + (ex.InnerException ?? ex).Message;
+            }
+            if (message != null)
+                context.RunOnUiThread(() => NotifyHelper.NotifyError(context, message));
+        }
+
         private void Info_Click(object sender, EventArgs e)
         {
             int index = (int)((View)sender).Tag;

@@ -10,7 +10,6 @@ using Welbelix;
 using Welbelix.BL;
 using System.Runtime;
 using Android.Util;
-using Welbelix.BL.Common;
 using System.Threading.Tasks;
 using CN.Sharesdk.Framework;
 
