@@ -3,6 +3,8 @@
 // the UI thread (the main Looper) on a thread of its own, and takes a user's commands, each answered with the screen as text.
 using System;
 using System.Collections.Concurrent;
+using System.Collections.Generic;
+using System.Diagnostics;
 using System.IO;
 using System.Linq;
 using System.Reflection;
@@ -59,7 +61,7 @@ namespace Welbelix.AndroidDevice
 			return (error == null ? "" : "! " + error + "\n") + screen.Render ();
 		});
 
-		/// Switches the phone off: finishes the activities, stops the services and terminates the application.
+		/// Switches the phone off: finishes the activities, stops the services, clears the notifications and terminates the application.
 		public void Dispose ()
 		{
 			if (ui == null) return;
@@ -67,6 +69,7 @@ namespace Welbelix.AndroidDevice
 				foreach (var a in Host.Activities.ToList ()) a.Finish ();
 				foreach (var s in Host.Services.ToList ()) s.StopSelf ();
 				foreach (var d in Host.Dialogs.ToList ()) d.Dismiss ();
+				lock (Host.Notifications) Host.Notifications.Clear ();
 				Looper.RunPending ();
 				Host.App?.OnTerminate ();
 				return null;
@@ -120,6 +123,16 @@ namespace Welbelix.AndroidDevice
 				return b == null ? "no choice " + rest : Post (() => b.Tap ());
 			case "back":
 				return Post (Host.Back);
+			case "pull":
+				return (v = Find (rest, 0)) == null ? "no view " + rest : Post (() => v.Drag (300));
+			case "notification":
+				KeyValuePair<int, Notification> hit;
+				lock (Host.Notifications) {
+					hit = Host.Notifications.LastOrDefault (kv => rest == kv.Value.ContentTitle || rest == kv.Value.ContentText || rest == kv.Value.ToString ());
+					if (hit.Value == null) return "no notification " + rest;
+					if (hit.Value.Flags.HasFlag (NotificationFlags.AutoCancel)) Host.Notifications.Remove (hit.Key);
+				}
+				return Post (() => hit.Value.ContentIntent?.Send ());
 			case "push":
 				var receiver = app.GetTypes ().First (t => t.IsSubclassOf (typeof (Com.Baidu.Frontia.Api.FrontiaPushMessageReceiver)) && !t.IsAbstract);
 				return Post (() => ((Com.Baidu.Frontia.Api.FrontiaPushMessageReceiver) Activator.CreateInstance (receiver)).OnMessage (Host.App, rest, null));
@@ -164,18 +177,47 @@ namespace Welbelix.AndroidDevice
 		}
 
 		/// Runs the UI thread until it and the thread pool have been quiet for quietMillis, or maxMillis have passed.
+		// Work the app has in hand: the UI queue, queued or running thread-pool items beyond those of the caller, HTTP calls in flight.
+		static int httpInFlight;
+
+		static Device ()
+		{
+			DiagnosticListener.AllListeners.Subscribe (new Observer<DiagnosticListener> (l => {
+				if (l.Name == "HttpHandlerDiagnosticListener")
+					l.Subscribe (new Observer<KeyValuePair<string, object>> (e => {
+						if (e.Key == "System.Net.Http.Request") Interlocked.Increment (ref httpInFlight);
+						else if (e.Key == "System.Net.Http.Response") Interlocked.Decrement (ref httpInFlight);
+					}), (name, a, b) => true);
+			}));
+		}
+
+		static int Working ()
+		{
+			ThreadPool.GetMaxThreads (out int max, out _);
+			ThreadPool.GetAvailableThreads (out int available, out _);
+			return max - available;
+		}
+
 		static void Settle (int maxMillis, int quietMillis)
 		{
 			var end = DateTime.UtcNow.AddMilliseconds (maxMillis);
 			var quietSince = DateTime.UtcNow;
-			long done = ThreadPool.CompletedWorkItemCount;
+			int callers = Working ();
 			while (DateTime.UtcNow < end) {
-				bool busy = Looper.RunPending () > 0 || ThreadPool.PendingWorkItemCount > 0 || ThreadPool.CompletedWorkItemCount != done;
-				done = ThreadPool.CompletedWorkItemCount;
+				bool busy = Looper.RunPending () > 0 || ThreadPool.PendingWorkItemCount > 0 || Working () > callers || httpInFlight > 0;
 				if (busy) quietSince = DateTime.UtcNow;
 				else if ((DateTime.UtcNow - quietSince).TotalMilliseconds >= quietMillis) return;
 				Thread.Sleep (10);
 			}
+		}
+
+		sealed class Observer<T> : IObserver<T>
+		{
+			readonly Action<T> next;
+			public Observer (Action<T> next) { this.next = next; }
+			public void OnNext (T value) => next (value);
+			public void OnError (Exception error) { }
+			public void OnCompleted () { }
 		}
 
 		void Loop ()

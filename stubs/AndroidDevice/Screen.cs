@@ -1,6 +1,6 @@
 // Stands in for the phone's display: the screen as text. The top activity (and its current tab), its title, each shown view that
-// has a Resource.Id name with its type and text or state, list rows through their adapter, the open dialog and menu, and the
-// toasts and notifications that came since the last screen.
+// has a Resource.Id name with its type and text or state, a map's markers, list rows through their adapter, the open dialog and menu, and the
+// toasts, notifications, sounds played and intents for other apps (share, SMS, gallery) that came since the last screen.
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -15,6 +15,8 @@ namespace Welbelix.AndroidDevice
 	sealed class Screen
 	{
 		readonly HashSet<Notification> seen = new HashSet<Notification> (ReferenceEqualityComparer.Instance);
+		int intents = Host.ExternalIntents.Count, played = Android.Media.MediaPlayer.Played.Count;
+		int shares = CN.Sharesdk.Framework.ShareSDK.Shares.Count;
 
 		public string Render ()
 		{
@@ -43,6 +45,11 @@ namespace Welbelix.AndroidDevice
 			lock (Host.Notifications)
 				foreach (var n in Host.Notifications.Values)
 					if (seen.Add (n)) sb.AppendLine ("notification: " + n);
+			lock (Android.Media.MediaPlayer.Played)
+				for (; played < Android.Media.MediaPlayer.Played.Count; played++) sb.AppendLine ("played: " + System.IO.Path.GetFileName (Android.Media.MediaPlayer.Played [played]));
+			for (; intents < Host.ExternalIntents.Count; intents++) sb.AppendLine ("intent: " + Host.ExternalIntents [intents]);
+			lock (CN.Sharesdk.Framework.ShareSDK.Shares)
+				for (; shares < CN.Sharesdk.Framework.ShareSDK.Shares.Count; shares++) sb.AppendLine ("share: " + CN.Sharesdk.Framework.ShareSDK.Shares [shares]);
 			return sb.ToString ().TrimEnd ();
 		}
 
@@ -60,6 +67,8 @@ namespace Welbelix.AndroidDevice
 				sb.AppendLine ();
 				depth++;
 			}
+			if (v is Com.Amap.Api.Maps.MapView map)
+				foreach (var m in map.Map.MapScreenMarkers) sb.Append (' ', depth * 2).Append ("marker: ").AppendLine (m.ToString ());
 			if (v is AdapterView list) {
 				int headers = (list as ListView)?.HeaderViewsCount ?? 0, rows = list.Count - headers - ((list as ListView)?.FooterViewsCount ?? 0);
 				for (int i = 0; i < list.ChildCount; i++) {
@@ -75,7 +84,7 @@ namespace Welbelix.AndroidDevice
 		static string State (View v)
 		{
 			var mark = v is ICheckable c ? (c.Checked ? "[x]" : "[ ]") : null;
-			if (v is TextView t) return (mark == null ? "" : mark + " ") + "\"" + t.Text + "\"" + (v.Enabled ? "" : " (disabled)");
+			if (v is TextView t) return (mark == null ? "" : mark + " ") + "\"" + t.Text + "\"" + (v.Enabled ? "" : " (disabled)") + (v.Selected ? " (selected)" : "") + (v.Activated ? " (activated)" : "");
 			if (v is ImageView) return v.Tag?.ToString ();
 			if (v is ProgressBar p) return p.Progress + "/" + p.Max;
 			return mark;

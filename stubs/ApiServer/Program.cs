@@ -38,11 +38,12 @@ namespace Welbelix.ApiServer
 
         public string Me() => MeOrNull() ?? throw new Fail("请先登录");
 
-        /// <summary>Items changed after `lasttime` (ticks), oldest first (newest first if desc), page `index` (from 1) of `size`.</summary>
+        /// <summary>Items changed after `lasttime` (ticks), oldest first; or, desc (a history), the items before `lasttime`, newest
+        /// first; page `index` (from 1) of `size`.</summary>
         public (T[] List, int Total) Page<T>(IEnumerable<T> items, Func<T, long> key, bool desc = false)
         {
             long.TryParse(Q("lasttime"), out var since);
-            var all = items.Where(o => key(o) > since).ToList();
+            var all = items.Where(o => desc ? since <= 0 || key(o) < since : key(o) > since).ToList();
             int size = Math.Max(N("size", 20), 1), index = Math.Max(N("index", 1), 1);
             return ((desc ? all.OrderByDescending(key) : all.OrderBy(key)).Skip((index - 1) * size).Take(size).ToArray(), all.Count);
         }
@@ -494,7 +495,7 @@ namespace Welbelix.ApiServer
                 l.longitude = r.longitude;
                 l.canceled = false;
                 l.lasttime_ticks = s.Now();
-                l.expiretime_ticks = DateTime.UtcNow.AddHours(1).Ticks;
+                l.expiretime_ticks = DateTime.Now.AddHours(1).Ticks;
                 s.PartyUpdate(me, p, "ml", "分享了位置");
                 return new ShareLocationResponse();
             });

@@ -1,8 +1,10 @@
 // Stand-in for the Baidu push SDK classes the app calls and the 001 binding lacks: com.baidu.android.pushservice.PushManager and
 // PushConstants, and com.baidu.frontia.api.FrontiaPushMessageReceiver. No push server is here: StartWork records that push work
-// started, and a push message reaches the receiver as the SDK's broadcast (an Intent with ActionMessage) or through OnMessage.
+// started and binds this phone's channel (OnBind to the app's receiver), and a push message reaches the receiver as the SDK's
+// broadcast (an Intent with ActionMessage) or through OnMessage.
 using System;
 using System.Collections.Generic;
+using System.Linq;
 using Android.Content;
 using Android.Runtime;
 
@@ -26,9 +28,19 @@ namespace Com.Baidu.Android.Pushservice
 		/// The api keys push work was started with, in order.
 		public static readonly List<string> Started = new List<string> ();
 
+		/// This phone's push channel (the SDK's user id for the app).
+		static readonly string userId = Guid.NewGuid ().ToString ("N");
+
+		/// Records the start; the bind result (this phone's user and channel id) then goes to the app's push receiver, as the SDK's
+		/// RECEIVE broadcast to the receiver the manifest declares.
 		public static void StartWork (Context context, int loginType, string apiKey)
 		{
 			lock (Started) Started.Add (apiKey);
+			var receiver = global::Android.App.Host.App?.GetType ().Assembly.GetTypes ()
+				.FirstOrDefault (t => t.IsSubclassOf (typeof (Com.Baidu.Frontia.Api.FrontiaPushMessageReceiver)) && !t.IsAbstract);
+			if (receiver != null)
+				new global::Android.OS.Handler (global::Android.OS.Looper.MainLooper).Post (() =>
+					((Com.Baidu.Frontia.Api.FrontiaPushMessageReceiver) Activator.CreateInstance (receiver)).OnBind (context, 0, apiKey, userId, userId, ""));
 		}
 
 		public static bool IsPushEnabled (Context context)

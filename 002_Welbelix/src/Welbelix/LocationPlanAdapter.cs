@@ -63,7 +63,7 @@ namespace Welbelix
 				holder.zan = convertView.FindViewById<Button> (Resource.Id.LocationButton1);
 				holder.set = convertView.FindViewById<Button> (Resource.Id.LocationButton2);
 				holder.delete = convertView.FindViewById<Button> (Resource.Id.LocationButton3);
-				convertView.FindViewById (Resource.Id.LocationPanel1).Click += (sender, e) => Raise (OnShowLocationPlan, holder);
+				convertView.Click += (sender, e) => Raise (OnShowLocationPlan, holder);
 				holder.zan.Click += (sender, e) => Raise (OnZan, holder);
 				holder.set.Click += (sender, e) => Raise (OnSet, holder);
 				holder.delete.Click += (sender, e) => Raise (OnDelete, holder);
@@ -77,8 +77,9 @@ namespace Welbelix
 			holder.name.Text = plan.IsPartyLocation ? "[聚会地点] " + plan.Location : plan.Location;
 			holder.address.Text = plan.Address ?? string.Empty;
 			var owner = plan.Profile != null && !string.IsNullOrEmpty (plan.Profile.Nickname) ? plan.Profile.Nickname + " 提议" : string.Empty;
-			if (plan.VotedMembers != null && plan.VotedMembers.Count > 0) {
-				owner += string.Format ("  {0} 赞同", string.Join ("、", plan.VotedMembers.Where (o => o != null).Select (o => o.Nickname)));
+			var voters = plan.VotedMembers == null ? "" : string.Join ("、", plan.VotedMembers.Where (o => o != null && !string.IsNullOrEmpty (o.Nickname)).Select (o => o.Nickname));
+			if (voters.Length > 0) {
+				owner += "  " + voters + " 赞同";
 			}
 			holder.owner.Text = owner;
 			var stored = !string.IsNullOrEmpty (plan.LocationPlanId);

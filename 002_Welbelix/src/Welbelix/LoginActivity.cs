@@ -216,7 +216,12 @@ namespace Welbelix
 			var source = e.P0.Name.ToLower ();
 			var uid = e.P0.Db.UserId;
 			try {
-				var ok = await PassportManager.LoginByThird (source, uid);
+				var ok = false;
+				try {
+					ok = await PassportManager.LoginByThird (source, uid);
+				} catch (Exception) {
+					// an account not known yet is registered below
+				}
 				var registered = !ok && !string.IsNullOrEmpty (await PassportManager.RegisterByThird (source, uid));
 				RunOnUiThread (() => {
 					LoadingHelper.HideLoading (this);

@@ -111,8 +111,15 @@ namespace Welbelix
 			}
 		}
 
+		/// <summary>
+		/// The fly-out panel takes the place of the map's detail card, which would otherwise cover it.
+		/// </summary>
 		void ShowPanel (View panel)
 		{
+			var card = context.FindViewById (Resource.Id.LocationDetailPanel);
+			if (card != null) {
+				card.Visibility = ViewStates.Gone;
+			}
 			if (panel != shownPanel) {
 				contentPanel.RemoveAllViews ();
 				contentPanel.AddView (panel);

@@ -243,6 +243,7 @@ namespace Welbelix
                         NotifyHelper.NotifyError(context, "无法获取您当前的位置，请稍后再试");
                         MyLocationManager.Instance().RequestLocation();
                         LoadingHelper.HideLoading(context);
+                        PopulateData();
                     }
                 }
                 else
@@ -261,6 +262,7 @@ namespace Welbelix
         private async void CancelShareLocation()
         {
             bool retval = await Welbelix.BL.MemberLocationManager.CancelShareMyLocationAsync(party.PartyId, true);
+            PopulateData();
         }
 
         /// <summary>
@@ -270,6 +272,8 @@ namespace Welbelix
         private async void ShareMyLocation(AMapLocation location)
         {
             bool retval = await Welbelix.BL.MemberLocationManager.ShareMyLocationAsync(party.PartyId, location.Latitude, location.Longitude, DateTime.Now.AddHours(1));
+            LoadingHelper.HideLoading(context);
+            PopulateData();
         }
     }
 }

@@ -378,7 +378,7 @@ namespace Welbelix
         {
             RunOnUiThread(async () =>
             {
-                if (party == null)
+                if (party == null || partyid > 0)
                 {
                     party = PartyManager.GetParty(partyid);
                     FlagIsRead();

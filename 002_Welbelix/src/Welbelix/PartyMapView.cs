@@ -83,6 +83,22 @@ namespace Welbelix
 			planMarkers [PlanKey (plan)] = ShowMarker (marker, new LocationDetailItem (plan), BitmapDescriptorFactory.HueOrange, select);
 		}
 
+		/// <summary>
+		/// Every suggested place besides the venue, unselected; a marker whose plan is gone (deleted, or now
+		/// the venue) goes.
+		/// </summary>
+		public void DisplayLocationPlans (Party party)
+		{
+			var plans = PartyPlanManager.GetLocationPlans (party).Where (o => !PartyPlanManager.IsPartyLocation (o, party)).ToList ();
+			foreach (var key in planMarkers.Keys.Except (plans.Select (PlanKey)).ToList ()) {
+				RemoveMarker (planMarkers [key]);
+				planMarkers.Remove (key);
+			}
+			foreach (var plan in plans) {
+				DisplayLocationPlan (plan, false);
+			}
+		}
+
 		public void RemoveLocationPlan (LocationPlan plan)
 		{
 			Marker marker;

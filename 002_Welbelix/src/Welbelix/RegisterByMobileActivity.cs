@@ -195,7 +195,8 @@ namespace Welbelix
             }
 
             var result = await Task<bool>.Run(()=>{
-                return PassportManager.VerifyMobile(mobile, code);
+                // The server refuses a wrong code with an error, which counts as a failed check.
+                return PassportManager.VerifyMobile(mobile, code).ContinueWith(t => t.Status == TaskStatus.RanToCompletion && t.Result);
             });
 
             if(result)

@@ -24,7 +24,7 @@ namespace Welbelix
         /// <summary>
         /// Static, so the results outlive the activity and are shared by every instance of it.
         /// </summary>
-        public static IList<Profile> profiles;
+        public static IList<Profile> profiles = new List<Profile>();
 
         private String keyword;
 

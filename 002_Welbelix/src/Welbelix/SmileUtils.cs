@@ -1,3 +1,4 @@
+using System;
 using System.Collections.Generic;
 using System.Reflection;
 using Android.Content;
@@ -13,41 +14,13 @@ namespace Welbelix
 	/// </summary>
 	public static class SmileUtils
 	{
-		public static string ee_1 = "[ee_1]";
-		public static string ee_2 = "[ee_2]";
-		public static string ee_3 = "[ee_3]";
-		public static string ee_4 = "[ee_4]";
-		public static string ee_5 = "[ee_5]";
-		public static string ee_6 = "[ee_6]";
-		public static string ee_7 = "[ee_7]";
-		public static string ee_8 = "[ee_8]";
-		public static string ee_9 = "[ee_9]";
-		public static string ee_10 = "[ee_10]";
-		public static string ee_11 = "[ee_11]";
-		public static string ee_12 = "[ee_12]";
-		public static string ee_13 = "[ee_13]";
-		public static string ee_14 = "[ee_14]";
-		public static string ee_15 = "[ee_15]";
-		public static string ee_16 = "[ee_16]";
-		public static string ee_17 = "[ee_17]";
-		public static string ee_18 = "[ee_18]";
-		public static string ee_19 = "[ee_19]";
-		public static string ee_20 = "[ee_20]";
-		public static string ee_21 = "[ee_21]";
-		public static string ee_22 = "[ee_22]";
-		public static string ee_23 = "[ee_23]";
-		public static string ee_24 = "[ee_24]";
-		public static string ee_25 = "[ee_25]";
-		public static string ee_26 = "[ee_26]";
-		public static string ee_27 = "[ee_27]";
-		public static string ee_28 = "[ee_28]";
-		public static string ee_29 = "[ee_29]";
-		public static string ee_30 = "[ee_30]";
-		public static string ee_31 = "[ee_31]";
-		public static string ee_32 = "[ee_32]";
-		public static string ee_33 = "[ee_33]";
-		public static string ee_34 = "[ee_34]";
-		public static string ee_35 = "[ee_35]";
+		public static string ee_1 = "[ee_1]", ee_2 = "[ee_2]", ee_3 = "[ee_3]", ee_4 = "[ee_4]", ee_5 = "[ee_5]";
+		public static string ee_6 = "[ee_6]", ee_7 = "[ee_7]", ee_8 = "[ee_8]", ee_9 = "[ee_9]", ee_10 = "[ee_10]";
+		public static string ee_11 = "[ee_11]", ee_12 = "[ee_12]", ee_13 = "[ee_13]", ee_14 = "[ee_14]", ee_15 = "[ee_15]";
+		public static string ee_16 = "[ee_16]", ee_17 = "[ee_17]", ee_18 = "[ee_18]", ee_19 = "[ee_19]", ee_20 = "[ee_20]";
+		public static string ee_21 = "[ee_21]", ee_22 = "[ee_22]", ee_23 = "[ee_23]", ee_24 = "[ee_24]", ee_25 = "[ee_25]";
+		public static string ee_26 = "[ee_26]", ee_27 = "[ee_27]", ee_28 = "[ee_28]", ee_29 = "[ee_29]", ee_30 = "[ee_30]";
+		public static string ee_31 = "[ee_31]", ee_32 = "[ee_32]", ee_33 = "[ee_33]", ee_34 = "[ee_34]", ee_35 = "[ee_35]";
 
 		static Dictionary<string, int> emoticons;
 
@@ -74,7 +47,7 @@ namespace Welbelix
 			var spannable = new SpannableString (text ?? string.Empty);
 			var body = text ?? string.Empty;
 			foreach (var item in Emoticons) {
-				for (int i = body.IndexOf (item.Key); i >= 0; i = body.IndexOf (item.Key, i + item.Key.Length))
+				for (int i = body.IndexOf (item.Key, StringComparison.Ordinal); i >= 0; i = body.IndexOf (item.Key, i + item.Key.Length, StringComparison.Ordinal))
 					spannable.SetSpan (new ImageSpan (context, item.Value), i, i + item.Key.Length, SpanTypes.ExclusiveExclusive);
 			}
 			return spannable;

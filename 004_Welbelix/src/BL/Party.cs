@@ -35,7 +35,7 @@ namespace Welbelix.BL
 
         public DateTime? CanceledTime { get; set; }
 
-        public bool Editing { get; internal set; }
+        public bool Editing { get; set; }
 
         public int MemberCount { get; set; }
         public int MessageCount { get; set; }

@@ -127,12 +127,13 @@ namespace Welbelix.DL
 		}
 
 		/// <summary>
-		/// The parties linked to the passport through MyParty.
+		/// The parties linked to the passport through MyParty: its drafts and those it is a member of (not the ones it is only invited to).
 		/// </summary>
 		public static IList<Party> GetMyParties (string passportId)
 		{
 			var keys = GetItems<MyParty> ().Where (o => o.PassportId == passportId).Select (o => o.PartyKey).ToList ();
-			return GetItems<Party> ().Where (o => keys.Contains (o.ID)).ToList ();
+			var member = GetItems<PartyMember> ().Where (o => o.PassportId == passportId && !o.IsQuit).Select (o => o.PartyId).ToList ();
+			return GetItems<Party> ().Where (o => keys.Contains (o.ID) && (string.IsNullOrEmpty (o.PartyId) || member.Contains (o.PartyId))).ToList ();
 		}
 
 		static Profile GetProfile (IEnumerable<Profile> profiles, string passportId)

@@ -419,6 +419,8 @@ namespace Android.App
 		/// The intents it starts, the last one on top.
 		public Intent [] Intents { get; }
 		public static PendingIntent GetActivities (Context context, int requestCode, Intent [] intents, PendingIntentFlags flags) => new PendingIntent (intents);
+		/// Starts its activities as a fresh task (as TaskStackBuilder makes it): the app's open activities close, the last intent's is on top.
+		public void Send () => Host.StartTask (Intents);
 	}
 
 	public enum Importance { Foreground = 100, Background = 400 }

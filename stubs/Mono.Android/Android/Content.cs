@@ -120,24 +120,26 @@ namespace Android.Content
 		public IntentFilterAttribute (string [] actions) { }
 	}
 
-	/// The phone's contacts provider: the device adds contacts (AddContact); Query answers the two ContactsContract tables.
+	/// The phone's contacts provider: a book kept in the phone's home folder (contacts.txt), which the device fills (AddContact);
+	/// Query answers the two ContactsContract tables the app reads.
 	public class ContentResolver : Java.Lang.Object
 	{
 		internal static readonly ContentResolver Instance = new ContentResolver ();
-		static readonly List<(int id, string name, string phone)> contacts = new List<(int, string, string)> ();
+		static string Book => System.IO.Path.Combine (System.Environment.GetFolderPath (System.Environment.SpecialFolder.UserProfile), "contacts.txt");
 
-		public static void AddContact (string name, string phone) { lock (contacts) contacts.Add ((contacts.Count + 1, name, phone)); }
+		public static void AddContact (string name, string phone) { lock (Instance) System.IO.File.AppendAllLines (Book, new [] { name + "\t" + phone }); }
 
 		public Android.Database.ICursor Query (Android.Net.Uri uri, string [] projection, string selection, string [] selectionArgs, string sortOrder)
 		{
-			List<(int id, string name, string phone)> rows;
-			lock (contacts) rows = contacts.ToList ();
+			string [] lines;
+			lock (Instance) lines = System.IO.File.Exists (Book) ? System.IO.File.ReadAllLines (Book) : new string [0];
+			var rows = lines.Select ((l, i) => (id: i + 1, name: l.Split ('\t') [0], phone: l.Split ('\t') [1]));
 			if (uri == Android.Provider.ContactsContract.CommonDataKinds.Phone.ContentUri) {
 				var m = System.Text.RegularExpressions.Regex.Match (selection ?? "", @"CONTACT_ID\s*=\s*(\d+)", System.Text.RegularExpressions.RegexOptions.IgnoreCase);
 				return new Android.Database.ListCursor (new [] { "contact_id", "data1" },
 					rows.Where (r => !m.Success || r.id == int.Parse (m.Groups [1].Value)).Select (r => new object [] { r.id, r.phone }));
 			}
-			return new Android.Database.ListCursor (new [] { "_id", "display_name", "has_phone_number" }, rows.Select (r => new object [] { r.id, r.name, string.IsNullOrEmpty (r.phone) ? 0 : 1 }));
+			return new Android.Database.ListCursor (new [] { "_id", "display_name", "has_phone_number" }, rows.Select (r => new object [] { r.id, r.name, 1 }));
 		}
 	}
 }

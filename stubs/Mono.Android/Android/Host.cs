@@ -106,6 +106,12 @@ namespace Android.App
 			});
 		}
 
+		internal static void StartTask (Intent [] intents)
+		{
+			Post (() => { foreach (var a in Activities.ToList ()) Remove (a); });
+			foreach (var i in intents) Launch (App, i, -1);
+		}
+
 		static void Remove (Activity a)
 		{
 			a.IsFinishing = true;
@@ -115,14 +121,11 @@ namespace Android.App
 			a.PerformDestroy ();
 		}
 
-		/// What the phone's own apps answer: the gallery picks its one picture, the cropper returns it as a bitmap.
+		/// What the phone's own apps answer: the gallery has no picture (none is made up), so a pick comes back cancelled; the cropper
+		/// returns a given picture as a bitmap.
 		static Intent Answer (Intent i)
 		{
 			if (i.Action == Intent.ActionChooser) i = i.Extras.Get (Intent.ExtraIntent) as Intent;
-			var dir = Path.Combine (ResPath ?? ".", "drawable");
-			var picture = Directory.Exists (dir) ? Directory.GetFiles (dir, "*.png").OrderBy (f => f).FirstOrDefault () : null;
-			if (i.Action == Intent.ActionGetContent && (i.Type ?? "image/").StartsWith ("image/") && picture != null)
-				return new Intent { Data = Android.Net.Uri.Parse ("file://" + picture) };
 			if (i.Action == "com.android.camera.action.CROP" && i.Data != null)
 				return new Intent ().PutExtra ("data", Android.Graphics.Bitmap.FromFile (i.Data.Path));
 			return null;

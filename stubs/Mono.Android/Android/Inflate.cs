@@ -40,8 +40,17 @@ namespace Android.Views
 			var visibility = (string) e.Attribute (A + "visibility");
 			if (visibility != null) v.Visibility = visibility == "gone" ? ViewStates.Gone : ViewStates.Invisible;
 			if (v is TextView text && e.Attribute (A + "text") != null) text.Text = (string) e.Attribute (A + "text");
-			if (v is ViewGroup g) foreach (var c in e.Elements ()) g.AddView (Create (c));
+			if (v is ViewGroup g) foreach (var c in e.Elements ()) g.AddView (Create (c), Params (g, c));
 			return v;
+		}
+
+		/// The layout params the parent makes from the child's layout_width and layout_height, as Android's generateLayoutParams.
+		static ViewGroup.LayoutParams Params (ViewGroup parent, XElement e)
+		{
+			int Size (string a) => (string) e.Attribute (A + a) is string s && s.EndsWith ("_parent") ? ViewGroup.LayoutParams.MatchParent
+				: int.TryParse (new string (((string) e.Attribute (A + a) ?? "").TakeWhile (char.IsDigit).ToArray ()), out int n) ? n : ViewGroup.LayoutParams.WrapContent;
+			int w = Size ("layout_width"), h = Size ("layout_height");
+			return parent is LinearLayout ? new LinearLayout.LayoutParams (w, h) : parent is RelativeLayout ? new RelativeLayout.LayoutParams (new ViewGroup.MarginLayoutParams (w, h)) : new ViewGroup.MarginLayoutParams (w, h);
 		}
 
 		/// A framework view by its short name, a custom view by its full class name.

@@ -31,11 +31,11 @@ namespace Android.Views
 		public virtual Java.Lang.Object Tag { get; set; }
 		public virtual bool Enabled { get; set; } = true;
 		public bool Selected { get; set; }
+		public bool Activated { get; set; }
 		public bool Pressed { get; set; }
 		public bool IsFocused { get; private set; }
 		public IViewParent Parent { get; internal set; }
 		public ViewGroup.LayoutParams LayoutParameters { get; set; }
-		public Drawable Background { get; private set; }
 		public int Width => 0;
 		public int Height => 0;
 		public int MeasuredWidth { get; private set; }
@@ -132,8 +132,8 @@ namespace Android.Views
 		internal T Find<T> () where T : View => Walk ().OfType<T> ().FirstOrDefault ();
 
 		public void SetPadding (int left, int top, int right, int bottom) { }
-		public void SetBackgroundResource (int resid) => Background = Drawable.FromResource (resid);
-		public void SetBackgroundColor (Color color) => Background = null;
+		public void SetBackgroundResource (int resid) { }
+		public void SetBackgroundColor (Color color) { }
 		public void SetMinimumWidth (int w) { }
 		public void SetMinimumHeight (int h) { }
 		public void Measure (int widthMeasureSpec, int heightMeasureSpec)
@@ -171,7 +171,6 @@ namespace Android.Views
 		public virtual IList<View> Children => children;
 		public int ChildCount => Children.Count;
 		public View GetChildAt (int index) => index >= 0 && index < Children.Count ? Children [index] : null;
-		public int IndexOfChild (View child) => Children.IndexOf (child);
 		public virtual void AddView (View child)
 		{
 			if (child.Parent is ViewGroup old) old.RemoveView (child);
@@ -209,7 +208,7 @@ namespace Android.Views
 
 	sealed class WindowManager : Java.Lang.Object, IWindowManager { public Display DefaultDisplay { get; } = new Display (); }
 
-	/// A 480 x 800 screen.
+	/// A screen 480 pixels wide.
 	public class Display : Java.Lang.Object { public int Width => 480; }
 
 	/// The window of an activity or dialog: a decor view with the title bar (a custom title when set) above the content.
@@ -219,9 +218,9 @@ namespace Android.Views
 		internal Window (Context context)
 		{
 			this.context = context;
-			var decor = new Android.Widget.LinearLayout (context) { Orientation = Android.Widget.Orientation.Vertical };
+			var decor = new Android.Widget.LinearLayout (context);
 			TitleContainer = new Android.Widget.FrameLayout (context);
-			ContentParent = new Android.Widget.FrameLayout (context) { Id = Host.AndroidId ("content") };
+			ContentParent = new Android.Widget.FrameLayout (context) { Id = Android.Resource.Id.Content };
 			decor.AddView (TitleContainer);
 			decor.AddView (ContentParent);
 			DecorView = decor;

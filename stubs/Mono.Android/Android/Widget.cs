@@ -348,21 +348,6 @@ namespace Android.Widget
 			return true;
 		}
 
-		public event EventHandler<ItemLongClickEventArgs> ItemLongClick;
-		/// A long press on the row at this position; false when nothing handles it.
-		public bool PerformItemLongClick (int position)
-		{
-			if (ItemLongClick == null) return false;
-			var e = new ItemLongClickEventArgs (true, this, GetChildAt (position), position, ItemId (position));
-			ItemLongClick (this, e);
-			return e.Handled;
-		}
-
-		public class ItemLongClickEventArgs : EventArgs
-		{
-			public ItemLongClickEventArgs (bool handled, AdapterView parent, View view, int position, long id) { Handled = handled; Parent = parent; View = view; Position = position; Id = id; }
-			public bool Handled { get; set; } public AdapterView Parent { get; } public View View { get; } public int Position { get; } public long Id { get; }
-		}
 		public class ItemClickEventArgs : EventArgs
 		{
 			public ItemClickEventArgs (AdapterView parent, View view, int position, long id) { Parent = parent; View = view; Position = position; Id = id; }

@@ -75,6 +75,7 @@ namespace Welbelix.Tests.Core
             Database.SaveItem(theirs);
             Database.SaveItem(new MyParty { PassportId = "me", PartyKey = mine.ID, PartyId = "x1" });
             Database.SaveItem(new MyParty { PassportId = "other", PartyKey = theirs.ID, PartyId = "x2" });
+            Database.SaveItem(new PartyMember { PassportId = "me", PartyId = "x1" });
             Assert.Equal("mine", Database.GetMyParties("me").Single().Name);
 
             Database.SaveItem(new Contact { ContactKey = 42, Name = "c42" });

@@ -86,6 +86,7 @@ namespace MonoDroid.TimesSquare
                 view.Text = cell.Value.ToString();
                 view.Enabled = cell.IsSelectable;
                 view.Selected = cell.IsSelected;
+                view.Activated = cell.IsHighlighted;
                 view.SetBackgroundResource(cell.IsSelected ? Resource.Color.calendar_selected_day_bg
                     : cell.IsHighlighted || cell.IsToday ? Resource.Color.calendar_highlighted_day_bg
                     : cell.IsCurrentMonth ? Resource.Color.calendar_active_month_bg : Resource.Color.calendar_inactive_month_bg);

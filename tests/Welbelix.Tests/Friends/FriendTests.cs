@@ -1,0 +1,118 @@
+using System;
+using System.IO;
+using System.Linq;
+using System.Threading.Tasks;
+using Welbelix.BL;
+using Welbelix.Tests.Server;
+using Xunit;
+
+namespace Welbelix.Tests.Friends
+{
+    /// <summary>The friend jobs, typed on phone stand-ins (a data folder each) against the API server in this process.</summary>
+    [Collection("Server")]
+    public class FriendTests : IDisposable
+    {
+        readonly ServerFixture f;
+        readonly string root = Path.Combine(Path.GetTempPath(), "wb-friends-" + Guid.NewGuid().ToString("N"));
+        readonly string db = Welbelix.DL.Database.Path, home = Environment.GetEnvironmentVariable("HOME");
+
+        public FriendTests(ServerFixture fixture) { f = fixture; }
+
+        public void Dispose()
+        {
+            Welbelix.DL.Database.Path = db;
+            Environment.SetEnvironmentVariable("HOME", home);
+            if (Directory.Exists(root)) Directory.Delete(root, true);
+        }
+
+        /// <summary>Starts the phone kept in folder `name` and logs `mobile` in (when not null); the phones run one at a time.</summary>
+        AndroidDevice.Device Phone(string name, string mobile)
+        {
+            var phone = new AndroidDevice.Device();
+            phone.Start(Path.Combine(root, name));
+            if (mobile != null) Assert.StartsWith("== MainActivity", Run(phone, "type txtUserName " + mobile, "type txtPassword pw" + mobile + "\\n", "wait"));
+            return phone;
+        }
+
+        static string Run(AndroidDevice.Device phone, params string[] commands)
+        {
+            string screen = null;
+            foreach (var c in commands) Assert.False((screen = phone.Run(c)).StartsWith("! "), screen);
+            return screen;
+        }
+
+        /// <summary>The row number the list shows before `text`.</summary>
+        static string Row(string screen, string text) => screen.Split('\n').First(l => l.Contains(text)).Trim().Split(']')[0].TrimStart('[');
+
+        [Fact]
+        public async Task FindAndRequestThenAcceptOneAndIgnoreOne()
+        {
+            var a = await f.NewUser("Amy"); var b = await f.NewUser("Ben"); var c = await f.NewUser("Cid");
+            var bId = await f.Use(b);
+            await f.Use(c);
+            Assert.True(await FriendManager.ApplyFriend(bId));
+            using (var phone = Phone("a", a))
+            {
+                Assert.Contains("toast: 搜索无结果", Run(phone, "tap TabButton2", "tap searchpanel", "type searchKeyword nobody-here\\n"));
+                var screen = Run(phone, "type searchKeyword Ben\\n", "dialog Ben", "type remarkTextView hi", "tap addfriend");
+                Assert.StartsWith("== FriendProfileActivity \"Ben\"", screen);
+                Assert.Contains("toast: 请求已发送！", screen);
+            }
+            using (var phone = Phone("b", b))
+            {
+                Assert.Contains("messageTextView TextView \"2\"", Run(phone, "tap TabButton2"));
+                var screen = Run(phone, "tap requestpanel");
+                Assert.Contains("FriendName=\"Amy\"", screen);
+                screen = Run(phone, "tap lblIgnore " + Row(screen, "Cid"), "wait");
+                Assert.DoesNotContain("Cid", screen);
+                screen = Run(phone, "tap btnOk " + Row(screen, "Amy"), "wait");
+                Assert.DoesNotContain("FriendName=", screen);
+                screen = Run(phone, "back");
+                Assert.Contains("nicknameTxt=\"Amy\"", screen);
+                Assert.DoesNotContain("Cid", screen);
+            }
+            using (var phone = Phone("a", null))
+                Assert.Contains("nicknameTxt=\"Ben\"", Run(phone, "tap TabButton2"));
+        }
+
+        [Fact]
+        public async Task TagThenDeleteAFriend()
+        {
+            var a = await f.NewUser("Dot"); var b = await f.NewUser("Eli");
+            var aId = await f.Use(a);
+            var bId = await f.Use(b);
+            await f.Use(a);
+            Assert.True(await FriendManager.ApplyFriend(bId));
+            await f.Use(b);
+            Assert.True(await FriendManager.AuditFriend(new FriendRequest { FriendId = aId, IsApproved = true }));
+            using var phone = Phone("a", a);
+            var screen = Run(phone, "tap TabButton2", "tap listview " + Row(Run(phone, "tap TabButton2"), "Eli"), "wait");
+            Assert.Contains("tags TextView \"没有标签\"", screen);
+            screen = Run(phone, "tap tagpanel", "tap addtag", "type tagInput 球友", "dialog 确定");
+            Assert.Contains("textViewName=\"球友\" | checkBoxTagSelect=[x]", screen);
+            screen = Run(phone, "tap buttonSave", "dialog 确定", "wait");
+            Assert.StartsWith("== FriendProfileActivity \"Eli\"", screen);
+            Assert.Contains("tags TextView \"球友\"", screen);
+            Assert.Contains("textViewName=\"球友\" | checkBoxTagSelect=[x]", Run(phone, "tap tagpanel"));
+            screen = Run(phone, "back", "menu 删除好友", "dialog 确认删除", "wait");
+            Assert.StartsWith("== MainActivity [tab FriendActivity]", screen);
+            Assert.DoesNotContain("Eli", screen);
+        }
+
+        [Fact]
+        public async Task PhoneContactsShowRegisteredOnesAndInviteOthersBySms()
+        {
+            var a = await f.NewUser("Fay"); var b = await f.NewUser("Gus");
+            using (var phone = Phone("a", null))
+                Run(phone, "contact Gus Book " + b, "contact Hal Book 13912345678");
+            using (var phone = Phone("a", a))
+            {
+                Assert.Contains("FriendName=\"Gus\" | FriendNameID=\"" + b + " (Gus Book)\" | btnOk=\"添加\"", Run(phone, "tap TabButton2", "tap requestpanel"));
+                var screen = Run(phone, "back", "tap searchpanel", "tap panel1", "wait");
+                Assert.Contains("mobile=\"13912345678\"", screen);
+                screen = Run(phone, "tap add " + Row(screen, "13912345678"));
+                Assert.Contains("intent: Intent { android.intent.action.SENDTO smsto:13912345678 sms_body=Fay", screen);
+            }
+        }
+    }
+}
