@@ -386,8 +386,6 @@ namespace Welbelix
                 var pd = ProgressDialog.Show(this, "正在更新消息", "更新消息中，请稍后...");
                 await Task.Factory.StartNew(() =>
                 {
-                    // This uses the partyid field parsed from the intent, while the rest uses
-                    // party.PartyId; they match only when the party lookup succeeded.
                     var success = MessageManager.LoadPartyMessages(this.party.PartyId).Result.Count > 0;
                     RunOnUiThread(() =>
                     {

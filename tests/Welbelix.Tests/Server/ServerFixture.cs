@@ -61,6 +61,31 @@ namespace Welbelix.Tests.Server
             return PassportManager.GetPassportId();
         }
 
+        /// <summary>A party the logged-in user makes as the app does: a draft first (its suggested places `plans` are keyed by the
+        /// draft's local ID), then on the server; at the venue `venue` (when not null).</summary>
+        public async Task<Party> NewParty(string name, DateTime? begin = null, string venue = null, params string[] plans)
+        {
+            var party = new Party { Name = name, PartyType = "type1", BeginTime = begin };
+            if (venue != null) { party.Location = venue; party.Latitude = 31.2; party.Longitude = 121.4; }
+            PartyManager.SaveTemporatyParty(party);
+            for (int i = 0; i < plans.Length; i++)
+                PartyPlanManager.SaveLocationPlan(new LocationPlan { PartyTempId = party.ID, Location = plans[i], Latitude = 31 + i, Longitude = 121 + i });
+            Assert.NotNull(await PartyManager.CreateParty(party));
+            return party;
+        }
+
+        /// <summary>A party `owner` makes (see NewParty) and `guest` is invited to and accepts; `guest` stays logged in.</summary>
+        public async Task<Party> PartyOfTwo(string owner, string guest, string name, DateTime? begin = null, string venue = null, params string[] plans)
+        {
+            var guestId = await Use(guest);
+            await Use(owner);
+            var party = await NewParty(name, begin, venue, plans);
+            Assert.True(await InviteManager.InviteFriend(party, new[] { guestId }));
+            await Use(guest);
+            Assert.True(await InviteManager.AcceptionInvitation((await InviteManager.LoadInvitations()).Single(i => i.PartyId == party.PartyId)));
+            return party;
+        }
+
         public void Dispose()
         {
             app.StopAsync().GetAwaiter().GetResult();

@@ -16,25 +16,7 @@ namespace Welbelix.Tests.Server
         readonly ServerFixture f;
         public ServerJobsTests(ServerFixture fixture) { f = fixture; }
 
-        async Task<Party> NewParty(string name)
-        {
-            var party = new Party { Name = name, PartyType = "type1", BeginTime = new DateTime(2030, 5, 1, 18, 30, 0) };
-            Assert.NotNull(await PartyManager.CreateParty(party));
-            return party;
-        }
-
-        async Task<Party> PartyOfTwo(string owner, string guest)
-        {
-            await f.Use(owner);
-            var party = await NewParty("Dinner");
-            await f.Use(guest);
-            var b = PassportManager.GetPassportId();
-            await f.Use(owner);
-            Assert.True(await InviteManager.InviteFriend(party, new[] { b }));
-            await f.Use(guest);
-            Assert.True(await InviteManager.AcceptionInvitation((await InviteManager.LoadInvitations()).Single(i => i.PartyId == party.PartyId)));
-            return party;
-        }
+        static readonly DateTime Begin = new DateTime(2030, 5, 1, 18, 30, 0);
 
         [Fact]
         public async Task RegisterAndLogIn()
@@ -109,7 +91,7 @@ namespace Welbelix.Tests.Server
             var b = await f.NewUser("Ida");
             var bId = PassportManager.GetPassportId();
             var a = await f.NewUser("Jon");
-            var party = await NewParty("Picnic");
+            var party = await f.NewParty("Picnic", Begin);
             party.Name = "Picnic at noon";
             Assert.True(await PartyManager.UpdateParty(party));
             Assert.True(await InviteManager.InviteFriend(party, new[] { bId }));
@@ -131,7 +113,7 @@ namespace Welbelix.Tests.Server
         {
             var b = await f.NewUser("Kim");
             var a = await f.NewUser("Lea");
-            var party = await PartyOfTwo(a, b);
+            var party = await f.PartyOfTwo(a, b, "Dinner", Begin);
             await f.Use(a);
             MessageManager.SendIMMessageAsync(party.PartyId, "hello");
             for (int i = 0; i < 100 && !MessageManager.GetMessages(party.PartyId).Any(m => m.MessageId != null); i++) await Task.Delay(50);
@@ -149,7 +131,7 @@ namespace Welbelix.Tests.Server
         {
             var b = await f.NewUser("Max");
             var a = await f.NewUser("Ned");
-            var party = await PartyOfTwo(a, b);
+            var party = await f.PartyOfTwo(a, b, "Dinner", Begin);
             var aId = await f.Use(a);
             Assert.True(await MemberLocationManager.ShareMyLocationAsync(party.PartyId, 31.5, 121.25, DateTime.Now.AddHours(1)));
             await f.Use(b);
@@ -163,7 +145,7 @@ namespace Welbelix.Tests.Server
         {
             var b = await f.NewUser("Oli");
             var a = await f.NewUser("Pam");
-            var party = await PartyOfTwo(a, b);
+            var party = await f.PartyOfTwo(a, b, "Dinner", Begin);
             await f.Use(a);
             var plan = new LocationPlan { PartyId = party.PartyId, Location = "Cafe", Latitude = 31.2, Longitude = 121.4, Address = "1 Road" };
             Assert.True(await PartyPlanManager.NewLocationPlan(plan));
