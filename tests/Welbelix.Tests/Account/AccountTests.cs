@@ -3,28 +3,18 @@ using System.IO;
 using System.Threading;
 using System.Threading.Tasks;
 using Welbelix.BL;
+using Welbelix.Tests.Device;
 using Welbelix.Tests.Server;
 using Xunit;
 
 namespace Welbelix.Tests.Account
 {
     /// <summary>The account jobs, typed on the phone stand-in against the API server in this process.</summary>
-    [Collection("Server")]
-    public class AccountTests : IDisposable
+    public class AccountTests : PhoneTests
     {
-        readonly ServerFixture f;
-        readonly string folder = Path.Combine(Path.GetTempPath(), "wb-account-" + Guid.NewGuid().ToString("N"));
-        readonly string db = Welbelix.DL.Database.Path, home = Environment.GetEnvironmentVariable("HOME");
         static int mobiles;
 
-        public AccountTests(ServerFixture fixture) { f = fixture; }
-
-        public void Dispose()
-        {
-            Welbelix.DL.Database.Path = db;
-            Environment.SetEnvironmentVariable("HOME", home);
-            if (Directory.Exists(folder)) Directory.Delete(folder, true);
-        }
+        public AccountTests(ServerFixture fixture) : base(fixture) { }
 
         static string NewMobile() => "137" + Interlocked.Increment(ref mobiles).ToString("D8");
 
@@ -35,15 +25,16 @@ namespace Welbelix.Tests.Account
             lock (f.Store) return f.Store.FindAccount(mobile, email, source, uid);
         }
 
-        /// <summary>Starts the phone on this test's folder (the same phone again after a restart).</summary>
+        /// <summary>Starts the phone on this test's root folder (the same phone again after a restart).</summary>
         AndroidDevice.Device Phone(out string screen)
         {
             var phone = new AndroidDevice.Device();
-            screen = phone.Start(folder);
+            screen = phone.Start(root);
             return phone;
         }
 
-        static string Run(AndroidDevice.Device phone, params string[] commands)
+        /// <summary>Runs the commands, a refused one ("! ...") included.</summary>
+        static new string Run(AndroidDevice.Device phone, params string[] commands)
         {
             string screen = null;
             foreach (var c in commands) screen = phone.Run(c);
@@ -72,7 +63,7 @@ namespace Welbelix.Tests.Account
         {
             using var phone = Phone(out _);
             Assert.StartsWith("== RegisterInfoActivity", Run(phone, "tap btnQQ"));
-            Assert.NotNull(Find(null, null, "qqspace", File.ReadAllText(Path.Combine(folder, "Documents", "sharesdk_QZone.id")).Trim()));
+            Assert.NotNull(Find(null, null, "qqspace", File.ReadAllText(Path.Combine(root, "Documents", "sharesdk_QZone.id")).Trim()));
             Assert.StartsWith("== MainActivity", Run(phone, "type AccountName Quinn", "tap completeButton"));
             Assert.Contains("txt_account TextView \"QQ登陆\"", Run(phone, "tap TabButton3"));
             Assert.StartsWith("== LoginActivity", Run(phone, "tap logout", "dialog 确定"));

@@ -1,48 +1,15 @@
-using System;
-using System.IO;
-using System.Linq;
 using System.Threading.Tasks;
 using Welbelix.BL;
+using Welbelix.Tests.Device;
 using Welbelix.Tests.Server;
 using Xunit;
 
 namespace Welbelix.Tests.Friends
 {
     /// <summary>The friend jobs, typed on phone stand-ins (a data folder each) against the API server in this process.</summary>
-    [Collection("Server")]
-    public class FriendTests : IDisposable
+    public class FriendTests : PhoneTests
     {
-        readonly ServerFixture f;
-        readonly string root = Path.Combine(Path.GetTempPath(), "wb-friends-" + Guid.NewGuid().ToString("N"));
-        readonly string db = Welbelix.DL.Database.Path, home = Environment.GetEnvironmentVariable("HOME");
-
-        public FriendTests(ServerFixture fixture) { f = fixture; }
-
-        public void Dispose()
-        {
-            Welbelix.DL.Database.Path = db;
-            Environment.SetEnvironmentVariable("HOME", home);
-            if (Directory.Exists(root)) Directory.Delete(root, true);
-        }
-
-        /// <summary>Starts the phone kept in folder `name` and logs `mobile` in (when not null); the phones run one at a time.</summary>
-        AndroidDevice.Device Phone(string name, string mobile)
-        {
-            var phone = new AndroidDevice.Device();
-            phone.Start(Path.Combine(root, name));
-            if (mobile != null) Assert.StartsWith("== MainActivity", Run(phone, "type txtUserName " + mobile, "type txtPassword pw" + mobile + "\\n", "wait"));
-            return phone;
-        }
-
-        static string Run(AndroidDevice.Device phone, params string[] commands)
-        {
-            string screen = null;
-            foreach (var c in commands) Assert.False((screen = phone.Run(c)).StartsWith("! "), screen);
-            return screen;
-        }
-
-        /// <summary>The row number the list shows before `text`.</summary>
-        static string Row(string screen, string text) => screen.Split('\n').First(l => l.Contains(text)).Trim().Split(']')[0].TrimStart('[');
+        public FriendTests(ServerFixture fixture) : base(fixture) { }
 
         [Fact]
         public async Task FindAndRequestThenAcceptOneAndIgnoreOne()

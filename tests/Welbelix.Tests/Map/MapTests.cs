@@ -1,8 +1,7 @@
 using System;
-using System.IO;
-using System.Linq;
 using System.Threading.Tasks;
 using Welbelix.BL;
+using Welbelix.Tests.Device;
 using Welbelix.Tests.Server;
 using Xunit;
 
@@ -10,67 +9,22 @@ namespace Welbelix.Tests.Map
 {
     /// <summary>The map jobs, typed on phone stand-ins (a data folder each) against the API server in this process. No phone has a
     /// location fix or a search result (the map SDK is a stand-in), so those paths end in the app's own error handling.</summary>
-    [Collection("Server")]
-    public class MapTests : IDisposable
+    public class MapTests : PhoneTests
     {
-        readonly ServerFixture f;
-        readonly string root = Path.Combine(Path.GetTempPath(), "wb-map-" + Guid.NewGuid().ToString("N"));
-        readonly string db = Welbelix.DL.Database.Path, home = Environment.GetEnvironmentVariable("HOME");
-
-        public MapTests(ServerFixture fixture) { f = fixture; }
-
-        public void Dispose()
-        {
-            Welbelix.DL.Database.Path = db;
-            Environment.SetEnvironmentVariable("HOME", home);
-            if (Directory.Exists(root)) Directory.Delete(root, true);
-        }
-
-        /// <summary>Amy's party (venue Hall when `venue`, suggested places `plans`, made as the app makes them) that Ben joined: their
-        /// mobiles and the party.</summary>
-        async Task<(string A, string B, Party Party)> PartyOfTwo(bool venue, params string[] plans)
-        {
-            Welbelix.DL.Database.Path = db;
-            var a = await f.NewUser("Amy"); var b = await f.NewUser("Ben");
-            var bId = await f.Use(b);
-            await f.Use(a);
-            var party = new Party { Name = "Dinner", PartyType = "type1" };
-            if (venue) { party.Location = "Hall"; party.Latitude = 31.2; party.Longitude = 121.4; }
-            PartyManager.SaveTemporatyParty(party);
-            for (int i = 0; i < plans.Length; i++)
-                PartyPlanManager.SaveLocationPlan(new LocationPlan { PartyTempId = party.ID, Location = plans[i], Latitude = 31 + i, Longitude = 121 + i });
-            Assert.NotNull(await PartyManager.CreateParty(party));
-            Assert.True(await InviteManager.InviteFriend(party, new[] { bId }));
-            await f.Use(b);
-            Assert.True(await InviteManager.AcceptionInvitation((await InviteManager.LoadInvitations()).Single(i => i.PartyId == party.PartyId)));
-            await f.Use(a);
-            return (a, b, party);
-        }
+        public MapTests(ServerFixture fixture) : base(fixture) { }
 
         /// <summary>Starts the phone kept in folder `name`, logs `mobile` in (when not null) and opens the party's map.</summary>
         AndroidDevice.Device Map(string name, string mobile)
         {
-            var phone = new AndroidDevice.Device();
-            phone.Start(Path.Combine(root, name));
-            if (mobile != null) Assert.StartsWith("== MainActivity", Run(phone, "type txtUserName " + mobile, "type txtPassword pw" + mobile + "\\n", "wait"));
+            var phone = Phone(name, mobile);
             Assert.StartsWith("== PartyLocationActivity", Run(phone, "tap party_item_location 0", "wait"));
             return phone;
         }
 
-        static string Run(AndroidDevice.Device phone, params string[] commands)
-        {
-            string screen = null;
-            foreach (var c in commands) Assert.False((screen = phone.Run(c)).StartsWith("! "), screen);
-            return screen;
-        }
-
-        /// <summary>The row number the list shows before `text`.</summary>
-        static int Row(string screen, string text) => int.Parse(screen.Split('\n').First(l => l.Contains(text)).Trim().Split(']')[0].TrimStart('['));
-
         [Fact]
         public async Task SuggestedPlacesShowThenVoteSetAsVenueAndDeleteReachBothPhones()
         {
-            var (a, b, _) = await PartyOfTwo(true, "Cafe", "Park");
+            var (a, b, _, _) = await PartyOfTwo("Dinner", null, "Hall", "Cafe", "Park");
             using (var phone = Map("b", b))
             {
                 var screen = phone.Run("screen");
@@ -103,7 +57,7 @@ namespace Welbelix.Tests.Map
         [Fact]
         public async Task MembersListShowsWhoSharesAskForALocationAndStopSharing()
         {
-            var (a, b, party) = await PartyOfTwo(false);
+            var (a, b, _, party) = await PartyOfTwo("Dinner");
             await f.Use(b);
             Assert.True(await MemberLocationManager.ShareMyLocationAsync(party.PartyId, 31.3, 121.5, DateTime.Now.AddHours(1)));
             using (var phone = Map("a", a))
@@ -134,7 +88,7 @@ namespace Welbelix.Tests.Map
         [Fact]
         public async Task PlaceSearchAndRouteLeaveTheScreenUsable()
         {
-            var (a, _, _) = await PartyOfTwo(true);
+            var (a, _, _, _) = await PartyOfTwo("Dinner", null, "Hall");
             using (var phone = Map("a", a))
             {
                 Assert.Contains("toast: 请输入要搜索的地点", Run(phone, "tap MapButton3", "tap MapSearchButton"));

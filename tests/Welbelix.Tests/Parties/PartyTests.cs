@@ -1,53 +1,17 @@
 using System;
-using System.IO;
 using System.Linq;
 using System.Threading.Tasks;
 using Welbelix.BL;
+using Welbelix.Tests.Device;
 using Welbelix.Tests.Server;
 using Xunit;
 
 namespace Welbelix.Tests.Parties
 {
     /// <summary>The party jobs, typed on phone stand-ins (a data folder each) against the API server in this process.</summary>
-    [Collection("Server")]
-    public class PartyTests : IDisposable
+    public class PartyTests : PhoneTests
     {
-        readonly ServerFixture f;
-        readonly string root = Path.Combine(Path.GetTempPath(), "wb-parties-" + Guid.NewGuid().ToString("N"));
-        readonly string db = Welbelix.DL.Database.Path, home = Environment.GetEnvironmentVariable("HOME");
-
-        public PartyTests(ServerFixture fixture) { f = fixture; }
-
-        public void Dispose()
-        {
-            Restore();
-            if (Directory.Exists(root)) Directory.Delete(root, true);
-        }
-
-        /// <summary>Back to the fixture's database, for the managers the set-ups call.</summary>
-        void Restore()
-        {
-            Welbelix.DL.Database.Path = db;
-            Environment.SetEnvironmentVariable("HOME", home);
-        }
-
-        AndroidDevice.Device Phone(string name, string mobile)
-        {
-            var phone = new AndroidDevice.Device();
-            phone.Start(Path.Combine(root, name));
-            if (mobile != null) Assert.StartsWith("== MainActivity", Run(phone, "type txtUserName " + mobile, "type txtPassword pw" + mobile + "\\n", "wait"));
-            return phone;
-        }
-
-        static string Run(AndroidDevice.Device phone, params string[] commands)
-        {
-            string screen = null;
-            foreach (var c in commands) Assert.False((screen = phone.Run(c)).StartsWith("! "), screen);
-            return screen;
-        }
-
-        /// <summary>The row number the list shows before `text`.</summary>
-        static string Row(string screen, string text) => screen.Split('\n').First(l => l.Contains(text)).Trim().Split(']')[0].TrimStart('[');
+        public PartyTests(ServerFixture fixture) : base(fixture) { }
 
         /// <summary>The calendar cell of this month's 20th (the grid starts on the Sunday before the 1st).</summary>
         static string Cell(int day) => (day - 1 + (int)new DateTime(DateTime.Today.Year, DateTime.Today.Month, 1).DayOfWeek).ToString();
@@ -70,21 +34,12 @@ namespace Welbelix.Tests.Parties
             return (am, aId, bm, bId);
         }
 
-        /// <summary>A party made by the user logged in on the fixture.</summary>
-        static async Task<Party> NewParty(string name, DateTime? begin = null)
-        {
-            var party = new Party { Name = name, BeginTime = begin, PartyType = "type1" };
-            PartyManager.SaveTemporatyParty(party);
-            Assert.NotNull(await PartyManager.CreateParty(party));
-            return party;
-        }
-
         [Fact]
         public async Task CreateAPartyWithTypeNameTimePlaceAndSuggestedPlace()
         {
             Restore();
             var a = await f.NewUser("Ida");
-            await NewParty("Older one");
+            await f.NewParty("Older one");
             using var phone = Phone("a", a);
             var screen = Run(phone, "tap create_party", "tap PartyType2", "tap partyname_linear", "tap rightbutton");
             Assert.Contains("toast: 请输入聚会主题", screen);
@@ -111,7 +66,7 @@ namespace Welbelix.Tests.Parties
         {
             Restore();
             var a = await f.NewUser("Jon");
-            await NewParty("Lunch", Day20(12));
+            await f.NewParty("Lunch", Day20(12));
             using var phone = Phone("a", a);
             var screen = Run(phone, "tap party_item_infopanel 0", "menu 修改聚会", "tap partyname_linear", "type PartyNameEditView Dinner", "tap rightbutton", "back");
             Assert.Contains("您已经修改了当前聚会，是否立即更新？", screen);
@@ -132,7 +87,7 @@ namespace Welbelix.Tests.Parties
         public async Task InviteAnswerSeeMembersAndRemoveOne()
         {
             var u = await Friends("Kim", "Lou", "work");
-            await NewParty("Picnic"); await NewParty("Chess");
+            await f.NewParty("Picnic"); await f.NewParty("Chess");
             using (var phone = Phone("a", u.A))
             {
                 var screen = Run(phone, "tap party_item_infopanel " + Row(Run(phone, "wait"), "Picnic"), "tap memberpanel", "tap txtGvName 0", "tap buttonSave");
@@ -171,7 +126,7 @@ namespace Welbelix.Tests.Parties
         public async Task QuitAsMemberAndCancelAsOwner()
         {
             var u = await Friends("Max", "Nia");
-            var stay = await NewParty("Hike"); var go = await NewParty("Swim");
+            var stay = await f.NewParty("Hike"); var go = await f.NewParty("Swim");
             Assert.True(await InviteManager.InviteFriend(stay, new[] { u.BId }));
             Assert.True(await InviteManager.InviteFriend(go, new[] { u.BId }));
             await f.Use(u.B);
@@ -200,7 +155,7 @@ namespace Welbelix.Tests.Parties
         {
             Restore();
             var a = await f.NewUser("Oda");
-            await NewParty("Quiz", Day20(20));
+            await f.NewParty("Quiz", Day20(20));
             using var phone = Phone("a", a);
             var screen = Run(phone, "tap party_item_infopanel 0", "tap memberpanel", "tap txtGvName 1");
             Assert.Contains("toast: 请先给好友设定标签", screen);
@@ -216,7 +171,7 @@ namespace Welbelix.Tests.Parties
         {
             Restore();
             var a = await f.NewUser("Pia");
-            await NewParty("Gala", Day20(18));
+            await f.NewParty("Gala", Day20(18));
             using var phone = Phone("a", a);
             var screen = Run(phone, "tap party_item_timepanel 0");
             Assert.StartsWith("== PartyTimeActivity", screen);

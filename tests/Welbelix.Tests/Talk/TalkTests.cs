@@ -6,62 +6,16 @@ using System.Threading;
 using System.Threading.Tasks;
 using Welbelix.BL;
 using Welbelix.SAL;
+using Welbelix.Tests.Device;
 using Welbelix.Tests.Server;
 using Xunit;
 
 namespace Welbelix.Tests.Talk
 {
     /// <summary>The talk, push and reminder jobs, typed on phone stand-ins (a data folder each) against the API server in this process.</summary>
-    [Collection("Server")]
-    public class TalkTests : IDisposable
+    public class TalkTests : PhoneTests
     {
-        readonly ServerFixture f;
-        readonly string root = Path.Combine(Path.GetTempPath(), "wb-talk-" + Guid.NewGuid().ToString("N"));
-        readonly string db = Welbelix.DL.Database.Path, home = Environment.GetEnvironmentVariable("HOME");
-
-        public TalkTests(ServerFixture fixture) { f = fixture; }
-
-        public void Dispose()
-        {
-            Restore();
-            if (Directory.Exists(root)) Directory.Delete(root, true);
-        }
-
-        void Restore()
-        {
-            Welbelix.DL.Database.Path = db;
-            Environment.SetEnvironmentVariable("HOME", home);
-        }
-
-        /// <summary>Two new users (Amy owns a party, Ben joined it): their mobiles and ids, and the party's server id.</summary>
-        async Task<(string A, string AId, string B, string BId, string Party)> PartyOfTwo(DateTime begin)
-        {
-            Restore();
-            var a = await f.NewUser("Amy"); var b = await f.NewUser("Ben");
-            var bId = await f.Use(b);
-            var aId = await f.Use(a);
-            var party = new Party { Name = "Tea", PartyType = "type1", BeginTime = begin };
-            Assert.NotNull(await PartyManager.CreateParty(party));
-            Assert.True(await InviteManager.InviteFriend(party, new[] { bId }));
-            await f.Use(b);
-            Assert.True(await InviteManager.AcceptionInvitation((await InviteManager.LoadInvitations()).Single(i => i.PartyId == party.PartyId)));
-            return (a, aId, b, bId, party.PartyId);
-        }
-
-        AndroidDevice.Device Phone(string name, string mobile)
-        {
-            var phone = new AndroidDevice.Device();
-            phone.Start(Path.Combine(root, name));
-            Assert.StartsWith("== MainActivity", Run(phone, "type txtUserName " + mobile, "type txtPassword pw" + mobile + "\\n", "wait"));
-            return phone;
-        }
-
-        static string Run(AndroidDevice.Device phone, params string[] commands)
-        {
-            string screen = null;
-            foreach (var c in commands) Assert.False((screen = phone.Run(c)).StartsWith("! "), screen);
-            return screen;
-        }
+        public TalkTests(ServerFixture fixture) : base(fixture) { }
 
         /// <summary>The push the server made for `to` with this tag, as the `push` command takes it (the newest first).</summary>
         string Push(string to, string tag, int skip = 0)
@@ -73,7 +27,7 @@ namespace Welbelix.Tests.Talk
         [Fact]
         public async Task TextAndEmoticonReachTheOtherPhoneAndOlderHistoryLoads()
         {
-            var (a, _, b, bId, _) = await PartyOfTwo(new DateTime(2030, 5, 1, 18, 0, 0));
+            var (a, b, bId, _) = await PartyOfTwo("Tea", new DateTime(2030, 5, 1, 18, 0, 0));
             using (var phone = Phone("a", a))
             {
                 var screen = Run(phone, "tap partytalk 0", "type et_sendmessage hello Ben", "tap btn_send", "tap iv_emoticons_normal", "tap gridview 0", "tap btn_send", "wait");
@@ -95,7 +49,7 @@ namespace Welbelix.Tests.Talk
         [Fact]
         public async Task VoiceIsRecordedSentAndPlayedOnTheOtherPhone()
         {
-            var (a, _, b, bId, _) = await PartyOfTwo(new DateTime(2030, 5, 1, 18, 0, 0));
+            var (a, b, bId, _) = await PartyOfTwo("Tea", new DateTime(2030, 5, 1, 18, 0, 0));
             using (var phone = Phone("a", a))
                 Assert.Contains("voice_length=\"2\"\"", Run(phone, "tap partytalk 0", "tap btn_set_mode_voice", "longtap btn_press_to_speak", "wait"));
             using (var phone = Phone("b", b))
@@ -110,7 +64,7 @@ namespace Welbelix.Tests.Talk
         [Fact]
         public async Task MessageThatFailedToSendIsResent()
         {
-            var (a, _, _, _, party) = await PartyOfTwo(new DateTime(2030, 5, 1, 18, 0, 0));
+            var (a, _, _, party) = await PartyOfTwo("Tea", new DateTime(2030, 5, 1, 18, 0, 0));
             using var phone = Phone("a", a);
             var client = (BaseClient)MessageManager.Locator.Get<IMessageClient>();
             var host = client.ServerHost;
@@ -119,20 +73,20 @@ namespace Welbelix.Tests.Talk
             finally { client.ServerHost = host; }
             Assert.StartsWith("! no view resend", phone.Run("tap resend 0"));
             // a minute passes: the message still sending is then taken as failed when the talk opens again
-            var stuck = MessageManager.GetMessages(party).Single(m => m.IsSending);
+            var stuck = MessageManager.GetMessages(party.PartyId).Single(m => m.IsSending);
             stuck.CreateTime = stuck.CreateTime.AddMinutes(-2);
             MessageManager.SaveMessage(stuck);
             Run(phone, "back", "tap partytalk 0", "tap resend 0", "wait");
-            lock (f.Store) Assert.Contains(f.Store.Messages, m => m.M.party_id == party && m.M.content.Contains("anyone?"));
+            lock (f.Store) Assert.Contains(f.Store.Messages, m => m.M.party_id == party.PartyId && m.M.content.Contains("anyone?"));
         }
 
         [Fact]
         public async Task PushRegisteredAtLogInBecomesANotificationThatOpensTheTalk()
         {
-            var (a, aId, b, bId, party) = await PartyOfTwo(new DateTime(2030, 5, 1, 18, 0, 0));
+            var (a, b, bId, party) = await PartyOfTwo("Tea", new DateTime(2030, 5, 1, 18, 0, 0));
             await f.Use(a);
             var client = await MessageManager.Locator.GetClient<IMessageClient>();
-            Assert.Equal(200, (await client.SendMessageAsync(new SendMessageRequest { party_id = party, message_tag = "im", content = "{\"message\":\"see you\"}" })).Status);
+            Assert.Equal(200, (await client.SendMessageAsync(new SendMessageRequest { party_id = party.PartyId, message_tag = "im", content = "{\"message\":\"see you\"}" })).Status);
             using var phone = Phone("b", b);
             lock (f.Store) Assert.Contains(bId, f.Store.PushClients.Values);
             var screen = Run(phone, "back", "push not a message", "push " + Push(bId, "im")) + Run(phone, "wait");
@@ -147,7 +101,7 @@ namespace Welbelix.Tests.Talk
         {
             while (DateTime.Now.Second > 50) Thread.Sleep(500); // the check counts whole minutes
             var now = DateTime.Now;
-            var (a, _, _, _, _) = await PartyOfTwo(new DateTime(now.Year, now.Month, now.Day, now.Hour, now.Minute, 0).AddMinutes(31));
+            var (a, _, _, _) = await PartyOfTwo("Tea", new DateTime(now.Year, now.Month, now.Day, now.Hour, now.Minute, 0).AddMinutes(31));
             using var phone = Phone("a", a);
             // the service checks once a minute; here its timer is made to tick at once
             var service = Android.App.Host.Services.OfType<com.welbelix.app.AlertService>().Single();
