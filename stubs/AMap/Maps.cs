@@ -53,8 +53,6 @@ namespace Com.Amap.Api.Maps
 		/// Where the camera looks: the SDK starts over Beijing until the app moves it.
 		internal LatLng CameraTarget { get; private set; } = new LatLng (39.90923, 116.397428);
 		public UiSettings UiSettings { get; } = new UiSettings ();
-		/// The last position the location source reported, if any.
-		public Android.Locations.Location MyLocation { get; private set; }
 
 		public IList<Marker> MapScreenMarkers { get { lock (markers) return markers.ToArray (); } }
 
@@ -86,7 +84,7 @@ namespace Com.Amap.Api.Maps
 				locationSource.Deactivate ();
 			locationSource = source;
 			if (source != null && myLocationEnabled)
-				source.Activate (new LocationChanged (this));
+				source.Activate (new LocationChanged ());
 		}
 
 		public bool MyLocationEnabled {
@@ -98,7 +96,7 @@ namespace Com.Amap.Api.Maps
 				if (locationSource == null)
 					return;
 				if (value)
-					locationSource.Activate (new LocationChanged (this));
+					locationSource.Activate (new LocationChanged ());
 				else
 					locationSource.Deactivate ();
 			}
@@ -138,9 +136,7 @@ namespace Com.Amap.Api.Maps
 
 		sealed class LocationChanged : Java.Lang.Object, ILocationSourceOnLocationChangedListener
 		{
-			readonly AMap map;
-			public LocationChanged (AMap map) { this.map = map; }
-			public void OnLocationChanged (Android.Locations.Location location) => map.MyLocation = location;
+			public void OnLocationChanged (Android.Locations.Location location) { }
 		}
 
 		[Register ("com/amap/api/maps/AMap$OnMapClickListener", "", "Com.Amap.Api.Maps.AMap/IOnMapClickListenerInvoker")]

@@ -176,8 +176,7 @@ namespace Welbelix.AndroidDevice
 			return null;
 		}
 
-		/// Runs the UI thread until it and the thread pool have been quiet for quietMillis, or maxMillis have passed.
-		// Work the app has in hand: the UI queue, queued or running thread-pool items beyond those of the caller, HTTP calls in flight.
+		// HTTP calls in flight (from the runtime's HTTP diagnostics)
 		static int httpInFlight;
 
 		static Device ()
@@ -198,6 +197,8 @@ namespace Welbelix.AndroidDevice
 			return max - available;
 		}
 
+		/// Runs the UI thread until the app has had no work in hand (the UI queue, queued or running thread-pool items beyond
+		/// the caller's, HTTP calls in flight) for quietMillis, or maxMillis have passed.
 		static void Settle (int maxMillis, int quietMillis)
 		{
 			var end = DateTime.UtcNow.AddMilliseconds (maxMillis);

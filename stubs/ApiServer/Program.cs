@@ -99,12 +99,7 @@ namespace Welbelix.ApiServer
             app.MapGet("/files/{name}", (string name) => { lock (s) return s.Files.TryGetValue(name, out var b) ? Results.Bytes(b, "application/octet-stream") : Results.NotFound(); });
 
             // Passport: devices, accounts, tokens, profiles, SMS codes
-            Post<NewDeviceRequest>("Passport/NewDevice", (c, r) =>
-            {
-                var id = Store.NewId();
-                s.Devices[id] = r;
-                return new NewDeviceResponse { device_id = id };
-            });
+            Post<NewDeviceRequest>("Passport/NewDevice", (c, r) => new NewDeviceResponse { device_id = Store.NewId() });
             Post<RegisterRequest>("Passport/Register", (c, r) =>
             {
                 if (string.IsNullOrEmpty(r.third_uid) && (string.IsNullOrEmpty(r.password) || string.IsNullOrEmpty(r.mobile) && string.IsNullOrEmpty(r.email)))
@@ -289,7 +284,7 @@ namespace Welbelix.ApiServer
             Get("Contact/GetAppUrl", c =>
             {
                 var from = s.Find(c.Q("passport_id")).P;
-                var url = "http://s.party-links.example/web/addfriend?id=" + from.passport_id;
+                var url = "http://s.party-links.example/web/addfriend?passport_id=" + from.passport_id;
                 return new GetUrlResponse { url = url, sms_content = (c.Q("name") ?? "") + "，" + from.nickname + " 邀请你用 Welbelix 一起约聚会：" + url };
             });
 
@@ -596,7 +591,6 @@ namespace Welbelix.ApiServer
                 var now = s.Now();
                 var t = new TimePlanResult { timeplan_id = Store.NewId(), party_id = p.party_id, passport_id = me, time = r.time, createtime_ticks = now, lasttime_ticks = now };
                 s.TimePlans.Add(t);
-                s.TimeVotes[t.timeplan_id] = new HashSet<string>();
                 s.PartyUpdate(me, p, "tp", "推荐了时间" + r.time.ToString("yyyy-MM-dd HH:mm"));
                 return new NewTimePlanResponse { timeplan_id = t.timeplan_id };
             });
@@ -617,7 +611,6 @@ namespace Welbelix.ApiServer
                 var me = c.Me();
                 var t = TimePlan(r.timeplan_id);
                 s.CheckMember(s.Party(t.party_id), me);
-                s.TimeVotes[t.timeplan_id].Add(me);
                 t.lasttime_ticks = s.Now();
                 return new VoteTimePlanResponse();
             });

@@ -24,7 +24,6 @@ namespace Welbelix.ApiServer
     {
         public const int TokenMinutes = 60;
         public Action<string> Log = Console.WriteLine;
-        public readonly Dictionary<string, NewDeviceRequest> Devices = new Dictionary<string, NewDeviceRequest>();
         public readonly Dictionary<string, Account> Accounts = new Dictionary<string, Account>();
         public readonly Dictionary<string, (string Id, DateTime Expire)> Tokens = new Dictionary<string, (string, DateTime)>();
         public readonly Dictionary<string, string> SmsCodes = new Dictionary<string, string>();
@@ -39,7 +38,6 @@ namespace Welbelix.ApiServer
         public readonly List<MemberLocationResult> Locations = new List<MemberLocationResult>();
         public readonly List<LocationPlanResult> LocationPlans = new List<LocationPlanResult>();
         public readonly List<TimePlanResult> TimePlans = new List<TimePlanResult>();
-        public readonly Dictionary<string, HashSet<string>> TimeVotes = new Dictionary<string, HashSet<string>>();
         public readonly Dictionary<string, byte[]> Files = new Dictionary<string, byte[]>();
         long last;
 

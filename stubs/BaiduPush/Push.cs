@@ -1,7 +1,6 @@
 // Stand-in for the Baidu push SDK classes the app calls and the 001 binding lacks: com.baidu.android.pushservice.PushManager and
 // PushConstants, and com.baidu.frontia.api.FrontiaPushMessageReceiver. No push server is here: StartWork records that push work
-// started and binds this phone's channel (OnBind to the app's receiver), and a push message reaches the receiver as the SDK's
-// broadcast (an Intent with ActionMessage) or through OnMessage.
+// started and binds this phone's channel (OnBind to the app's receiver); a push message reaches the receiver through OnMessage.
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -15,9 +14,6 @@ namespace Com.Baidu.Android.Pushservice
 	{
 		protected PushConstants (IntPtr h, JniHandleOwnership t) : base (h, t) { }
 		public const int LoginTypeApiKey = 0;
-		public const string ActionMessage = "com.baidu.android.pushservice.action.MESSAGE";
-		public const string ExtraPushMessageString = "message_string";
-		public const string ExtraExtraMessage = "extra_extra_custom_content";
 	}
 
 	[Register ("com/baidu/android/pushservice/PushManager", DoNotGenerateAcw = true)]
@@ -57,13 +53,6 @@ namespace Com.Baidu.Frontia.Api
 	{
 		protected FrontiaPushMessageReceiver () { }
 		protected FrontiaPushMessageReceiver (IntPtr h, JniHandleOwnership t) : base (h, t) { }
-
-		public override void OnReceive (Context context, Intent intent)
-		{
-			if (intent?.Action == Com.Baidu.Android.Pushservice.PushConstants.ActionMessage)
-				OnMessage (context, intent.GetStringExtra (Com.Baidu.Android.Pushservice.PushConstants.ExtraPushMessageString),
-					intent.GetStringExtra (Com.Baidu.Android.Pushservice.PushConstants.ExtraExtraMessage));
-		}
 
 		public abstract void OnBind (Context p0, int p1, string p2, string p3, string p4, string p5);
 		public abstract void OnDelTags (Context p0, int p1, IList<string> p2, IList<string> p3, string p4);

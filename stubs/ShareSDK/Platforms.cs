@@ -15,11 +15,10 @@ namespace CN.Sharesdk.Framework
 	{
 		protected ShareSDK (IntPtr h, JniHandleOwnership t) : base (h, t) { }
 
-		public static bool Initialized { get; private set; }
 		/// Every share made, in order (what the device prints).
 		public static readonly List<Platform.ShareParams> Shares = new List<Platform.ShareParams> ();
 
-		public static void InitSDK (Context context) => Initialized = true;
+		public static void InitSDK (Context context) { }
 	}
 
 	[Register ("cn/sharesdk/framework/PlatformDb", DoNotGenerateAcw = true)]

@@ -118,7 +118,6 @@ namespace Welbelix
                 return;
             }
 
-            // The second argument is passed as 1 to mark what kind of text code is being sent.
             // Only a successful send moves the user on to the code panel.
             bool success = await PassportManager.SendSmsCode(mobile);
             if (success)

@@ -10,10 +10,6 @@ namespace Welbelix
 	/// </summary>
 	public class ExpandGridView : GridView
 	{
-		public ExpandGridView (Context context) : base (context)
-		{
-		}
-
 		public ExpandGridView (Context context, IAttributeSet attrs) : base (context, attrs)
 		{
 		}

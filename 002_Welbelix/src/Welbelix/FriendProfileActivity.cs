@@ -155,7 +155,7 @@ namespace Welbelix
 					if(!FriendManager.IsFriend(friend_id))
 					{
                         // The remark is encoded with the platform default encoding and then
-                        // decoded as UTF-8 before being sent.
+                        // decoded as UTF-8; the friend request (ApplyFriend) has no field for it.
                         var text = ((EditText)FindViewById(Resource.Id.remarkTextView)).Text;
                         var remark = Encoding.Default.GetBytes(text);
                         var message = UTF8Encoding.UTF8.GetString(remark);

@@ -27,7 +27,7 @@ namespace Welbelix
         protected override void OnCreate(Bundle bundle)
         {
             base.OnCreate(bundle);
-            // The progress feature must be requested before SetContentView; Android throws if a
+            // The custom title must be requested before SetContentView; Android throws if a
             // window feature is requested after content is added.
             Window.RequestFeature(WindowFeatures.CustomTitle);         
             SetContentView(Resource.Layout.InviteFriend);

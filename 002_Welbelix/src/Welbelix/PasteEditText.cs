@@ -9,10 +9,6 @@ namespace Welbelix
 	/// </summary>
 	public class PasteEditText : EditText
 	{
-		public PasteEditText (Context context) : base (context)
-		{
-		}
-
 		public PasteEditText (Context context, IAttributeSet attrs) : base (context, attrs)
 		{
 		}

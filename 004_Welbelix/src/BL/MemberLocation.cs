@@ -13,7 +13,6 @@ namespace Welbelix.BL
         public string PassportId { get; set; }
         public double Latitude { get; set; }
         public double Longitude { get; set; }
-        public DateTime CreateTime { get; set; }
         public long LastUpdateTicks { get; set; }
         public DateTime ExpireTime { get; set; }
         public bool Canceled { get; set; }
@@ -31,7 +30,6 @@ namespace Welbelix.BL
                 entity.PassportId = item.passport_id;
                 entity.Latitude = item.latitude;
                 entity.Longitude = item.longitude;
-                entity.CreateTime = new DateTime(item.createtime_ticks);
                 entity.LastUpdateTicks = item.lasttime_ticks;
                 entity.ExpireTime = new DateTime(item.expiretime_ticks);
                 entity.Canceled = item.canceled;

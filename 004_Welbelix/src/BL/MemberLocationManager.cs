@@ -118,7 +118,7 @@ namespace Welbelix.BL {
                 if (result != null && result.Status == 200 && result.Data != null && result.Data.message == "success") {
                     SaveLocation(new MemberLocation {
                         PartyId = partyId, PassportId = passportid, Latitude = latitude, Longitude = longitude,
-                        CreateTime = DateTime.Now, ExpireTime = expire, IsRead = true
+                        ExpireTime = expire, IsRead = true
                     });
                     RaiseSynced(partyId, 1);
                     return true;

@@ -40,12 +40,10 @@ namespace Android.App
 
 		protected virtual void OnCreate (Bundle savedInstanceState) { }
 		protected virtual void OnStart () { }
-		protected virtual void OnRestart () { }
 		protected virtual void OnResume () { }
 		protected virtual void OnPause () { }
 		protected virtual void OnStop () { }
 		protected virtual void OnDestroy () { }
-		protected virtual void OnNewIntent (Intent intent) { }
 		protected virtual void OnSaveInstanceState (Bundle outState) { }
 		protected virtual void OnActivityResult (int requestCode, Result resultCode, Intent data) { }
 
@@ -56,11 +54,10 @@ namespace Android.App
 			OnCreate (null);
 			if (!IsFinishing) { started = true; OnStart (); }
 		}
-		internal virtual void PerformResume () { if (resumed || IsFinishing || !created) return; if (!started) { started = true; OnRestart (); OnStart (); } resumed = true; OnResume (); }
+		internal virtual void PerformResume () { if (resumed || IsFinishing || !created) return; if (!started) { started = true; OnStart (); } resumed = true; OnResume (); }
 		internal virtual void PerformPause () { if (!resumed) return; resumed = false; OnPause (); }
 		internal virtual void PerformStop () { if (!started) return; started = false; OnSaveInstanceState (new Bundle ()); OnStop (); }
 		internal virtual void PerformDestroy () { if (destroyed || !created) return; destroyed = true; foreach (var d in Host.Dialogs.Where (d => d.Context == this).ToList ()) d.Dismiss (); OnDestroy (); }
-		internal void DeliverNewIntent (Intent intent) => OnNewIntent (intent);
 		internal void DeliverResult (int requestCode, Result resultCode, Intent data) => OnActivityResult (requestCode, resultCode, data);
 
 		// ---- starting and finishing ----

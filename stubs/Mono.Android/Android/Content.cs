@@ -109,11 +109,6 @@ namespace Android.Content
 		public const int ButtonPositive = -1, ButtonNegative = -2, ButtonNeutral = -3;
 	}
 
-	public abstract partial class BroadcastReceiver
-	{
-		public abstract void OnReceive (Context context, Intent intent);
-	}
-
 	[AttributeUsage (AttributeTargets.Class)]
 	public sealed class IntentFilterAttribute : Attribute
 	{

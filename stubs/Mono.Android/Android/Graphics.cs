@@ -89,8 +89,7 @@ namespace Android.Graphics.Drawables
 
 	public class AnimationDrawable : Drawable
 	{
-		public bool IsRunning { get; private set; }
-		public void Start () => IsRunning = true;
-		public void Stop () => IsRunning = false;
+		public void Start () { }
+		public void Stop () { }
 	}
 }

@@ -15,7 +15,7 @@ namespace Android.App
 {
 	/// How a device drives it: on its UI thread (Looper.Prepare) set ResourceClass and ResPath, StartApplication(app),
 	/// StartLauncher(appAssembly); after each input run Looper.RunPending () until it returns 0. A screen: Top (Title,
-	/// Window.DecorView: a view tree of ViewGroup.Children, View.Id -> IdName, IsShown, TextView.Text, ICheckable.Checked; a list's
+	/// Window.DecorView: a view tree of ViewGroup.Children, View.Id -> ResourceName ("Id", id), IsShown, TextView.Text, ICheckable.Checked; a list's
 	/// children are its header views, its adapter's rows, its footer views), OpenDialog (TitleText, Lines (), Window.DecorView),
 	/// OpenMenu, Toasts, Notifications, ExternalIntents. Input: View.Tap ()/LongTap ()/Drag (dy)/DispatchKeyEvent, TextView.Text,
 	/// SeekBar.SetProgress (n, true), AdapterView.PerformItemClick (position), Dialog.Press (text), SelectMenuItem (title), Back (),
@@ -75,7 +75,6 @@ namespace Android.App
 				if (old != null && mode == Android.Content.PM.LaunchMode.SingleTask) {
 					foreach (var above in Activities.Skip (Activities.IndexOf (old) + 1).ToList ()) Remove (above);
 					old.Intent = intent;
-					old.DeliverNewIntent (intent);
 					old.PerformResume ();
 					return;
 				}
@@ -210,8 +209,6 @@ namespace Android.App
 			return id != 0 ? id : t.FirstOrDefault (kv => string.Equals (kv.Value, name, StringComparison.OrdinalIgnoreCase)).Key;
 		}
 		internal static int AndroidId (string name) => ResourceId ("android:Id", name);
-		/// The name of a view id, from the app's Resource.Id or android's own ids.
-		public static string IdName (int id) => ResourceName ("Id", id) ?? ResourceName ("android:Id", id);
 
 		/// A string of Resources/values/*.xml by name.
 		internal static string StringValue (string name)

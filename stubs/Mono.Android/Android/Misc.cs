@@ -126,9 +126,9 @@ namespace Android.Telephony
 {
 	public enum PhoneType { Gsm = 1 }
 	public enum SimState { Absent = 1 }
-	public enum NetworkType { Umts = 3 }
+	public enum NetworkType { Unknown = 0 }
 
-	/// The phone's identity: a device id of its own per home folder ($HOME; one folder is one phone), and no SIM.
+	/// The phone's identity: a device id of its own per home folder ($HOME; one folder is one phone), no SIM and no mobile network.
 	public class TelephonyManager : Java.Lang.Object
 	{
 		public string DeviceId
@@ -141,10 +141,10 @@ namespace Android.Telephony
 		}
 		public string DeviceSoftwareVersion => "00";
 		public string Line1Number => null;
-		public string NetworkCountryIso => "cn";
-		public string NetworkOperator => "46000";
-		public string NetworkOperatorName => "stand-in";
-		public NetworkType NetworkType => NetworkType.Umts;
+		public string NetworkCountryIso => "";
+		public string NetworkOperator => "";
+		public string NetworkOperatorName => "";
+		public NetworkType NetworkType => NetworkType.Unknown;
 		public PhoneType PhoneType => PhoneType.Gsm;
 		public string SimCountryIso => null;
 		public string SimOperator => null;

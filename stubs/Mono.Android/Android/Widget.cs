@@ -423,7 +423,6 @@ namespace Android.Widget
 		LocalActivityManager manager;
 		int current = -1;
 		public TabHost (Context context, IAttributeSet attrs) : base (context, attrs) { }
-		public event EventHandler<TabChangeEventArgs> TabChanged;
 		/// The tab content container (android:id/tabcontent).
 		FrameLayout TabContentView => FindViewById<FrameLayout> (Android.Resource.Id.Tabcontent);
 		internal void Setup (LocalActivityManager activityGroup) => manager = activityGroup;
@@ -442,7 +441,6 @@ namespace Android.Widget
 				var spec = tabs [value];
 				TabContentView.RemoveAllViews ();
 				TabContentView.AddView (manager.StartActivity (spec.Tag, spec.Intent).DecorView);
-				TabChanged?.Invoke (this, new TabChangeEventArgs (spec.Tag));
 			}
 		}
 
@@ -455,7 +453,6 @@ namespace Android.Widget
 			public TabSpec SetIndicator (string label) { Label = label; return this; }
 			public TabSpec SetContent (Intent intent) { Intent = intent; return this; }
 		}
-		public class TabChangeEventArgs : EventArgs { public TabChangeEventArgs (string tabId) { TabId = tabId; } public string TabId { get; } }
 	}
 
 	/// A toast is recorded for the screen when shown.

@@ -15,8 +15,7 @@ namespace MonoDroid.TimesSquare
     {
         public enum SelectionMode
         {
-            Single,
-            Multiple
+            Single
         }
 
         public event EventHandler<DateSelectedEventArgs> OnDateSelected;
@@ -32,10 +31,6 @@ namespace MonoDroid.TimesSquare
         private DateTime minDate, maxDate;
         private SelectionMode mode;
         private MonthAdapter adapter;
-
-        public CalendarPickerView(Context context) : this(context, null)
-        {
-        }
 
         public CalendarPickerView(Context context, IAttributeSet attrs) : base(context, attrs)
         {
@@ -102,11 +97,6 @@ namespace MonoDroid.TimesSquare
         {
             if (cell == null || !cell.IsSelectable)
                 return;
-            if (mode == SelectionMode.Multiple && selectedDates.Remove(cell.Date))
-            {
-                Refresh();
-                return;
-            }
             if (mode == SelectionMode.Single)
                 selectedDates.Clear();
             selectedDates.Add(cell.Date);
