@@ -37,16 +37,28 @@ namespace Welbelix
             FindViewById<Button>(Resource.Id.ChangePasswordButton).Click += Change_Click;
         }
 
+        /// <summary>
+        /// A new password needs at least 8 characters and the same text again; otherwise tells the user why.
+        /// </summary>
+        internal static bool CheckNewPassword(Activity activity, string password, string repeat)
+        {
+            if (string.IsNullOrEmpty(password) || password.Length < 8)
+            {
+                NotifyHelper.NotifyError(activity, "您输入的密码过短，至少需要8个字符");
+                return false;
+            }
+            if (password != repeat)
+            {
+                NotifyHelper.NotifyError(activity, "密码与确认密码不一致");
+                return false;
+            }
+            return true;
+        }
+
         private async void Change_Click(object sender, EventArgs e)
         {
-            if (string.IsNullOrEmpty(newPassword.Text) || newPassword.Text.Length < 8)
+            if (!CheckNewPassword(this, newPassword.Text, repeatPassword.Text))
             {
-                NotifyHelper.NotifyError(this, "您输入的密码过短，至少需要8个字符");
-                return;
-            }
-            if (newPassword.Text != repeatPassword.Text)
-            {
-                NotifyHelper.NotifyError(this, "密码与确认密码不一致");
                 return;
             }
             LoadingHelper.ShowLoading(this, "正在处理...");

@@ -78,14 +78,8 @@ namespace Welbelix
 
         private async void Save_Click(object sender, EventArgs e)
         {
-            if (string.IsNullOrEmpty(password.Text) || password.Text.Length < 8)
+            if (!ChangePasswordActivity.CheckNewPassword(this, password.Text, repeat.Text))
             {
-                NotifyHelper.NotifyError(this, "您输入的密码过短，至少需要8个字符");
-                return;
-            }
-            if (password.Text != repeat.Text)
-            {
-                NotifyHelper.NotifyError(this, "密码与确认密码不一致");
                 return;
             }
             await Run(async () => {
