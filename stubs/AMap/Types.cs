@@ -80,7 +80,12 @@ namespace Com.Amap.Api.Services.Route
 	public class Doorway : Java.Lang.Object { protected Doorway (IntPtr h, JniHandleOwnership t) : base (h, t) { } }
 
 	[Register ("com/amap/api/services/route/WalkRouteResult", DoNotGenerateAcw = true)]
-	public class WalkRouteResult : RouteResult { protected WalkRouteResult (IntPtr h, JniHandleOwnership t) : base (h, t) { } }
+	public class WalkRouteResult : RouteResult
+	{
+		protected WalkRouteResult (IntPtr h, JniHandleOwnership t) : base (h, t) { }
+		/// No road data is here, so a walk search finds no path.
+		public virtual System.Collections.Generic.IList<WalkPath> Paths => new WalkPath [0];
+	}
 }
 
 namespace Com.Amap.Api.Maps.Model
@@ -129,7 +134,7 @@ namespace Com.Amap.Api.Maps.Offlinemap
 
 namespace Com.Amap.Api.Location
 {
-	/// An AMap fix; the stand-in never makes one up, so only code that builds one itself has one.
+	/// An AMap fix; the location stand-in makes one only from the phone's position (Services.cs).
 	[Register ("com/amap/api/location/AMapLocation", DoNotGenerateAcw = true)]
 	public class AMapLocation : Android.Locations.Location
 	{

@@ -141,6 +141,12 @@ namespace Welbelix.AndroidDevice
 				if (at <= 0) return "usage: contact NAME MOBILE";
 				Android.Content.ContentResolver.AddContact (rest.Substring (0, at).Trim (), rest.Substring (at + 1));
 				return null;
+			case "location":
+				var inv = System.Globalization.CultureInfo.InvariantCulture;
+				if (args.Length != 2 || !double.TryParse (args [0], System.Globalization.NumberStyles.Float, inv, out double lat)
+					|| !double.TryParse (args [1], System.Globalization.NumberStyles.Float, inv, out double lng)) return "usage: location LAT LNG";
+				Host.SetPosition (lat, lng);
+				return null;
 			default:
 				return "unknown command " + cmd;
 			}

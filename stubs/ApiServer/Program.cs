@@ -2,7 +2,8 @@
 //   dotnet run --project stubs/ApiServer -- --urls http://127.0.0.1:5080
 // Every endpoint the clients call, doing the real work in memory (Store.cs). Requests and answers are Welbelix.Core's
 // SAL DTOs, written with Welbelix.SAL.JsonHelper.Options, so both ends use the same JSON. A call that fails answers
-// HTTP 200 with its reason in `message` (the client throws it as ResponseFailedException). The login token comes back
+// HTTP 200 with its reason in `message` (the client throws it as ResponseFailedException); a wrong code to
+// Passport/VerifyMobile answers JSON null, which the client's VerifyMobile reads as a failed check. The login token comes back
 // as the raw Cookie header. There is no SMS gateway: a code is written to this server's log with its mobile number.
 using System;
 using System.Collections.Generic;
@@ -75,8 +76,8 @@ namespace Welbelix.ApiServer
                     lock (s)
                     {
                         var r = handle(new Call { Http = http, S = s }, body);
-                        r.message = "success";
-                        json = JsonSerializer.Serialize(r, r.GetType(), JsonHelper.Options);
+                        if (r != null) r.message = "success";
+                        json = r == null ? "null" : JsonSerializer.Serialize(r, r.GetType(), JsonHelper.Options);
                     }
                 }
                 catch (Exception e)
@@ -159,7 +160,8 @@ namespace Welbelix.ApiServer
             });
             Post<VerifyMobileRequest>("Passport/VerifyMobile", (c, r) =>
             {
-                s.CheckCode(r.mobile, r.randcode);
+                // a wrong code gets no answer object (JSON null), which the client's VerifyMobile reads as a failed check
+                try { s.CheckCode(r.mobile, r.randcode); } catch (Fail) { return null; }
                 return new VerifyMobileResponse();
             });
             Post<ResetPasswordRequest>("Passport/ResetPassword", (c, r) =>

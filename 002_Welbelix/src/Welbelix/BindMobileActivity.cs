@@ -140,8 +140,7 @@ namespace Welbelix
             // goes to verification together with the code.
             mobile = mobileEdit.Text;
 
-            // A wrong code comes back as a server error; it counts as a failed check, so the dialog is dismissed.
-            bool success = await PassportManager.VerifyMobile(mobile, codeString).ContinueWith(t => t.Status == TaskStatus.RanToCompletion && t.Result);
+            bool success = await PassportManager.VerifyMobile(mobile, codeString);
             if (success)
             {
                 dialog.Dismiss();

@@ -76,7 +76,7 @@ namespace Welbelix
                     if (data != null && data.Count > 0) {
                         // Sorted newest first by LastTimeTicks; a friend without a profile still
                         // becomes a null entry.
-                        profiles = data.OrderByDescending(o => o.LastTimeTicks).Select(o => o.FriendProfile ?? ProfileManager.GetProfile(o.FriendId)).ToList();
+                        profiles = data.OrderByDescending(o => o.LastTimeTicks).Select(o => o.FriendProfile).ToList();
                     }else{
                         // An empty list, never null, is given to the adapter when there are no
                         // friends.

@@ -201,8 +201,8 @@ namespace Welbelix
 
 						if (!String.IsNullOrEmpty(profile.PhotoUrl)) {
 
-							// A cached bitmap is shown as a copy; on a cache miss the download
-							// manager loads it, and the placeholder stays until then.
+							// ImageHelper shows the cached photo or loads it, and the placeholder
+							// stays until then.
 							ImageHelper.LoadImage(this, imageView, profile.PhotoUrl, Resource.Drawable.account_26);
 						} 
 

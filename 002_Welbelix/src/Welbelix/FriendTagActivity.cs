@@ -33,11 +33,11 @@ namespace Welbelix
         protected override void OnCreate(Bundle bundle)
         {
             base.OnCreate(bundle);
-            // The custom title must be requested before SetContentView; Android throws if a
+            // The progress feature must be requested before SetContentView; Android throws if a
             // window feature is requested after content is added.
-            Window.RequestFeature(WindowFeatures.CustomTitle);         
+            Window.RequestFeature(WindowFeatures.IndeterminateProgress);         
             SetContentView(Resource.Layout.FriendTag);
-            Window.SetFeatureInt(WindowFeatures.CustomTitle, Resource.Layout.TitleBar);
+            Window.SetFeatureInt(WindowFeatures.IndeterminateProgress, Resource.Layout.TitleBar);
             SetTitle("设定好友标记");
             
             listview = FindViewById<ListView>(Resource.Id.friendTagListView);
@@ -130,7 +130,11 @@ namespace Welbelix
         private async void SaveClick(object sender,System.EventArgs e)
         {
             var confirm = new System.Threading.Tasks.TaskCompletionSource<bool>();
-            new AlertDialog.Builder(this).SetMessage("确定要修改好友标记吗？").SetPositiveButton("确定", (s, a) => confirm.TrySetResult(true)).SetNegativeButton("取消", (s, a) => confirm.TrySetResult(false)).Show();
+            new AlertDialog.Builder(this)
+                .SetMessage("确定要修改好友标记吗？")
+                .SetPositiveButton("确定", (s, a) => confirm.TrySetResult(true))
+                .SetNegativeButton("取消", (s, a) => confirm.TrySetResult(false))
+                .Show();
             var result = await confirm.Task;
             if(result)
             {
@@ -143,7 +147,7 @@ namespace Welbelix
                 }
                 selectedtags = selectedtags.Trim().Trim(',');
 
-                // The local object is updated before the await, so it changes even if ModifyTag
+                // The local object is updated before the await, so it changes even if SetTags
                 // throws.
                 friend.Tags = selectedtags;
                 await FriendManager.SetTags(friend,selectedtags);

@@ -27,11 +27,11 @@ namespace Welbelix
         protected override void OnCreate(Bundle bundle)
         {
             base.OnCreate(bundle);
-            // The custom title must be requested before SetContentView; Android throws if a
+            // The progress feature must be requested before SetContentView; Android throws if a
             // window feature is requested after content is added.
-            Window.RequestFeature(WindowFeatures.CustomTitle);         
+            Window.RequestFeature(WindowFeatures.IndeterminateProgress);         
             SetContentView(Resource.Layout.InviteFriend);
-            Window.SetFeatureInt(WindowFeatures.CustomTitle, Resource.Layout.TitleBar);
+            Window.SetFeatureInt(WindowFeatures.IndeterminateProgress, Resource.Layout.TitleBar);
             SetTitle("选择好友");
             
             friendListView = FindViewById<ListView>(Resource.Id.inviteFriendListView);

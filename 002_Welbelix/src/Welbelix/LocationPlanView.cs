@@ -220,7 +220,10 @@ namespace Welbelix
 						var confirmsuccess = await PartyPlanManager.ConfirmLocation (plan);
 						if (confirmsuccess) {
 							// ConfirmLocation saved its own copy of the party; the one this screen holds follows it.
-							party.Location = plan.Location; party.Latitude = plan.Latitude; party.Longitude = plan.Longitude; party.Address = plan.Address;
+							party.Location = plan.Location;
+							party.Latitude = plan.Latitude;
+							party.Longitude = plan.Longitude;
+							party.Address = plan.Address;
 							plan.IsPartyLocation = true;
 							if (OnShowLocationPlan != null) {
 								OnShowLocationPlan (this, plan);

@@ -243,7 +243,6 @@ namespace Welbelix
                         NotifyHelper.NotifyError(context, "无法获取您当前的位置，请稍后再试");
                         MyLocationManager.Instance().RequestLocation();
                         LoadingHelper.HideLoading(context);
-                        PopulateData();
                     }
                 }
                 else
@@ -259,6 +258,9 @@ namespace Welbelix
             }
         }
 
+        /// <summary>
+        /// The panel is reloaded once the server has answered, so the status shows the switch's state.
+        /// </summary>
         private async void CancelShareLocation()
         {
             bool retval = await Welbelix.BL.MemberLocationManager.CancelShareMyLocationAsync(party.PartyId, true);
@@ -266,8 +268,9 @@ namespace Welbelix
         }
 
         /// <summary>
-        /// A shared location expires one hour from now, for example 14:05 becomes 15:05. The
-        /// loading indicator shown before this call is not hidden in this class.
+        /// A shared location expires one hour from now, for example 14:05 becomes 15:05. Once the
+        /// server has answered, the loading indicator shown before this call is hidden and the
+        /// panel reloaded, so the status shows the switch's state.
         /// </summary>
         private async void ShareMyLocation(AMapLocation location)
         {

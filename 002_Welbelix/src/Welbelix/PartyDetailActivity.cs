@@ -301,8 +301,11 @@ namespace Welbelix
             {
                 invite.IsRead = true;
                 var ret = await InviteManager.RejectInvitation(invite);
+                // Shown again, so the answered invitation's buttons go.
                 LoadParty();
             }
+            // A member whose invitation was answered before (on another phone, or before a
+            // restart) has no open invite: the member quits the party itself.
             else if (party != null && await PartyManager.QuitParty(party))
                 Finish();
         }
@@ -353,6 +356,7 @@ namespace Welbelix
             {
                 invite.IsRead = true;
                 var ret = await InviteManager.AcceptionInvitation(invite);
+                // Shown again, so the answered invitation's buttons go.
                 LoadParty();
             }
         }
@@ -378,6 +382,8 @@ namespace Welbelix
         {
             RunOnUiThread(async () =>
             {
+                // A stored party is read again each time, so an answered invitation or a sync
+                // shows the party as it now stands (its member count).
                 if (party == null || partyid > 0)
                 {
                     party = PartyManager.GetParty(partyid);

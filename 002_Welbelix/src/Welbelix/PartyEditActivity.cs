@@ -426,14 +426,14 @@ namespace Welbelix
         }
 
         /// <summary>
-        /// Order matters: update, then upload, then reload the stored copy by PartyId and clear
-        /// Modified before saving it, so the saved copy is the one the upload produced.
+        /// A party without a PartyId is created on the server, any other is updated there; then the
+        /// stored copy is reloaded by PartyId, so the detail view shows what was saved.
         /// </summary>
         private async void SaveParty()
         {
             bool needref = false;
             // The screen was opened for an existing id, so after saving, the detail view for the
-            // uploaded party is opened.
+            // saved party is opened.
             string id = Intent.GetStringExtra("party_id");
             if (!string.IsNullOrEmpty(id))
             {
@@ -453,7 +453,7 @@ namespace Welbelix
             }
             else
             {
-                // Update returned false. The screen stays open so the user can try again.
+                // Creating or updating failed. The screen stays open so the user can try again.
                 NotifyHelper.NotifyError(this, "活动数据可能被服务端改变，请重试");
             }
         }

@@ -124,7 +124,6 @@ namespace Welbelix
 			MemberLocationManager.OnSynced += OnMemberLocationSynced;
 			MyLocationManager.Instance (null).OnError += OnLocationError;
 
-			map.DisplayLocationPlans(party);
 			try{
 				// A message that opened this screen takes priority; otherwise the venue is shown
 				// if it has a name and coordinates, else the plan list. A null party fails the
@@ -313,7 +312,6 @@ namespace Welbelix
 								mapBar.DisplayNewPlanDot();
 							}
 							locationPlanView.PopulateDataAsync();
-							map.DisplayLocationPlans(party);
 						}catch(Exception){
 
 						}
@@ -365,7 +363,6 @@ namespace Welbelix
 			if (plan != null) {
 				if(plan.IsPartyLocation){
 					map.DisplayPartyLocation(party, true);
-					map.DisplayLocationPlans(party);
 				}
 				else{
 					map.DisplayLocationPlan(plan, true);

@@ -83,22 +83,6 @@ namespace Welbelix
 			planMarkers [PlanKey (plan)] = ShowMarker (marker, new LocationDetailItem (plan), BitmapDescriptorFactory.HueOrange, select);
 		}
 
-		/// <summary>
-		/// Every suggested place besides the venue, unselected; a marker whose plan is gone (deleted, or now
-		/// the venue) goes.
-		/// </summary>
-		public void DisplayLocationPlans (Party party)
-		{
-			var plans = PartyPlanManager.GetLocationPlans (party).Where (o => !PartyPlanManager.IsPartyLocation (o, party)).ToList ();
-			foreach (var key in planMarkers.Keys.Except (plans.Select (PlanKey)).ToList ()) {
-				RemoveMarker (planMarkers [key]);
-				planMarkers.Remove (key);
-			}
-			foreach (var plan in plans) {
-				DisplayLocationPlan (plan, false);
-			}
-		}
-
 		public void RemoveLocationPlan (LocationPlan plan)
 		{
 			Marker marker;
@@ -172,11 +156,11 @@ namespace Welbelix
 		}
 
 		/// <summary>
-		/// 003 binds no walk overlay, so a walk is shown by its two ends only.
+		/// 003 binds no walk overlay, so a found walk is shown by its two ends only.
 		/// </summary>
 		public void DisplayWalkSearchResult (WalkRouteResult result)
 		{
-			if (result != null && result.StartPos != null && result.TargetPos != null) {
+			if (result != null && result.Paths != null && result.Paths.Count > 0) {
 				RemoveRoute ();
 				walkMarkers.Add (AddMarker (ToLatLng (result.StartPos), "起点", BitmapDescriptorFactory.HueBlue));
 				walkMarkers.Add (AddMarker (ToLatLng (result.TargetPos), "终点", BitmapDescriptorFactory.HueBlue));

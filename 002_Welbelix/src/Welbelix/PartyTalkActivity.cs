@@ -381,8 +381,8 @@ namespace Welbelix
             }
             else
             {
-                // When there is no older local history, it syncs with the server on a worker
-                // thread; the dialog is dismissed on the UI thread.
+                // When the server has nothing older than the cursor, the party's latest messages
+                // are loaded again on a worker thread; the dialog is dismissed on the UI thread.
                 var pd = ProgressDialog.Show(this, "正在更新消息", "更新消息中，请稍后...");
                 await Task.Factory.StartNew(() =>
                 {
@@ -472,7 +472,7 @@ namespace Welbelix
                     return firstMessage.CreateTimeTicks;
                 }
             }
-            // 0 tells GetOldMessages there is no cursor.
+            // 0 means no cursor: LoadOldMessages then asks the server without one.
             return 0;
         }
     }

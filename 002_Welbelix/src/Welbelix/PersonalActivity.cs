@@ -65,9 +65,9 @@ namespace Welbelix
             femaleButton.Click+=Female_Click;
             change_photo.Click+=ChangePhoto_Click;           
             logout.Click+=Logout_Click;
-            change_password.Click += ChangePassword_Click;
-            change_nick.Click+=ChangeNick_Click;
-            change_birthday.Click += ChangeBirthday_Click;
+            password.Click += ChangePassword_Click;
+            nick.Click+=ChangeNick_Click;
+            birthday.Click += ChangeBirthday_Click;
             bind_mobile.Click += BindMobile_Click;       
         }
 
@@ -106,7 +106,7 @@ namespace Welbelix
                 case DATE_DIALOG_ID:
                     // Months in DatePickerDialog are 0-based, so March (3) is passed as 2; with no
                     // birthday today is shown.
-                    DateTime dt = myProfile != null && myProfile.Birthday.HasValue ? myProfile.Birthday.Value.Date : DateTime.Now.Date;
+                    DateTime dt = myProfile.Birthday.HasValue ? myProfile.Birthday.Value.Date : DateTime.Now.Date;
                     return new DatePickerDialog (this, OnDateSet, dt.Year, dt.Month - 1, dt.Day);
             }
             return null;
@@ -306,7 +306,7 @@ namespace Welbelix
             // PickImageId.
             if (resultCode != Result.Ok) return;
             //调用Gallery返回的
-            if(requestCode == PickImageId || requestCode == PHOTORESOULT)
+            if(requestCode == PickImageId)
             {
                 #region 处理拍照返回并保存到数据库
                 // The "data" extra holds a bitmap when the picker returns one directly; otherwise
@@ -375,7 +375,7 @@ namespace Welbelix
                 //其二对比一下头像是不是改动了
                 if(!isModified)
                 {
-                    // Photo bytes are compared only when the edited profile has a photo; a removed
+                    // Photo URLs are compared only when the edited profile has a photo; a removed
                     // photo does not count as a change.
                     if(profile.PhotoUrl != null)
                     {
@@ -385,7 +385,7 @@ namespace Welbelix
                         }
                         else
                         {
-                            //需要进行两个头像的编码格式对比
+                            //对比两个头像的地址
                             var isSame = profile.PhotoUrl == curProfile.PhotoUrl;
                             isModified = !isSame;
                         }
@@ -416,8 +416,7 @@ namespace Welbelix
                     isModified = true;
                 }
                 
-                // Saves and starts a sync whatever isModified is, marking the record pending for
-                // the sync service.
+                // Saves and uploads the profile whatever isModified is.
                 ProfileManager.SaveProfile(profile);
                 await ProfileManager.UploadMyProfile();
             }catch(Exception e){

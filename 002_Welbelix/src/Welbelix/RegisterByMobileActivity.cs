@@ -195,8 +195,7 @@ namespace Welbelix
             }
 
             var result = await Task<bool>.Run(()=>{
-                // The server refuses a wrong code with an error, which counts as a failed check.
-                return PassportManager.VerifyMobile(mobile, code).ContinueWith(t => t.Status == TaskStatus.RanToCompletion && t.Result);
+                return PassportManager.VerifyMobile(mobile, code);
             });
 
             if(result)
@@ -334,7 +333,7 @@ namespace Welbelix
 
                 this.confirmButton.Enabled = true;
 
-                // An empty or null result from RegisterWithMobile counts as failure, and the user
+                // An empty or null result from RegisterByMobile counts as failure, and the user
                 // goes back to step 1 to verify again.
                 if(!string.IsNullOrEmpty(result))
                 {

@@ -57,7 +57,7 @@ namespace Welbelix
 
         public async void LoadMore(object sender)
         {
-            IList<Profile> result = await ProfileManager.SearchPeople(keyword, index++);
+            IList<Profile> result = await ProfileManager.SearchPeople(keyword);
             // Union drops profiles already in the list; when profiles is null, nothing is added.
             if (result != null && profiles != null)
                 profiles = profiles.Union(result).ToList();

@@ -19,7 +19,7 @@ namespace Android.App
 	/// children are its header views, its adapter's rows, its footer views), OpenDialog (TitleText, Lines (), Window.DecorView),
 	/// OpenMenu, Toasts, Notifications, ExternalIntents. Input: View.Tap ()/LongTap ()/Drag (dy)/DispatchKeyEvent, TextView.Text,
 	/// SeekBar.SetProgress (n, true), AdapterView.PerformItemClick (position), Dialog.Press (text), SelectMenuItem (title), Back (),
-	/// ContentResolver.AddContact (name, phone).
+	/// ContentResolver.AddContact (name, phone), SetPosition (latitude, longitude).
 	public static class Host
 	{
 		/// The app's R class (Welbelix.Resource, with nested Layout, Id, String, Drawable) and its Resources folder.
@@ -36,6 +36,16 @@ namespace Android.App
 		public static readonly List<Service> Services = new List<Service> ();
 		/// The options menu the user opened with the menu key (null when closed).
 		public static IMenu OpenMenu { get; private set; }
+
+		/// The phone's position (latitude, longitude) as an emulator's geo fix gives it, or null before the first;
+		/// location providers hear of each new one through PositionChanged.
+		public static double [] Position { get; private set; }
+		public static event Action PositionChanged;
+		public static void SetPosition (double latitude, double longitude)
+		{
+			Position = new [] { latitude, longitude };
+			PositionChanged?.Invoke ();
+		}
 
 		public static Activity Top => Activities.LastOrDefault (a => !a.IsFinishing);
 		public static Dialog OpenDialog => Dialogs.LastOrDefault ();

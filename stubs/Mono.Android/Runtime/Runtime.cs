@@ -1,9 +1,13 @@
 // Stand-in for Xamarin's Android.Runtime (Mono.Android): the JNI layer the Java bindings call.
 // No JVM is behind it. Handles are numbers from a table: a created instance or an object result gets a fresh
-// handle, so GetObject<T> gives a live peer; strings, arrays and lists handed in come back out; other calls return defaults.
+// handle, so GetObject<T> gives a live peer; strings, arrays and lists handed in come back out; a void method that an SDK
+// stand-in answers (JNIEnv.Answer) runs its answer; other calls return defaults.
 using System;
 using System.Collections;
 using System.Collections.Generic;
+using System.Runtime.CompilerServices;
+
+[assembly: InternalsVisibleTo ("GaodeBinding.Droid")]
 
 namespace Android.Runtime
 {
@@ -29,16 +33,17 @@ namespace Android.Runtime
 	[AttributeUsage (AttributeTargets.Parameter | AttributeTargets.ReturnValue)]
 	public sealed class GeneratedEnumAttribute : Attribute { }
 
-	/// An argument of a JNI call; with no JVM to read it, it holds nothing.
+	/// An argument of a JNI call: the value handed in, for an SDK stand-in that answers the call.
 	public struct JValue
 	{
-		public JValue (IJavaObject value) { }
-		public JValue (IntPtr value) { }
-		public JValue (int value) { }
-		public JValue (long value) { }
-		public JValue (float value) { }
-		public JValue (double value) { }
-		public JValue (bool value) { }
+		internal readonly object Value;
+		public JValue (IJavaObject value) { Value = value; }
+		public JValue (IntPtr value) { Value = value; }
+		public JValue (int value) { Value = value; }
+		public JValue (long value) { Value = value; }
+		public JValue (float value) { Value = value; }
+		public JValue (double value) { Value = value; }
+		public JValue (bool value) { Value = value; }
 	}
 
 	public static class JNINativeWrapper
@@ -51,6 +56,22 @@ namespace Android.Runtime
 		static long last;
 		static readonly Dictionary<IntPtr, object> table = new Dictionary<IntPtr, object> ();
 		static readonly Dictionary<IntPtr, IntPtr> statics = new Dictionary<IntPtr, IntPtr> ();
+		static readonly Dictionary<string, Action<IntPtr, object []>> answers = new Dictionary<string, Action<IntPtr, object []>> ();
+
+		/// What the Java side does for a void method of a class ("com/amap/...", "name", "(...)V"): it gets the object's handle and the arguments.
+		internal static void Answer (string className, string name, string signature, Action<IntPtr, object []> body)
+		{
+			lock (answers) answers [className + "." + name + signature] = body;
+		}
+
+		static void Call (IntPtr jobject, IntPtr jmethod, JValue [] args)
+		{
+			Action<IntPtr, object []> body;
+			lock (answers)
+				if (!(Lookup (jmethod) is string name) || !answers.TryGetValue (name, out body))
+					return;
+			body (jobject, Array.ConvertAll (args, a => a.Value));
+		}
 
 		/// A fresh non-zero handle; value (if any) is what the handle refers to.
 		internal static IntPtr NewHandle (object value = null)
@@ -78,7 +99,8 @@ namespace Android.Runtime
 		public static IntPtr FindClass (string classname) => NewHandle (classname);
 		public static IntPtr FindClass (string className, ref IntPtr cachedJniClassHandle)
 			=> cachedJniClassHandle != IntPtr.Zero ? cachedJniClassHandle : (cachedJniClassHandle = FindClass (className));
-		public static IntPtr GetMethodID (IntPtr kls, string name, string signature) => NewHandle ();
+		/// A method id names its method ("class.name(signature)"), so an answered call can be found.
+		public static IntPtr GetMethodID (IntPtr kls, string name, string signature) => NewHandle (Lookup (kls) + "." + name + signature);
 		public static IntPtr GetStaticMethodID (IntPtr kls, string name, string signature) => NewHandle ();
 		public static IntPtr GetFieldID (IntPtr kls, string name, string signature) => NewHandle ();
 		public static IntPtr GetStaticFieldID (IntPtr kls, string name, string signature) => NewHandle ();
@@ -92,8 +114,8 @@ namespace Android.Runtime
 		public static IntPtr CallObjectMethod (IntPtr jobject, IntPtr jmethod, params JValue [] args) => NewHandle ();
 		public static IntPtr CallNonvirtualObjectMethod (IntPtr jobject, IntPtr jclass, IntPtr jmethod, params JValue [] args) => NewHandle ();
 		public static IntPtr CallStaticObjectMethod (IntPtr jclass, IntPtr jmethod, params JValue [] args) => NewHandle ();
-		public static void CallVoidMethod (IntPtr jobject, IntPtr jmethod, params JValue [] args) { }
-		public static void CallNonvirtualVoidMethod (IntPtr jobject, IntPtr jclass, IntPtr jmethod, params JValue [] args) { }
+		public static void CallVoidMethod (IntPtr jobject, IntPtr jmethod, params JValue [] args) => Call (jobject, jmethod, args);
+		public static void CallNonvirtualVoidMethod (IntPtr jobject, IntPtr jclass, IntPtr jmethod, params JValue [] args) => Call (jobject, jmethod, args);
 		public static void CallStaticVoidMethod (IntPtr jclass, IntPtr jmethod, params JValue [] args) { }
 		public static bool CallBooleanMethod (IntPtr jobject, IntPtr jmethod, params JValue [] args) => false;
 		public static bool CallNonvirtualBooleanMethod (IntPtr jobject, IntPtr jclass, IntPtr jmethod, params JValue [] args) => false;

@@ -128,6 +128,7 @@ namespace Welbelix.Tests.Account
                 Assert.Contains("toast: 密码修改成功", Run(phone, "tap txt_password", "type ChangePasswordOldPassword secret123",
                     "type ChangePasswordNewPassword secret456", "type ChangePasswordRepeatPassword secret456", "tap ChangePasswordButton"));
                 Run(phone, "tap bind_mobile", "type diff_edit_mobile " + mobile, "tap diff_mobile_send_submit");
+                Assert.Contains("toast: 验证失败,请重新验证", Run(phone, "type diff_edit_code 000000", "tap diff_btn_mobilecode"));
                 Assert.Contains("已经成功绑定手机号", Run(phone, "type diff_edit_code " + Code(mobile), "tap diff_btn_mobilecode"));
                 Assert.Contains("txt_mobile TextView \"" + mobile + "\"", Run(phone, "dialog 确定"));
                 Assert.StartsWith("== LoginActivity", Run(phone, "tap logout", "dialog 确定"));

@@ -27,9 +27,8 @@ namespace Welbelix.Tests.Map
             var (a, b, _, _) = await PartyOfTwo("Dinner", null, "Hall", "Cafe", "Park");
             using (var phone = Map("b", b))
             {
-                var screen = phone.Run("screen");
-                foreach (var m in new[] { "Hall @31.2,121.4", "Cafe @31,121", "Park @32,122" }) Assert.Contains("marker: " + m, screen);
-                screen = Run(phone, "tap MapButton1");
+                Assert.Contains("marker: Hall @31.2,121.4", phone.Run("screen"));
+                var screen = Run(phone, "tap MapButton1");
                 Assert.Contains("LocationName=\"[聚会地点] Hall\"", screen);
                 screen = Run(phone, "tap PlanList " + Row(screen, "\"Cafe\""), "tap LocationDetailButton2", "tap MapButton1", "wait");
                 Assert.Contains("LocationName=\"Cafe\" | LocationOwner=\"Amy 提议  Ben 赞同\" | LocationButton1=\"已赞(1)\"", screen);
@@ -55,48 +54,41 @@ namespace Welbelix.Tests.Map
         }
 
         [Fact]
-        public async Task MembersListShowsWhoSharesAskForALocationAndStopSharing()
+        public async Task ASharedLocationReachesTheOtherMemberUntilSwitchedOffAndAMemberCanAskForOne()
         {
             var (a, b, _, party) = await PartyOfTwo("Dinner");
-            await f.Use(b);
-            Assert.True(await MemberLocationManager.ShareMyLocationAsync(party.PartyId, 31.3, 121.5, DateTime.Now.AddHours(1)));
             using (var phone = Map("a", a))
             {
-                var screen = Run(phone, "tap MapButton2");
-                Assert.Contains("MemberLocationName=\"Ben\" | MemberLocationStatus=\"位置公开\"", screen);
-                Assert.Contains("marker: Ben @31.3,121.5", Run(phone, "tap MemberLocationButton1 0"));
-                // no fix on this phone: the app says so and the switch stays off
-                screen = Run(phone, "tap MapButton2", "tap tbMyLocation");
-                Assert.Contains("toast: 无法获取您当前的位置，请稍后再试", screen);
-                Assert.Contains("tbMyLocation ToggleButton [ ]", screen);
+                var screen = Run(phone, "location 39.91 116.40", "tap MapButton2", "check tbMyLocation", "wait");
+                Assert.Contains("tvMyLocationStatus TextView \"公开\"", screen);
+                lock (f.Store) Assert.Contains(f.Store.Locations, l => l.party_id == party.PartyId && l.latitude == 39.91 && l.longitude == 116.40);
             }
             using (var phone = Map("b", b))
             {
                 var screen = Run(phone, "tap MapButton2");
-                Assert.Contains("tvMyLocationStatus TextView \"公开\"", screen);
-                Assert.Contains("MemberLocationName=\"Amy\" | MemberLocationStatus=\"位置未公开\"", screen);
-                Run(phone, "tap MemberLocationButton2 0", "dialog 立即请求", "wait");
-                lock (f.Store) Assert.Contains(f.Store.Messages, m => m.M.tag == "lr" && m.M.party_id == party.PartyId);
-                screen = Run(phone, "tap tbMyLocation", "wait");
-                Assert.Contains("tvMyLocationStatus TextView \"隐藏\"", screen);
-                Assert.Contains("tbMyLocation ToggleButton [ ]", screen);
+                Assert.Contains("MemberLocationName=\"Amy\" | MemberLocationStatus=\"位置公开\"", screen);
+                Assert.Contains("marker: Amy @39.91,116.4", Run(phone, "tap MemberLocationButton1 0"));
             }
             using (var phone = Map("a", null))
-                Assert.Contains("MemberLocationName=\"Ben\" | MemberLocationStatus=\"位置未公开\"", Run(phone, "tap MapButton2"));
+                Assert.Contains("tvMyLocationStatus TextView \"隐藏\"", Run(phone, "tap MapButton2", "check tbMyLocation", "wait"));
+            using (var phone = Map("b", null))
+            {
+                Assert.Contains("MemberLocationName=\"Amy\" | MemberLocationStatus=\"位置未公开\"", Run(phone, "tap MapButton2"));
+                Run(phone, "tap MemberLocationButton2 0", "dialog 立即请求", "wait");
+                lock (f.Store) Assert.Contains(f.Store.Messages, m => m.M.tag == "lr" && m.M.party_id == party.PartyId);
+            }
         }
 
         [Fact]
-        public async Task PlaceSearchAndRouteLeaveTheScreenUsable()
+        public async Task PlaceSearchAndWalkRouteEndInTheAppsNoResultToasts()
         {
             var (a, _, _, _) = await PartyOfTwo("Dinner", null, "Hall");
             using (var phone = Map("a", a))
             {
                 Assert.Contains("toast: 请输入要搜索的地点", Run(phone, "tap MapButton3", "tap MapSearchButton"));
-                var screen = Run(phone, "type autoCompleteTextView1 cafe", "tap MapSearchButton", "wait");
-                Assert.StartsWith("== PartyLocationActivity", screen);
-                Assert.DoesNotContain("toast:", screen);
-                screen = Run(phone, "tap MapButton1", "tap PlanList 1", "tap LocationLineButton");
-                Assert.Contains("toast: 无法确认您的当前位置，请稍后重试", screen);
+                Assert.Contains("toast: 没有找到相关地点", Run(phone, "type autoCompleteTextView1 cafe", "tap MapSearchButton"));
+                var screen = Run(phone, "location 31.1 121.3", "tap MapButton1", "tap PlanList 1", "tap LocationLineButton", "dialog 步行");
+                Assert.Contains("toast: 没有找到合适的步行路线", screen);
                 Assert.Contains("LocationName TextView \"Hall\"", screen);
             }
         }

@@ -169,7 +169,8 @@ namespace Welbelix.Tests.Server
         {
             var mobile = await f.NewUser("Rex");
             Assert.True(await PassportManager.SendSmsCode(mobile));
-            await Assert.ThrowsAsync<ResponseFailedException>(() => PassportManager.VerifyMobile(mobile, "x"));
+            Assert.False(await PassportManager.VerifyMobile(mobile, "x"));
+            await Assert.ThrowsAsync<ResponseFailedException>(() => PassportManager.ResetPassword(mobile, "x", "fresh"));
             Assert.NotNull(await PassportManager.ResetPassword(mobile, f.Store.SmsCodes[mobile], "fresh"));
             Assert.True(await PassportManager.Login(mobile, "fresh"));
         }
