@@ -161,8 +161,7 @@ namespace Welbelix.ApiServer
             Post<VerifyMobileRequest>("Passport/VerifyMobile", (c, r) =>
             {
                 // a wrong code gets no answer object (JSON null), which the client's VerifyMobile reads as a failed check
-                try { s.CheckCode(r.mobile, r.randcode); } catch (Fail) { return null; }
-                return new VerifyMobileResponse();
+                return s.CodeMatches(r.mobile, r.randcode) ? new VerifyMobileResponse() : null;
             });
             Post<ResetPasswordRequest>("Passport/ResetPassword", (c, r) =>
             {

@@ -58,9 +58,11 @@ namespace Welbelix.ApiServer
                 birthday = p.birthday, createtime_ticks = p.createtime_ticks, lastupdate_ticks = p.lastupdate_ticks, is_friend = IsFriend(viewer, id) };
         }
 
+        public bool CodeMatches(string mobile, string code) => !string.IsNullOrEmpty(mobile) && SmsCodes.TryGetValue(mobile, out var sent) && sent == code;
+
         public void CheckCode(string mobile, string code)
         {
-            if (string.IsNullOrEmpty(mobile) || !SmsCodes.TryGetValue(mobile, out var sent) || sent != code) throw new Fail("验证码错误");
+            if (!CodeMatches(mobile, code)) throw new Fail("验证码错误");
         }
 
         public bool IsFriend(string a, string b) => Friends.Any(f => f.passport_id == a && f.friend_id == b && !f.canceled);
