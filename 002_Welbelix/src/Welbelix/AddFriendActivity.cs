@@ -37,6 +37,10 @@ namespace Welbelix
 
 			panel1 = FindViewById<LinearLayout> (Resource.Id.panel1);
 			panel1.Click += AddContact_Click;
+			FindViewById<TextView> (Resource.Id.addqq).Click += AddQQ_Click;
+			FindViewById<TextView> (Resource.Id.addweixin).Click += AddWeixin_Click;
+			FindViewById<TextView> (Resource.Id.addyixin).Click += AddYixin_Click;
+			FindViewById<TextView> (Resource.Id.addemail).Click += AddEmail_Click;
 			searchKeyword = FindViewById<EditText> (Resource.Id.searchKeyword);
 			// Enter on a blank keyword is left unhandled so the key reaches the EditText as usual.
 			searchKeyword.KeyPress += HandleKeyDown;

@@ -3519,6 +3519,18 @@ namespace Welbelix {
             // aapt resource value: 0x7f0b0257
             public const int PartyType9 = 2131427927;
             
+            // aapt resource value: 0x7f0b0258
+            public const int addqq = 2131427928;
+            
+            // aapt resource value: 0x7f0b0259
+            public const int addweixin = 2131427929;
+            
+            // aapt resource value: 0x7f0b025a
+            public const int addyixin = 2131427930;
+            
+            // aapt resource value: 0x7f0b025b
+            public const int addemail = 2131427931;
+            
             static Id() {
                 Android.Runtime.ResourceIdManager.UpdateIdValues();
             }

@@ -81,5 +81,22 @@ namespace Welbelix.Tests.Friends
                 Assert.Contains("intent: Intent { android.intent.action.SENDTO smsto:13912345678 sms_body=Fay", screen);
             }
         }
+
+        [Fact]
+        public async Task InviteToTheAppByQQWechatYixinAndEmailFromTheAddFriendScreen()
+        {
+            var a = await f.NewUser("Ida");
+            var link = System.Text.RegularExpressions.Regex.Escape("/web/addfriend?passport_id=" + await f.Use(a));
+            using var phone = Phone("a", a);
+            Run(phone, "tap TabButton2", "tap searchpanel");
+            foreach (var (view, platform) in new[] { ("addqq", "QQ"), ("addweixin", "Wechat"), ("addyixin", "Yixin") })
+            {
+                var screen = Run(phone, "tap " + view);
+                Assert.Matches("share: " + platform + ": Ida想要添加你为好友 \\| .+ \\| http://[^ ]+" + link, screen);
+                Assert.DoesNotContain("-- dialog", screen);
+            }
+            Assert.Matches("intent: Intent \\{ android.intent.action.SEND text/plain .*SUBJECT=Ida想要添加你为好友, .*TEXT=.+" + link,
+                Run(phone, "tap addemail"));
+        }
     }
 }
