@@ -64,6 +64,8 @@ namespace Welbelix.AL
 		/// </summary>
 		public void RequestLocation (int timeout = 0)
 		{
+			gps_location = null;
+			network_location = null;
 			Init ();
 
 			if (timeout == 0)
