@@ -495,6 +495,7 @@ namespace Welbelix.Adapters
                             // it.
                             currentHolder = holder;
                             StartVoiceAnimation(holder);
+                            var message = holder.Message;
 
                             string filepath = await MessageManager.DownloadVoiceFile(voice.url);
                             if (!string.IsNullOrEmpty(filepath))
@@ -502,15 +503,18 @@ namespace Welbelix.Adapters
                                 player.PlayVoice(filepath);
                                 // Set only once playback begins, so GetView re-animates the right
                                 // row after a scroll.
-                                currentVoiceId = holder.Message.ID;
+                                currentVoiceId = message.ID;
 
                                 // The read state is saved only on the first successful play, and
                                 // the unread dot is hidden with it.
-                                if (!holder.Message.IsRead)
+                                if (!message.IsRead)
                                 {
-                                    holder.Message.IsRead = true;
-                                    MessageManager.SaveMessage(holder.Message);
-                                    holder.UnReadVoice.Visibility = ViewStates.Gone;
+                                    message.IsRead = true;
+                                    MessageManager.SaveMessage(message);
+                                    if (holder.Message == message)
+                                    {
+                                        holder.UnReadVoice.Visibility = ViewStates.Gone;
+                                    }
                                 }
                             }
                             else
