@@ -122,6 +122,11 @@ namespace Welbelix.Adapters
                     holder.name.SetText(request.Profile.Nickname, TextView.BufferType.Normal);
                     ImageHelper.LoadImage(context, holder.imageview, request.Profile.PhotoUrl, Resource.Drawable.ic_input_contacts);
                 }
+                else
+                {
+                    holder.name.SetText(String.Empty, TextView.BufferType.Normal);
+                    holder.imageview.SetImageResource(Resource.Drawable.ic_input_contacts);
+                }
 
                 if (request.IsApproved == bValue)
                 {
