@@ -405,8 +405,9 @@ namespace Welbelix.Adapters
             holder.checkbox.Click -= Check_Click;
             holder.checkbox.Click += Check_Click;
 
-            // Enabled is reset on both branches because views are recycled. The Checked state,
-            // however, is never restored from SelectedTags here.
+            // Enabled is reset on both branches because views are recycled. The Checked state
+            // is restored from SelectedTags for the same reason.
+            holder.checkbox.Checked = objProfile != null && SelectedTags.Contains(objProfile.PassportId);
             if (IsMember(objProfile))
             {
                 holder.checkbox.Enabled = false;
