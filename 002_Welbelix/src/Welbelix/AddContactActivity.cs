@@ -54,6 +54,13 @@ namespace Welbelix
             PopulateData();
         }
 
+        protected override void OnPause()
+        {
+            SyncManager.OnSyncedContact -= OnSyncedContact;
+
+            base.OnPause();
+        }
+
         private void OnSyncedContact(object sender, EventArgs e)
         {
             // The sync event may arrive on another thread, so the UI is touched on the UI thread.
