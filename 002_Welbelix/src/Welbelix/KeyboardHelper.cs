@@ -33,7 +33,7 @@ namespace Welbelix
 		public static void ShowKeyboard (IBinder windowToken, Activity context)
 		{
 			var imm = (InputMethodManager)context.GetSystemService(Context.InputMethodService);
-			imm.ShowSoftInputFromInputMethod (windowToken , ShowFlags.Implicit);
+			imm.ToggleSoftInputFromWindow (windowToken , ShowSoftInputFlags.Implicit, 0);
 		}
 	}
 }

@@ -308,7 +308,7 @@ namespace Android.Views
 namespace Android.Views.InputMethods
 {
 	[Flags] public enum HideSoftInputFlags { None = 0 }
-	[Flags] public enum ShowFlags { Implicit = 1 }
+	[Flags] public enum ShowSoftInputFlags { None = 0, Implicit = 1 }
 
 	/// The soft keyboard: the device types straight into views, so this only remembers whether it is shown.
 	public class InputMethodManager : Java.Lang.Object
@@ -316,7 +316,7 @@ namespace Android.Views.InputMethods
 		public static bool Shown { get; private set; }
 		public bool HideSoftInputFromWindow (IBinder windowToken, HideSoftInputFlags flags) { Shown = false; return true; }
 		public bool HideSoftInputFromWindow (IBinder windowToken, int flags) => HideSoftInputFromWindow (windowToken, (HideSoftInputFlags) flags);
-		public void ShowSoftInputFromInputMethod (IBinder token, ShowFlags flags) => Shown = true;
+		public void ToggleSoftInputFromWindow (IBinder windowToken, ShowSoftInputFlags showFlags, HideSoftInputFlags hideFlags) => Shown = !Shown;
 	}
 }
 
