@@ -138,6 +138,9 @@ namespace Welbelix
 									this.planlist.Adapter = this.adapter;
 								} else {
 									adapter.LocationPlans = allplans;
+									if (this.planlist.Adapter == null) {
+										this.planlist.Adapter = this.adapter;
+									}
 								}
 
 								//flag as read
