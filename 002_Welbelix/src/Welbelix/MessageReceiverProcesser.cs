@@ -71,9 +71,9 @@ namespace Welbelix
 
 			var intent = new Intent (com.welbelix.app.WelbelixApp.Current, typeof(MainActivity));
 			intent.PutExtra ("message_id", message_id);
-			// UpdateCurrent with request code 0 makes every notification share one pending intent,
-			// so the newest message_id replaces earlier extras.
-			var pending_intent = Android.Support.V4.App.TaskStackBuilder.Create(com.welbelix.app.WelbelixApp.Current).AddParentStack(Java.Lang.Class.FromType (typeof(MainActivity))).AddNextIntent(intent).GetPendingIntent(0,(int)PendingIntentFlags.UpdateCurrent);       
+			// The request code is the notification ID, so each notification kind keeps its own pending intent,
+			// and a newer message_id replaces the extras only of the notification it replaces.
+			var pending_intent = Android.Support.V4.App.TaskStackBuilder.Create(com.welbelix.app.WelbelixApp.Current).AddParentStack(Java.Lang.Class.FromType (typeof(MainActivity))).AddNextIntent(intent).GetPendingIntent(notify_id,(int)PendingIntentFlags.UpdateCurrent);       
 
 			notify.SetAutoCancel (true)                   
 				.SetContentIntent (pending_intent)
