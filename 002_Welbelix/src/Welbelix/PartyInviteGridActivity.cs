@@ -159,10 +159,12 @@ namespace Welbelix
 			private void SendBySMS ()
 			{	
 				try {
-					// The generic SEND action with text/plain lets the user pick an app, and
-					// messaging apps read the sms_body extra.
+					// The generic SEND action with text/plain lets the user pick an app; messaging
+					// apps read the sms_body extra, others the text extra.
 					Intent sendIntent = new Intent ("android.intent.action.SEND");
-					sendIntent.PutExtra ("sms_body", LinkHelper.GetInviteTitle (party) + " \r\n" + LinkHelper.GetInviteContent (party) + LinkHelper.GetInviteUrl (party));
+					var inviteText = LinkHelper.GetInviteTitle (party) + " \r\n" + LinkHelper.GetInviteContent (party) + LinkHelper.GetInviteUrl (party);
+					sendIntent.PutExtra ("sms_body", inviteText);
+					sendIntent.PutExtra (Intent.ExtraText, inviteText);
 					sendIntent.SetType ("text/plain");
 					this.StartActivity (sendIntent);
 				} catch (Exception ex) {
