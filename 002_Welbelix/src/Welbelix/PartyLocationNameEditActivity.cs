@@ -53,8 +53,8 @@ namespace Welbelix
 		
 		private void SaveClick(object sender, EventArgs e)
 		{
-			// An empty name or missing party ignores Save.
-			if(!string.IsNullOrEmpty(name.Text) && party != null)
+			// An empty name, or a missing party without a plan, ignores Save.
+			if(!string.IsNullOrEmpty(name.Text) && (party != null || planId > 0))
 			{
 				try
 				{
@@ -95,7 +95,7 @@ namespace Welbelix
 			base.OnResume ();
 			save.Visibility = ViewStates.Visible;
 			// Refilled on every resume so the field reflects stored data.
-			if(party != null)
+			if(party != null || planId > 0)
 			{
 				if(planId > 0)
 				{
