@@ -84,8 +84,12 @@ namespace Welbelix
                 if (thisParty == null)
                 {
                     // A party opened from outside both lists is recorded as an invitation, which
-                    // PartyTimeAdapter receives too. If GetMyNewInvities returned null, this Add
-                    // throws.
+                    // PartyTimeAdapter receives too. If GetMyNewInvities returned null, a new
+                    // list is started.
+                    if (this.invites == null)
+                    {
+                        this.invites = new List<Invite>();
+                    }
                     this.invites.Add(new Invite { Party = party, PartyId = party.PartyId });
                     this.items.Add(party);
                 }
@@ -152,6 +156,7 @@ namespace Welbelix
                 this.selectedDate = DateTime.Now;
             }
 
+            this.currentCalendar = new DateTime(this.selectedDate.Year, this.selectedDate.Month, 1);
             this.SetCalendarDate(this.selectedDate);
             this.LoadParty();
         }
@@ -179,7 +184,7 @@ namespace Welbelix
 
             if (selectedDate != default(DateTime)
                 && begindate <= selectedDate
-                && selectedDate <= enddate)
+                && selectedDate < enddate)
             {
                 highlights.WithSelectedDate(selectedDate);
             }
