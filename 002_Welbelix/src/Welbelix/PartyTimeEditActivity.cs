@@ -141,7 +141,7 @@ namespace Welbelix
 			var initial = calendar.Init(start, end).InMode(CalendarPickerView.SelectionMode.Single);
 			
 			// A selection outside the shown month is not passed to the calendar.
-			if(start <= currentSelectedDate && currentSelectedDate <= end)
+			if(start <= currentSelectedDate && currentSelectedDate < end)
 			{
 				initial.WithSelectedDate(currentSelectedDate);	
 			}
@@ -313,7 +313,7 @@ namespace Welbelix
 			try{
 				// Layout failures are only logged, so a bad cast leaves the view where it was.
 				Android.Views.ViewGroup.MarginLayoutParams margin = new Android.Views.ViewGroup.MarginLayoutParams(view.LayoutParameters);
-				margin.SetMargins(x, margin.TopMargin, x, margin.BottomMargin);
+				margin.SetMargins(x, margin.TopMargin, margin.RightMargin, margin.BottomMargin);
 				Android.Widget.RelativeLayout.LayoutParams lp = new Android.Widget.RelativeLayout.LayoutParams(margin);
 				view.LayoutParameters = lp;
 			}
