@@ -143,7 +143,7 @@ namespace Welbelix.BL
                 var response = await heroClient.SetProfileAsync(request);
 
                 var data = response.GetData();
-                if (data.message == "success")
+                if (data != null && data.message == "success")
                 {
                     // Raised with null sender and args, only after the server answers "success".
                     if (ProfileUploaded != null)
