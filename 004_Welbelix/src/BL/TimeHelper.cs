@@ -12,11 +12,11 @@ namespace Welbelix.BL
         /// </summary>
         public static DateTime ToChinaTime(this DateTime time)
         {
-            // Milliseconds are dropped here, and the year passes through two digits.
-            string str = time.ToString("MMddyyHHmmss");
+            // Milliseconds are dropped here.
+            string str = time.ToString("MMddyyyyHHmmss");
             // AssumeUniversal treats the text as UTC, and ParseExact then returns it as local
             // time. For example, 08:00 UTC on a UTC+8 device comes back as 16:00.
-            DateTime ctime = DateTime.ParseExact(str, "MMddyyHHmmss", new System.Globalization.CultureInfo("zh-CN"),
+            DateTime ctime = DateTime.ParseExact(str, "MMddyyyyHHmmss", new System.Globalization.CultureInfo("zh-CN"),
                 System.Globalization.DateTimeStyles.AssumeUniversal);
             return ctime;
         }
