@@ -39,10 +39,10 @@ namespace Welbelix.SAL
 
         public async Task<ResponseResult<GetUrlResponse>> GetAppUrl(string passport_id, string name, string mobile)
         {
-            // name and mobile are not URL-encoded; a name with '&' or non-ASCII text reaches the
+            // name is URL-encoded; mobile is not URL-encoded and reaches the
             // server unescaped.
             string url = ServerHost + "Contact/GetAppUrl?passport_id={0}&name={1}&mobile={2}";
-            url = string.Format(url, passport_id, name, mobile);
+            url = string.Format(url, passport_id, Uri.EscapeDataString(name ?? string.Empty), mobile);
             return await JsonHelper.GetRESTAsync<GetUrlResponse>(this, url);
         }
     }
