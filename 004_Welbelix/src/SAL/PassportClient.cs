@@ -68,10 +68,9 @@ namespace Welbelix.SAL
         public async Task<ResponseResult<UploadPhotoResponse>> UploadPhotoAsync(byte[] fileToSend, string file_name, string description)
         {
             string url = ServerHost + "Passport/UploadPhoto?file_name={0}&description={1}";
-            // string.Format inserts file_name and description as given, with no URL encoding, so a
-            // value containing '&', '=', '#' or spaces changes how the query string splits. A null
+            // file_name and description are URL-encoded before string.Format inserts them. A null
             // value formats as an empty string.
-            url = string.Format(url, file_name, description);
+            url = string.Format(url, Uri.EscapeDataString(file_name ?? string.Empty), Uri.EscapeDataString(description ?? string.Empty));
             // The photo bytes form the request body, so the file name and description travel only
             // in the query string.
             ResponseResult<UploadPhotoResponse> result = await JsonHelper.PostRESTAsync<byte[], UploadPhotoResponse>(this, url, fileToSend, null);
@@ -123,9 +122,9 @@ namespace Welbelix.SAL
         {
             string url = ServerHost + "Passport/SearchPeople?keyword={0}&index={1}&size={2}";
 
-            // keyword is placed in the query unencoded, as in UploadPhotoAsync. index and size
+            // keyword is URL-encoded, as in UploadPhotoAsync. index and size
             // format as plain integers, so index 2 with size 20 gives "index=2&size=20".
-            url = string.Format(url, keyword, index, size);
+            url = string.Format(url, Uri.EscapeDataString(keyword ?? string.Empty), index, size);
 
             var result = await JsonHelper.GetRESTAsync<SearchPeopleResponse>(this, url);
             return result;
