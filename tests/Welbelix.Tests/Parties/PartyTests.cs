@@ -163,6 +163,7 @@ namespace Welbelix.Tests.Parties
             Assert.Contains("share: WechatMoments: 邀请：Quiz", Run(phone, "tap txtGvName 3"));
             screen = Run(phone, "tap txtGvName 4");
             Assert.Contains("intent: Intent { android.intent.action.SEND text/plain sms_body=邀请：Quiz", screen);
+            Assert.Contains("android.intent.extra.TEXT=邀请：Quiz", screen);
             Assert.Contains("/web/party?party_id=" + f.Store.Parties.Values.Single(o => o.name == "Quiz").party_id, screen);
         }
 
@@ -179,6 +180,9 @@ namespace Welbelix.Tests.Parties
             Assert.DoesNotContain("partyNameTxt", Run(phone, "tap calendar_grid " + Cell(21)));
             Assert.Contains("partyNameTxt=\"Gala\"", Run(phone, "tap calendar_grid " + Cell(20)));
             Assert.Contains("party_name TextView \"Gala\"", Run(phone, "tap listViewParty 0"));
+            // Back on the calendar after paging a month on: it shows the party's month again, and the arrow goes from there.
+            Assert.Contains("title=\"" + DateTime.Today.AddMonths(1).ToString("yyyy年M月") + "\"",
+                Run(phone, "back", "tap ImageButtonMonthRight", "tap listViewParty 0", "back", "tap ImageButtonMonthRight"));
         }
     }
 }
