@@ -139,8 +139,8 @@ namespace Welbelix.BL
                 request.device_id = PassportManager.GetDeviceId();
 
 
-                var heroClient = await Locator.GetClient<IPassportClient>(true);
-                var response = await heroClient.SetProfileAsync(request);
+                var client = await Locator.GetClient<IPassportClient>(true);
+                var response = await client.SetProfileAsync(request);
 
                 var data = response.GetData();
                 if (data != null && data.message == "success")
