@@ -82,8 +82,6 @@ namespace Welbelix.Adapters
 
         public override View GetView(int position, View convertView, ViewGroup parent)
         {
-            Boolean bValue = true;
-
             Object model = this[position];
             ViewHolder holder;
             // A recycled row always has the same view type as the model, so its holder fits that
@@ -128,7 +126,7 @@ namespace Welbelix.Adapters
                     holder.imageview.SetImageResource(Resource.Drawable.ic_input_contacts);
                 }
 
-                if (request.IsApproved == bValue)
+                if (request.IsApproved == true)
                 {
                     // Approved requests hide both buttons but keep their space, so the row layout
                     // stays stable.
