@@ -97,7 +97,7 @@ namespace Welbelix
                     }
                     else
                     {
-                        this.adapter.Tags = this.friends;
+                        this.adapter.Friends = this.friends;
                         this.adapter.NotifyDataSetChanged();
                     }
                 }
@@ -105,11 +105,11 @@ namespace Welbelix
         }
 
         /// <summary>
-        /// Invites the checked friends (adapter.SelectedTags holds their passport ids) and closes.
+        /// Invites the checked friends (adapter.SelectedPassportIds) and closes.
         /// </summary>
         private async void SaveClick(object sender, System.EventArgs e)
         {
-            if(party == null || adapter == null || adapter.SelectedTags.Count == 0)
+            if(party == null || adapter == null || adapter.SelectedPassportIds.Count == 0)
             {
                 NotifyHelper.NotifyError(this, "请选择好友");
                 return;
@@ -117,7 +117,7 @@ namespace Welbelix
             LoadingHelper.ShowLoading(this, "正在发送邀请...");
             try
             {
-                var ok = await InviteManager.InviteFriend(party, adapter.SelectedTags.ToArray());
+                var ok = await InviteManager.InviteFriend(party, adapter.SelectedPassportIds.ToArray());
                 LoadingHelper.HideLoading(this);
                 if(ok)
                 {

@@ -334,37 +334,34 @@ namespace Welbelix.Adapters
 
     /// <summary>
     /// Lists friends to invite. Friends who are already members get a disabled checkbox, and ticked
-    /// friends' PassportIds collect in SelectedTags.
+    /// friends' PassportIds collect in SelectedPassportIds.
     /// </summary>
     public class InviteFriendAdapter : BaseAdapter<Profile>
     {
         protected Activity context;
 
-        /// <summary>
-        /// Despite its name, this holds the friend profiles shown as rows, not tag strings.
-        /// </summary>
-        public IList<Profile> Tags { get; set; }
+        public IList<Profile> Friends { get; set; }
         public IList<PartyMember> Members { get; set; }
 
-        public List<string> SelectedTags = new List<string>();
+        public List<string> SelectedPassportIds = new List<string>();
 
         public InviteFriendAdapter(Activity context, IList<Profile> items, IList<PartyMember> members)
         {
             this.context = context;
-            this.Tags = items;
+            this.Friends = items;
             this.Members = members;
         }
 
         public override int Count
         {
-            get { return Tags.Count; }
+            get { return Friends.Count; }
         }
 
         public override Profile this[int index]
         {
             get
             {
-                return Tags[index];
+                return Friends[index];
             }
         }
 
@@ -375,7 +372,7 @@ namespace Welbelix.Adapters
 
         public override View GetView(int position, View convertView, ViewGroup parent)
         {
-            var objItem = Tags[position];
+            var objItem = Friends[position];
 
             ViewHolder holder = null;
             if (convertView == null)
@@ -394,7 +391,7 @@ namespace Welbelix.Adapters
             }
 
 
-            var objProfile = Tags[position];
+            var objProfile = Friends[position];
             if (objProfile != null)
             {
                 holder.nameTextView.SetText(objProfile.Nickname, TextView.BufferType.Normal);                
@@ -406,8 +403,8 @@ namespace Welbelix.Adapters
             holder.checkbox.Click += Check_Click;
 
             // Enabled is reset on both branches because views are recycled. The Checked state
-            // is restored from SelectedTags for the same reason.
-            holder.checkbox.Checked = objProfile != null && SelectedTags.Contains(objProfile.PassportId);
+            // is restored from SelectedPassportIds for the same reason.
+            holder.checkbox.Checked = objProfile != null && SelectedPassportIds.Contains(objProfile.PassportId);
             if (IsMember(objProfile))
             {
                 holder.checkbox.Enabled = false;
@@ -434,19 +431,19 @@ namespace Welbelix.Adapters
             var pos = (int)((View)sender).Tag;
             if (pos >= 0)
             {
-                var objItem = Tags[pos];
+                var objItem = Friends[pos];
                 if (objItem != null)
                 {
                     if (((CheckBox)sender).Checked)
                     {
-                        if (!SelectedTags.Contains(objItem.PassportId))
+                        if (!SelectedPassportIds.Contains(objItem.PassportId))
                         {
-                            SelectedTags.Add(objItem.PassportId);
+                            SelectedPassportIds.Add(objItem.PassportId);
                         }
                     }
                     else
                     {
-                        SelectedTags.Remove(objItem.PassportId);
+                        SelectedPassportIds.Remove(objItem.PassportId);
                     }
                 }
             }
