@@ -511,12 +511,11 @@ namespace Welbelix.Adapters
             }
 
 
-            var objProfile = Items[position];
             // Skipping a member without a profile leaves a recycled cell showing the previous
             // avatar.
-            if (objProfile != null && objProfile.Profile != null)
+            if (objItem != null && objItem.Profile != null)
             {                
-                ImageHelper.LoadImage(context, holder.imageview, objProfile.Profile.PhotoUrl, Resource.Drawable.head_b);
+                ImageHelper.LoadImage(context, holder.imageview, objItem.Profile.PhotoUrl, Resource.Drawable.head_b);
             }
             
             holder.position = position;
