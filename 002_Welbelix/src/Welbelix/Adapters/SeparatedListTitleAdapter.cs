@@ -49,8 +49,7 @@ namespace Welbelix.Adapters
 
             TextView text = view.FindViewById<TextView>(Resource.Id.title);
             // 设定title
-            var nickname = Titles[position];             
-            text.Text = nickname;
+            text.Text = item;
 
             return view;
         }
