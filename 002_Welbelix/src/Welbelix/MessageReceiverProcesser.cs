@@ -67,7 +67,7 @@ namespace Welbelix
 
 		static void createNotification (Context context, string title, string desc, int message_id, int notify_id)
 		{                                  
-			var notify =new NotificationCompat.Builder(com.welbelix.app.WelbelixApp.Current );
+			var builder =new NotificationCompat.Builder(com.welbelix.app.WelbelixApp.Current );
 
 			var intent = new Intent (com.welbelix.app.WelbelixApp.Current, typeof(MainActivity));
 			intent.PutExtra ("message_id", message_id);
@@ -75,18 +75,18 @@ namespace Welbelix
 			// and a newer message_id replaces the extras only of the notification it replaces.
 			var pending_intent = Android.Support.V4.App.TaskStackBuilder.Create(com.welbelix.app.WelbelixApp.Current).AddParentStack(Java.Lang.Class.FromType (typeof(MainActivity))).AddNextIntent(intent).GetPendingIntent(notify_id,(int)PendingIntentFlags.UpdateCurrent);       
 
-			notify.SetAutoCancel (true)                   
+			builder.SetAutoCancel (true)                   
 				.SetContentIntent (pending_intent)
 				.SetContentTitle (title)          
 				.SetSmallIcon (Resource.Drawable.ic_launcher)            
 				.SetContentText (desc);              
 
-			var builder = (NotificationManager)com.welbelix.app.WelbelixApp.Current.GetSystemService (Context.NotificationService);            
-			var notification = notify.Build ();
+			var notificationManager = (NotificationManager)com.welbelix.app.WelbelixApp.Current.GetSystemService (Context.NotificationService);            
+			var notification = builder.Build ();
 			// Setting Defaults after Build makes the notification use the default sound.
 			notification.Defaults = NotificationDefaults.Sound;
 
-			builder.Notify (notify_id, notification);
+			notificationManager.Notify (notify_id, notification);
 		}
 
 
