@@ -451,10 +451,10 @@ namespace Welbelix
             {
                 // Rows are matched by message ID, so when messages share the ID 0 the first such
                 // row is picked.
-                var adapter = this.adapter.MessagesList.Where(o => o.Message.ID == message.ID).FirstOrDefault();
-                if (adapter != null)
+                var model = this.adapter.MessagesList.Where(o => o.Message.ID == message.ID).FirstOrDefault();
+                if (model != null)
                 {
-                    int index = this.adapter.MessagesList.IndexOf(adapter);
+                    int index = this.adapter.MessagesList.IndexOf(model);
                     this.list.SetSelection(index);
                 }
             }
