@@ -295,17 +295,15 @@ namespace Welbelix
 			}
 		}
 			
-		private int GetMargetLeft(SeekBar bar1)
+		private int GetMargetLeft(SeekBar bar)
 		{
 			// Assumes the seek bar sits in a LinearLayout, otherwise the cast throws.
-			int leftmarget = ((LinearLayout.LayoutParams)bar1.LayoutParameters).LeftMargin;
-			return leftmarget;
+			return ((LinearLayout.LayoutParams)bar.LayoutParameters).LeftMargin;
 		}
 		
-		private int GetMargetRight(SeekBar bar1)
+		private int GetMargetRight(SeekBar bar)
 		{
-			int rightmarget = ((LinearLayout.LayoutParams)bar1.LayoutParameters).RightMargin;
-			return rightmarget;
+			return ((LinearLayout.LayoutParams)bar.LayoutParameters).RightMargin;
 		}
 		
 		public void setLayoutX(View view, int x)
