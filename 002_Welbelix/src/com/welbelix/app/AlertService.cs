@@ -88,12 +88,12 @@ namespace com.welbelix.app {
 							                DateTime.Now.Minute,
 					                       0);
 							// The moment to warn: 30 minutes before the start.
-							DateTime partyBeginTime = ((DateTime)item.BeginTime).AddMinutes (0 - PARTY_NOTIFICATION_TIME);
+							DateTime alertTime = ((DateTime)item.BeginTime).AddMinutes (0 - PARTY_NOTIFICATION_TIME);
 
 							// Fires only when the warning time falls inside the coming minute; the
 							// window is open at now, so with ticks one minute apart each party is
 							// warned once.
-							if (now < partyBeginTime && partyBeginTime <= now.AddMinutes (1)) {
+							if (now < alertTime && alertTime <= now.AddMinutes (1)) {
 								this.SendPartyNotification (item);
 							}
 						}
