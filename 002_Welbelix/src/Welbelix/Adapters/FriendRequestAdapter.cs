@@ -48,8 +48,6 @@ namespace Welbelix.Adapters
 
         public override View GetView(int position, View convertView, ViewGroup parent)
         {
-            bool isTrue = true;
-
             FriendRequest friendRequest = FriendRequests[position];
 
             ViewHolder holder;
@@ -80,7 +78,7 @@ namespace Welbelix.Adapters
 
             // The buttons are hidden only when IsApproved is true. A null or false value keeps
             // them visible.
-            if (item.IsApproved != null && item.IsApproved.GetValueOrDefault() == isTrue && item.IsApproved.HasValue)
+            if (item.IsApproved != null && item.IsApproved.GetValueOrDefault() == true && item.IsApproved.HasValue)
             {
                 holder.add.Visibility = ViewStates.Invisible;
                 holder.ignore.Visibility = ViewStates.Invisible;
