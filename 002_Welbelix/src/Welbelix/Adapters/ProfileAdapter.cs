@@ -95,7 +95,7 @@ namespace Welbelix.Adapters
             // holder is null when Tag is not a ViewHolder, and the tap is then ignored.
             if (holder != null)
             {
-                Profile c = this.Profiles[(int)holder.position];
+                Profile c = this.Profiles[holder.position];
                 if (c != null)
                 {
                     Intent intent = new Intent(this.context, typeof(FriendProfileActivity));
