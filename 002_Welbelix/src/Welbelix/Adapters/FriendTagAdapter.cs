@@ -84,9 +84,7 @@ namespace Welbelix.Adapters
 			else
 				holder = convertView.Tag as ViewHolder;
 
-			string name = Tags[position];
-
-			holder.nameTextView.SetText(name, TextView.BufferType.Normal);
+			holder.nameTextView.SetText(tag, TextView.BufferType.Normal);
 
             // A recycled checkbox may serve a different row, so its current position is stored
             // here and read back in Check_Click.
@@ -98,7 +96,7 @@ namespace Welbelix.Adapters
 
             // Always set from SelectedTags, because a recycled checkbox still holds the previous
             // row's state.
-            if (IsSelected(name))
+            if (IsSelected(tag))
             {
                 holder.checkbox.Checked = true;
 			}
@@ -119,7 +117,7 @@ namespace Welbelix.Adapters
 
         private void Check_Click(object sender, EventArgs e)
         {
-            int pos = (int)((sender as CheckBox).Tag as Java.Lang.Object);
+            int pos = (int)(sender as CheckBox).Tag;
 
             if (pos >= 0)
             {
