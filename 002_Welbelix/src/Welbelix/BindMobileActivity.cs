@@ -90,7 +90,7 @@ namespace Welbelix
         /// </summary>
         void CodeChanged(Object sender, TextChangedEventArgs e)
         {
-            String str = ((TextView)codeEdit).Text;
+            String str = codeEdit.Text;
             if (!string.IsNullOrEmpty(str))
             {
                 verifycode.Enabled = true;

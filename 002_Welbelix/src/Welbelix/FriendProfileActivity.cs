@@ -242,7 +242,7 @@ namespace Welbelix
 
 						if(FriendManager.IsFriend(friend_id)) {
 							btnAddFriend.Visibility = ViewStates.Gone;
-							((ImageView)btnMenu).SetImageResource(Resource.Drawable.remove_friend_2);
+							btnMenu.SetImageResource(Resource.Drawable.remove_friend_2);
 						}else {
 							btnAddFriend.Visibility = ViewStates.Visible;
 
@@ -281,9 +281,7 @@ namespace Welbelix
 
 		public override bool OnMenuItemSelected(int featureId, IMenuItem item)
 		{
-			int id = item.ItemId;
-
-			switch (id) {
+			switch (item.ItemId) {
 			case menuitem_cancel_id:
 					new AlertDialog.Builder(this)
 					.SetTitle("警告")
