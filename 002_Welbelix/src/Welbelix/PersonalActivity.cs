@@ -353,9 +353,8 @@ namespace Welbelix
             
             intent.PutExtra("return-data", true);
 
-            // Request code 3 equals PHOTORESOULT, and OnActivityResult handles only PickImageId,
-            // so the crop result is not read.
-            StartActivityForResult(intent, 3);  
+            // OnActivityResult handles only PickImageId, so the crop result is not read.
+            StartActivityForResult(intent, PHOTORESOULT);  
         }  
         
         private async void SaveProfile(Profile profile)
@@ -386,8 +385,7 @@ namespace Welbelix
                         else
                         {
                             //对比两个头像的地址
-                            var isSame = profile.PhotoUrl == curProfile.PhotoUrl;
-                            isModified = !isSame;
+                            isModified = profile.PhotoUrl != curProfile.PhotoUrl;
                         }
                     }
                 }

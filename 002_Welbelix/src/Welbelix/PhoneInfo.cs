@@ -36,9 +36,7 @@ namespace Welbelix
         {
             try
             {
-                string NativePhoneNumber = null;
-                NativePhoneNumber = telephonyManager.Line1Number;
-                return NativePhoneNumber;
+                return telephonyManager.Line1Number;
             }
             catch
             {
