@@ -104,8 +104,7 @@ namespace Welbelix
 
 		private async Task<Profile> GetProfile()
 		{
-			var profile = await ProfileManager.LoadProfile (PassportManager.GetPassportId ());
-			return profile;
+			return await ProfileManager.LoadProfile (PassportManager.GetPassportId ());
 		}
 
 		private async void AddEmail_Click(object sender, EventArgs e)

@@ -95,8 +95,7 @@ namespace Welbelix.Adapters
 
 		private async Task<Profile> GetProfile()
 		{
-			var profile = await ProfileManager.LoadProfile (PassportManager.GetPassportId ());
-			return profile;
+			return await ProfileManager.LoadProfile (PassportManager.GetPassportId ());
 		}
 
 		private class ViewHolder : Java.Lang.Object
