@@ -89,8 +89,8 @@ using Welbelix.BL;
                 expressionViewpager = context.FindViewById<ViewPager>(Resource.Id.vPager);
                 expressionContainer = context.FindViewById<LinearLayout>(Resource.Id.ll_face_container);
 
-                // Fourteen volume frames; the recorder below is built with 14 so every volume it
-                // reports can index this array.
+                // Fourteen volume frames; the recorder below is built with as many levels, so every
+                // volume it reports can index this array.
                 micImages = new Drawable[]{
                     context.Resources.GetDrawable(Resource.Drawable.record_animate_01),
                     context.Resources.GetDrawable(Resource.Drawable.record_animate_02),
@@ -119,8 +119,7 @@ using Welbelix.BL;
                 mEditTextContent.TextChanged += Input_TextChanged;
                 mEditTextContent.Touch += Input_Touched;
 
-                // 14 must match micImages.Length, or OnVolumeChanged can index past the array.
-                recorder = new VoiceRecorder(14);
+                recorder = new VoiceRecorder(micImages.Length);
                 recorder.OnVolumeChanged += OnVolumeChanged;
 
                 // Yields 34 names, ee_1 to ee_35 without ee_31: 20 go on the first page and 14 on
@@ -207,8 +206,7 @@ using Welbelix.BL;
 
                 if (i == 1)
                 {
-                    var list1 = reslist.Take(20).ToList();
-                    list.AddRange(list1);
+                    list.AddRange(reslist.Take(20).ToList());
                 }
                 else if (i == 2)
                 {
@@ -262,7 +260,7 @@ using Welbelix.BL;
                                 int selectionStart = mEditTextContent.SelectionStart;
                                 if (selectionStart > 0)
                                 {
-                                    string body = mEditTextContent.Text.ToString();
+                                    string body = mEditTextContent.Text;
                                     string before = body.Substring(0, selectionStart);
                                     // If the text just before the cursor from the last "[" is a
                                     // known emoticon key, the whole key is deleted at once;
@@ -273,7 +271,7 @@ using Welbelix.BL;
                                         // For "hi[smile" with the cursor at 8, tmp is 2 and obj is
                                         // "[smile".
                                         string obj = before.Substring(tmp, selectionStart - tmp);
-                                        if (SmileUtils.containsKey(obj.ToString()))
+                                        if (SmileUtils.containsKey(obj))
                                         {
                                             mEditTextContent.EditableText.Delete(tmp, selectionStart);
                                         }
