@@ -81,9 +81,8 @@ namespace Welbelix
 
 
 					for (int col = 0; col < colnum; col ++) {
-						// The index is row*2+col, so row 1, col 1 gives 3. The literal 2 must
-						// match colnum if the column count changes.
-						View item= GetContentView(row*2+col);
+						// The index is row*colnum+col, so row 1, col 1 gives 3.
+						View item= GetContentView(row*colnum+col);
 						tblRow.AddView(item,layCol);
 					}
 					table.AddView (tblRow);

@@ -182,7 +182,7 @@ namespace Welbelix
 		}
 
 		private void DisplayMarker(LatLng p0, string title, string address = null){
-			var icon = BitmapDescriptorFactory.DefaultMarker (0f);
+			var icon = BitmapDescriptorFactory.DefaultMarker (BitmapDescriptorFactory.HueRed);
 			// Each call adds a new marker; only the last one is kept in the marker field.
 			Marker regMarker = aMap.AddMarker(new MarkerOptions().InvokeTitle(title).InvokePosition(p0).Draggable(true).InvokeIcon(icon));
 			// With no address, the marker gets one later from reverse geocoding; that reply fills
