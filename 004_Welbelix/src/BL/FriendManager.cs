@@ -517,11 +517,11 @@ namespace Welbelix.BL
                 var item = GetFriend(passportid, friendid);
                 if (item != null && !item.Canceled)
                 {
-                    var login = new Welbelix.SAL.RemoveFriendRequest();
-                    login.friend_passport_id = item.FriendId;
+                    var request = new Welbelix.SAL.RemoveFriendRequest();
+                    request.friend_passport_id = item.FriendId;
 
                     var client = await Locator.GetClient<Welbelix.SAL.IFriendClient>(true);
-                    var result = await client.RemoveFriendAsync(login);
+                    var result = await client.RemoveFriendAsync(request);
                     if (result != null && result.Status == (int)HttpStatusCode.OK
                         && result.Data != null && result.Data.message == "success")
                     {
@@ -634,7 +634,7 @@ namespace Welbelix.BL
             var friends = FriendManager.GetFriends();
             if (friends != null)
             {
-                var dic = new List<string>();
+                var allTags = new List<string>();
                 foreach (var friend in friends)
                 {
                     if (!string.IsNullOrEmpty(friend.Tags))
@@ -642,14 +642,14 @@ namespace Welbelix.BL
                         string[] tags = friend.Tags.Split(new char[] { ',' });
                         foreach (var tag in tags)
                         {
-                            if (!dic.Contains(tag))
+                            if (!allTags.Contains(tag))
                             {
-                                dic.Add(tag);
+                                allTags.Add(tag);
                             }
                         }
                     }
                 }
-                return dic.ToArray();
+                return allTags.ToArray();
             }
             return null;
         }
