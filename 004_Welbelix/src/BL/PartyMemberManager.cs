@@ -61,8 +61,8 @@ namespace Welbelix.BL {
             // There is no local lookup without a signed-in user and a party id, and the answer in
             // that case is false.
             if (!string.IsNullOrEmpty(passportid) && party != null && !string.IsNullOrEmpty(party.PartyId)) {
-                var locator = Locator.Get<Welbelix.DAL.IDataManager>();
-                var result = locator.GetPartyMember(party.PartyId, passportid);
+                var data_manager = Locator.Get<Welbelix.DAL.IDataManager>();
+                var result = data_manager.GetPartyMember(party.PartyId, passportid);
                 if (result != null) {
                     // A stored row whose member has quit counts as not a member, the same as
                     // having no row at all.
@@ -430,8 +430,8 @@ namespace Welbelix.BL {
         public static IList<PartyMember> GetMyPartyMembers() {
             string passportid = PassportManager.GetPassportId();
             if (!string.IsNullOrEmpty(passportid)) {
-                var locator = Locator.Get<Welbelix.DAL.IDataManager>();
-                var list = locator.GetPartyMembersByPassportId(passportid);
+                var data_manager = Locator.Get<Welbelix.DAL.IDataManager>();
+                var list = data_manager.GetPartyMembersByPassportId(passportid);
                 if (list != null && list.Count > 0) {
                     // return the partys which not quit.
                     return list.Where(o => !o.IsQuit).ToList();
