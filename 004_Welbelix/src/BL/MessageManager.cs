@@ -710,10 +710,10 @@ namespace Welbelix.BL
             if (!string.IsNullOrEmpty(party_id))
             {
                 var dm = Locator.Get<IDataManager>();
-                var message = dm.GetPartyMessageIndex(party_id);
-                if (message != null)
+                var pmi = dm.GetPartyMessageIndex(party_id);
+                if (pmi != null)
                 {
-                    return message.LastReadMessageIndex;
+                    return pmi.LastReadMessageIndex;
                 }
             }
             return 0;
