@@ -211,10 +211,9 @@ namespace Welbelix.DAL
 		public RegisteredContact GetLastRegisteredContact()
 		{
 			// The highest ID is the most recently inserted row, because ID auto-increments.
-			var sales = (from o in Database.GetItems<RegisteredContact>()
+			return (from o in Database.GetItems<RegisteredContact>()
 				orderby o.ID descending 
-				select o).FirstOrDefault();					
-			return sales;
+				select o).FirstOrDefault();
 		}
 		
 		public RegisteredContact GetRegisterdContactByMobile(string mobile)
@@ -343,8 +342,7 @@ namespace Welbelix.DAL
 		
 		public IList<PartyMessageIndex> GetPartyMessageIndexs()
 		{
-			var sales = Database.GetItems<PartyMessageIndex>();
-			return sales.ToList();
+			return Database.GetItems<PartyMessageIndex>().ToList();
 		}
 		#endregion
 		
@@ -592,11 +590,11 @@ namespace Welbelix.DAL
 		
 		public string GetLastFriendRequestId(string passportId)
 		{
-			var friend = Database.GetLastFriendRequest(passportId);
-			if(friend!=null)
+			var request = Database.GetLastFriendRequest(passportId);
+			if(request!=null)
 			{
 				// For a request, FriendId is the id returned; null when no request exists.
-				return friend.FriendId;	
+				return request.FriendId;	
 			}
 			return null;
 
@@ -604,14 +602,12 @@ namespace Welbelix.DAL
 		
 		public IList<FriendRequest> GetFriendRequest(string passportId)
 		{
-			var items = Database.GetFriendRequests(passportId);
-			return items;
+			return Database.GetFriendRequests(passportId);
 		}
 		
 		public FriendRequest GetFriendRequest(string passportId, string friendId)
 		{
-			var items = Database.GetFriendRequest(passportId, friendId);
-			return items;
+			return Database.GetFriendRequest(passportId, friendId);
 		}
 		
 		#endregion
