@@ -600,8 +600,8 @@ namespace Welbelix.BL
                 {
                     if (!string.IsNullOrEmpty(contact.Name))
                     {
-                        var firstLetter = contact.Name.Trim().ToLower();
-                        var index = string.IsNullOrEmpty(firstLetter) ? "*" : FriendManager.GetIndex(firstLetter.Substring(0, 1));
+                        var name = contact.Name.Trim().ToLower();
+                        var index = string.IsNullOrEmpty(name) ? "*" : FriendManager.GetIndex(name.Substring(0, 1));
                         var group = groups.Where(o => o.Title == index).FirstOrDefault();
                         if (group == null)
                         {
