@@ -1,4 +1,5 @@
 using System;
+using System.Net;
 using System.Collections.Generic;
 using System.Linq;
 using System.Threading.Tasks;
@@ -351,7 +352,7 @@ namespace Welbelix.BL
             // Pages of 20; returns an empty list when the server reports a count of 0, and the
             // caller uses that to stop paging.
             var result = await api.GetRegisteredContactsAsync(deviceId, lasttime, index, 20);
-            if (result != null && result.Status == 200 && result.Data != null && result.Data.count > 0)
+            if (result != null && result.Status == (int)HttpStatusCode.OK && result.Data != null && result.Data.count > 0)
             {
                 var items = new List<RegisteredContact>();
                 if (result.Data.contacts != null)
@@ -573,7 +574,7 @@ namespace Welbelix.BL
             if (!string.IsNullOrEmpty(passportId))
             {
                 var result = await api.GetAppUrl(passportId, name, mobile);
-                if (result != null && result.Status == 200 && result.Data != null && result.Data.message == "success")
+                if (result != null && result.Status == (int)HttpStatusCode.OK && result.Data != null && result.Data.message == "success")
                 {
                     var item = new DownloadAppInfo();
                     item.Url = result.Data.url;

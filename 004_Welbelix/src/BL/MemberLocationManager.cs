@@ -1,5 +1,6 @@
 namespace Welbelix.BL {
     using System;
+    using System.Net;
     using System.Collections.Generic;
     using System.Linq;
     using System.Threading.Tasks;
@@ -115,7 +116,7 @@ namespace Welbelix.BL {
             if (!string.IsNullOrEmpty(partyId) && !string.IsNullOrEmpty(passportid)) {
                 var client = await Locator.GetClient<ILocationClient>(true);
                 var result = await client.ShareLocationAsync(new ShareLocationRequest { party_id = partyId, latitude = latitude, longitude = longitude });
-                if (result != null && result.Status == 200 && result.Data != null && result.Data.message == "success") {
+                if (result != null && result.Status == (int)HttpStatusCode.OK && result.Data != null && result.Data.message == "success") {
                     SaveLocation(new MemberLocation {
                         PartyId = partyId, PassportId = passportid, Latitude = latitude, Longitude = longitude,
                         ExpireTime = expire, IsRead = true
@@ -134,7 +135,7 @@ namespace Welbelix.BL {
             if (!string.IsNullOrEmpty(partyId)) {
                 var client = await Locator.GetClient<ILocationClient>(true);
                 var result = await client.CancelLocationAsync(new CancelLocationRequest { party_id = partyId });
-                if (result != null && result.Status == 200 && result.Data != null && result.Data.message == "success") {
+                if (result != null && result.Status == (int)HttpStatusCode.OK && result.Data != null && result.Data.message == "success") {
                     var location = GetLocation(partyId, PassportManager.GetPassportId());
                     if (updateLocal && location != null) {
                         location.Canceled = true;
@@ -154,7 +155,7 @@ namespace Welbelix.BL {
             if (!string.IsNullOrEmpty(partyId) && !string.IsNullOrEmpty(memberPassportId)) {
                 var client = await Locator.GetClient<ILocationClient>(true);
                 var result = await client.RequestLocationAsync(new RequestLocationRequest { party_id = partyId, member_passport_id = memberPassportId });
-                return result != null && result.Status == 200 && result.Data != null && result.Data.message == "success";
+                return result != null && result.Status == (int)HttpStatusCode.OK && result.Data != null && result.Data.message == "success";
             }
             return false;
         }
@@ -196,7 +197,7 @@ namespace Welbelix.BL {
             var locations = new List<MemberLocation>();
             var client = await Locator.GetClient<ILocationClient>(true);
             var result = await client.GetMemberLocationsAsync(party_id, lasttime_ticks, index, 20);
-            if (result.Status == 200 && result.Data != null && result.Data.count > 0 && result.Data.locations != null) {
+            if (result.Status == (int)HttpStatusCode.OK && result.Data != null && result.Data.count > 0 && result.Data.locations != null) {
                 string passportid = PassportManager.GetPassportId();
                 foreach (var obj in result.Data.locations) {
                     var location = MemberLocation.GetMemberLocation(obj);

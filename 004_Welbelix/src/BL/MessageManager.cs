@@ -1,4 +1,5 @@
 using System;
+using System.Net;
 using System.Collections.Generic;
 using System.Collections;
 using Welbelix.SAL;
@@ -74,7 +75,7 @@ namespace Welbelix.BL
         {
             var client = await Locator.GetClient<IMessageClient>(true);
             var response = await client.GetMessageAsync(message_id);
-            if (response != null && response.Status == 200 && response.Data != null && response.Data.message == "success" && response.Data.messages != null)
+            if (response != null && response.Status == (int)HttpStatusCode.OK && response.Data != null && response.Data.message == "success" && response.Data.messages != null)
             {
                 var message = response.Data.messages.FirstOrDefault();
                 return Message.GetMessage(message);
@@ -567,7 +568,7 @@ namespace Welbelix.BL
 
                 // A page is returned only when the server reports a count above zero; otherwise
                 // the result is an empty list, not null.
-                if (response.Status == 200 && response.Data != null && response.Data.count > 0)
+                if (response.Status == (int)HttpStatusCode.OK && response.Data != null && response.Data.count > 0)
                 {
                     var messages = new List<Message>();
 
@@ -739,7 +740,7 @@ namespace Welbelix.BL
                 };
 
                 var response = await client.SendMessageAsync(request);
-                if (response.Status == 200 && response.Data != null && response.Data.message == "success" && response.Data.message_result != null)
+                if (response.Status == (int)HttpStatusCode.OK && response.Data != null && response.Data.message == "success" && response.Data.message_result != null)
                 {
                     var message = Message.GetMessage(response.Data.message_result);
                     return message;
@@ -853,7 +854,7 @@ namespace Welbelix.BL
                 };
 
                 var response = await client.SendMessageAsync(request);
-                if (response.Status == 200 && response.Data != null && response.Data.message == "success" && response.Data.message_result != null)
+                if (response.Status == (int)HttpStatusCode.OK && response.Data != null && response.Data.message == "success" && response.Data.message_result != null)
                 {
                     var message = Message.GetMessage(response.Data.message_result);
                     return message;

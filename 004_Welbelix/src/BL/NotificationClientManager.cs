@@ -1,4 +1,5 @@
 using System;
+using System.Net;
 using Welbelix.SAL;
 using System.Threading.Tasks;
 
@@ -69,7 +70,7 @@ namespace Welbelix.BL
 
                 var response = await client.RegisterCallAsync(request);
 
-                if (response.Status == 200 && response.Data != null)
+                if (response.Status == (int)HttpStatusCode.OK && response.Data != null)
                 {
                     return response.Data.registration_id;
                 }
@@ -102,7 +103,7 @@ namespace Welbelix.BL
 
                     // Success requires status 200, non-null data and the literal message
                     // "success".
-                    if (response.Status == 200 && response.Data != null && response.Data.message == "success")
+                    if (response.Status == (int)HttpStatusCode.OK && response.Data != null && response.Data.message == "success")
                     {
                         return true;
                     }
@@ -125,7 +126,7 @@ namespace Welbelix.BL
                 INotificationClient client = await Locator.GetClient<INotificationClient>(true);
                 var response = await client.UnregisterCallAsync(instId);
 
-                if (response.Status == 200 && response.Data != null && response.Data.message == "success")
+                if (response.Status == (int)HttpStatusCode.OK && response.Data != null && response.Data.message == "success")
                 {
                     return true;
                 }
@@ -152,7 +153,7 @@ namespace Welbelix.BL
                 INotificationClient client = await Locator.GetClient<INotificationClient>(true);
                 var response = await client.UnregisterGetuiCallAsync(request);
 
-                if (response.Status == 200 && response.Data != null && response.Data.message == "success")
+                if (response.Status == (int)HttpStatusCode.OK && response.Data != null && response.Data.message == "success")
                 {
                     return true;
                 }

@@ -1,4 +1,5 @@
 using System;
+using System.Net;
 using System.Collections.Generic;
 using System.Linq;
 
@@ -97,7 +98,7 @@ namespace Welbelix.BL
                 var client = await Locator.GetClient<IPartyClient>(true);
                 var result = await client.CreatePartyAsync(request);
 
-                if (result != null && result.Status == 200 &&
+                if (result != null && result.Status == (int)HttpStatusCode.OK &&
                     result.Data != null && result.Data.message == "success")
                 {
                     //save party
@@ -168,7 +169,7 @@ namespace Welbelix.BL
                 var client = await Locator.GetClient<IPartyClient>(true);
                 var result = await client.UpdatePartyAsync(request);
 
-                if (result != null && result.Status == 200 &&
+                if (result != null && result.Status == (int)HttpStatusCode.OK &&
                     result.Data != null && result.Data.message == "success")
                 {
                     //save party
@@ -205,7 +206,7 @@ namespace Welbelix.BL
                 var client = await Locator.GetClient<IPartyClient>(true);
                 var result = await client.CancelPartyAsync(request);
 
-                if (result != null && result.Status == 200 &&
+                if (result != null && result.Status == (int)HttpStatusCode.OK &&
                     result.Data != null && result.Data.message == "success")
                 {
                     //save party
@@ -243,7 +244,7 @@ namespace Welbelix.BL
                 var client = await Locator.GetClient<IPartyClient>(true);
                 var result = await client.JoinPartyAsync(request);
 
-                if (result != null && result.Status == 200 &&
+                if (result != null && result.Status == (int)HttpStatusCode.OK &&
                     result.Data != null && result.Data.message == "success")
                 {
                     var member = PartyMemberManager.GetMember(party.PartyId, passportId);
@@ -299,7 +300,7 @@ namespace Welbelix.BL
                 var client = await Locator.GetClient<IPartyClient>(true);
                 var result = await client.QuitPartyAsync(request);
 
-                if (result != null && result.Status == 200 &&
+                if (result != null && result.Status == (int)HttpStatusCode.OK &&
                     result.Data != null && result.Data.message == "success")
                 {
                     var member = PartyMemberManager.GetMember(party.PartyId, passportId);
@@ -339,7 +340,7 @@ namespace Welbelix.BL
                 var client = await Locator.GetClient<IPartyClient>(true);
                 var result = await client.GetPartyAsync(party_id);
 
-                if (result != null && result.Status == 200 && result.Data != null &&
+                if (result != null && result.Status == (int)HttpStatusCode.OK && result.Data != null &&
                     result.Data.message == "success")
                 {
                     var party = Party.GetParty(result.Data.party);
@@ -431,7 +432,7 @@ namespace Welbelix.BL
 
                 // A zero count yields an empty list, which ends the paging loop. A positive count
                 // with a null party array also yields an empty list.
-                if (result.Status == 200 && result.Data != null && result.Data.count > 0)
+                if (result.Status == (int)HttpStatusCode.OK && result.Data != null && result.Data.count > 0)
                 {
                     var parties = new List<Party>();
 
@@ -782,7 +783,7 @@ namespace Welbelix.BL
                 var client = await Locator.GetClient<IPartyClient>(true);
                 var result = await client.GetQuitPartyAsync(lasttime_ticks, index, 20);
 
-                if (result.Status == 200 && result.Data != null &&
+                if (result.Status == (int)HttpStatusCode.OK && result.Data != null &&
                     result.Data.count > 0 && result.Data.members != null)
                 {
                     var quit_parties = new List<string>();

@@ -1,5 +1,6 @@
 namespace Welbelix.BL {
     using System;
+    using System.Net;
     using System.Collections.Generic;
     using System.Linq;
     using Welbelix.DAL;
@@ -148,7 +149,7 @@ namespace Welbelix.BL {
                 var result = await client.GetMembersAsync(party_id, lasttime_ticks, index, 20);
                 // A response with a count of zero or a non-200 status yields an empty list, which
                 // is also the signal that ends the caller's paging loop.
-                if (result.Status == 200 && result.Data != null && result.Data.count > 0) {
+                if (result.Status == (int)HttpStatusCode.OK && result.Data != null && result.Data.count > 0) {
                     List<PartyMember> members = new List<PartyMember>();
                     if (result.Data.members != null) {
                         foreach (var obj in result.Data.members) {
@@ -230,7 +231,7 @@ namespace Welbelix.BL {
                 // Local rows are marked as quit only after the server replies with the literal
                 // message "success". Any other reply leaves local data unchanged and returns
                 // false.
-                if (result != null && result.Status == 200 && result.Data != null && result.Data.message == "success") {
+                if (result != null && result.Status == (int)HttpStatusCode.OK && result.Data != null && result.Data.message == "success") {
                     foreach (var id in memberids) {
                         var member = PartyMemberManager.GetMember(party.PartyId, id);
                         // Members are flagged rather than deleted, so history stays and later
@@ -383,7 +384,7 @@ namespace Welbelix.BL {
             if (!string.IsNullOrEmpty(passportid)) {
                 var client = await Locator.GetClient<IPartyClient>(true);
                 var result = await client.GetMyPartyMembersAsync(lasttime_ticks, index, 20);
-                if (result.Status == 200 && result.Data != null && result.Data.count > 0 && result.Data.members != null) {
+                if (result.Status == (int)HttpStatusCode.OK && result.Data != null && result.Data.count > 0 && result.Data.members != null) {
                     List<PartyMember> members = new List<PartyMember>();
                     foreach (var obj in result.Data.members) {
                         var member = PartyMember.GetPartyMember(obj);

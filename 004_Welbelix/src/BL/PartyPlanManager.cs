@@ -1,5 +1,6 @@
 namespace Welbelix.BL {
     using System;
+    using System.Net;
     using System.Collections.Generic;
     using System.Linq;
     using System.Threading.Tasks;
@@ -120,7 +121,7 @@ namespace Welbelix.BL {
                 var result = await client.NewLocationPlanAsync(new NewLocationPlanRequest {
                     party_id = plan.PartyId, location = plan.Location, latitude = plan.Latitude, longitude = plan.Longitude, address = plan.Address
                 });
-                if (result != null && result.Status == 200 && result.Data != null && result.Data.message == "success") {
+                if (result != null && result.Status == (int)HttpStatusCode.OK && result.Data != null && result.Data.message == "success") {
                     plan.LocationPlanId = result.Data.locationplan_id;
                     plan.PassportId = passportid;
                     plan.CreateTime = plan.LastUpdate = DateTime.Now;
@@ -141,7 +142,7 @@ namespace Welbelix.BL {
                 bool agree = !plan.IsAgree;
                 var client = await Locator.GetClient<IPartyLocationClient>(true);
                 var result = await client.VoteLocationPlanAsync(new VoteLocationPlanRequest { locationplan_id = plan.LocationPlanId, is_agree = agree });
-                if (result != null && result.Status == 200 && result.Data != null && result.Data.message == "success") {
+                if (result != null && result.Status == (int)HttpStatusCode.OK && result.Data != null && result.Data.message == "success") {
                     var voters = string.IsNullOrEmpty(plan.voted_memberids) ? new List<string>() : plan.voted_memberids.Split(',').ToList();
                     voters.Remove(passportid);
                     if (agree) {
@@ -181,7 +182,7 @@ namespace Welbelix.BL {
             if (plan != null && !string.IsNullOrEmpty(plan.LocationPlanId)) {
                 var client = await Locator.GetClient<IPartyLocationClient>(true);
                 var result = await client.CancelLocationPlanAsync(new CancelLocationPlanRequest { locationplan_id = plan.LocationPlanId });
-                if (result != null && result.Status == 200 && result.Data != null && result.Data.message == "success") {
+                if (result != null && result.Status == (int)HttpStatusCode.OK && result.Data != null && result.Data.message == "success") {
                     plan.Canceled = true;
                     SaveLocationPlan(plan);
                     return true;
@@ -233,7 +234,7 @@ namespace Welbelix.BL {
             var plans = new List<LocationPlan>();
             var client = await Locator.GetClient<IPartyLocationClient>(true);
             var result = await client.GetLocationPlansAsync(party_id, lasttime_ticks, index, 20);
-            if (result.Status == 200 && result.Data != null && result.Data.count > 0 && result.Data.plans != null) {
+            if (result.Status == (int)HttpStatusCode.OK && result.Data != null && result.Data.count > 0 && result.Data.plans != null) {
                 var data_manager = Locator.Get<IDataManager>();
                 foreach (var obj in result.Data.plans) {
                     var plan = LocationPlan.GetLocationPlan(obj);

@@ -1,4 +1,5 @@
 using System;
+using System.Net;
 using System.Collections.Generic;
 using System.Linq;
 using System.Threading.Tasks;
@@ -246,7 +247,7 @@ namespace Welbelix.BL
                 var client = await ProfileManager.Locator.GetClient<IPassportClient>(true);
                 var response = await client.SearchPeopleAsync(keyword, index, 20);
 
-                if (response.Status == 200 && response.Data != null && response.Data.count > 0)
+                if (response.Status == (int)HttpStatusCode.OK && response.Data != null && response.Data.count > 0)
                 {
                     List<Profile> profiles = new List<Profile>();
                     if (response.Data.list != null)

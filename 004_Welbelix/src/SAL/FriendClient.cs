@@ -15,9 +15,8 @@ namespace Welbelix.SAL
 
         public T GetData()
         {
-            // HttpStatusCode.OK.GetHashCode() is the enum's integer value, 200; any other status
-            // throws with the server message instead of returning Data.
-            if (Status == System.Net.HttpStatusCode.OK.GetHashCode())
+            // Any status other than OK throws with the server message instead of returning Data.
+            if (Status == (int)System.Net.HttpStatusCode.OK)
                 return Data;
             else
                 throw new System.Net.WebException(Message);
