@@ -17,12 +17,12 @@ namespace Welbelix.BL
         private const int _defaultSyncTryTimes = 3;
 
         /// <summary>
-        /// TryRun uses these public defaults, not the private constants above; changing them alters
-        /// every caller that passes no explicit values.
+        /// TryRun uses these public defaults, which start from the constants above; changing them
+        /// alters every caller that passes no explicit values.
         /// </summary>
-        public static int DefaultSyncSleepMilliseconds = 1000 * 60;
+        public static int DefaultSyncSleepMilliseconds = _defaultSyncSleepMilliseconds;
 
-        public static int DefaultSyncTryTimes = 3;
+        public static int DefaultSyncTryTimes = _defaultSyncTryTimes;
 
         public static event EventHandler OnSyncedFriend;
 
