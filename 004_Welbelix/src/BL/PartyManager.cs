@@ -499,11 +499,11 @@ namespace Welbelix.BL
 
             if (!string.IsNullOrEmpty(passportId))
             {
-                var client = Locator.Get<IDataManager>();
+                var dm = Locator.Get<IDataManager>();
 
                 Helpers.StopwatchHelper.Start();
 
-                var parties = client.GetParties(passportId);
+                var parties = dm.GetParties(passportId);
 
                 Helpers.StopwatchHelper.Stop("PartyManager->Get parties");
 
@@ -533,8 +533,8 @@ namespace Welbelix.BL
 
         public static Party GetParty(string party_id)
         {
-            var client = Locator.Get<IDataManager>();
-            var party = client.GetParty(party_id);
+            var dm = Locator.Get<IDataManager>();
+            var party = dm.GetParty(party_id);
 
             if (party != null)
             {
@@ -546,8 +546,8 @@ namespace Welbelix.BL
 
         public static Party GetParty(int party_key)
         {
-            var client = Locator.Get<IDataManager>();
-            var party = client.GetParty(party_key);
+            var dm = Locator.Get<IDataManager>();
+            var party = dm.GetParty(party_key);
 
             if (party != null)
             {
@@ -561,8 +561,8 @@ namespace Welbelix.BL
         {
             if (party != null)
             {
-                var client = Locator.Get<IDataManager>();
-                client.RemoveParty(party);
+                var dm = Locator.Get<IDataManager>();
+                dm.RemoveParty(party);
             }
         }
 
@@ -577,11 +577,11 @@ namespace Welbelix.BL
 
             if (party != null && !string.IsNullOrEmpty(passportId))
             {
-                var client = Locator.Get<IDataManager>();
+                var dm = Locator.Get<IDataManager>();
 
                 if (!string.IsNullOrEmpty(party.PartyId))
                 {
-                    var saved = client.GetParty(party.PartyId);
+                    var saved = dm.GetParty(party.PartyId);
 
                     if (saved != null)
                     {
@@ -589,9 +589,9 @@ namespace Welbelix.BL
                     }
                 }
 
-                client.SaveParty(party);
+                dm.SaveParty(party);
 
-                // Links the party to the current passport. This must come after client.SaveParty,
+                // Links the party to the current passport. This must come after dm.SaveParty,
                 // because the link is keyed by the local ID assigned by that save.
                 SaveMyParty(party, passportId);
 
@@ -618,8 +618,8 @@ namespace Welbelix.BL
             {
                 PartyPlanManager.ClearTempLocationPlans(party);
 
-                var client = Locator.Get<IDataManager>();
-                client.RemoveParty(party);
+                var dm = Locator.Get<IDataManager>();
+                dm.RemoveParty(party);
             }
         }
 
@@ -672,13 +672,13 @@ namespace Welbelix.BL
         {
             if (party != null && !string.IsNullOrEmpty(passportId))
             {
-                var client = Locator.Get<IDataManager>();
+                var dm = Locator.Get<IDataManager>();
 
-                var myparty = client.GetMyParty(party.ID, passportId);
+                var myparty = dm.GetMyParty(party.ID, passportId);
 
                 if (myparty == null)
                 {
-                    client.SaveMyParty(new MyParty
+                    dm.SaveMyParty(new MyParty
                     {
                         PartyId = party.PartyId,
                         PartyKey = party.ID,
