@@ -156,7 +156,8 @@ namespace Welbelix
                 this.selectedDate = DateTime.Now;
             }
 
-            this.currentCalendar = new DateTime(this.selectedDate.Year, this.selectedDate.Month, 1);
+            // The tracked month is cleared, so the next arrow starts again from the calendar's selection.
+            this.currentCalendar = default(DateTime);
             this.SetCalendarDate(this.selectedDate);
             this.LoadParty();
         }

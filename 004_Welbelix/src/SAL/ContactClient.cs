@@ -39,8 +39,7 @@ namespace Welbelix.SAL
 
         public async Task<ResponseResult<GetUrlResponse>> GetAppUrl(string passport_id, string name, string mobile)
         {
-            // name is URL-encoded; mobile is not URL-encoded and reaches the
-            // server unescaped.
+            // name is URL-encoded; mobile reaches the server unescaped.
             string url = ServerHost + "Contact/GetAppUrl?passport_id={0}&name={1}&mobile={2}";
             url = string.Format(url, passport_id, Uri.EscapeDataString(name ?? string.Empty), mobile);
             return await JsonHelper.GetRESTAsync<GetUrlResponse>(this, url);
