@@ -449,7 +449,7 @@ namespace Welbelix
                     if (PartyMemberManager.IsMember(party))
                     {
                         DisplayUnreadMessageCount();
-                        if (talkpanel.Visibility == ViewStates.Invisible)
+                        if (talkpanel.Visibility != ViewStates.Visible)
                         {
                             talkpanel.Visibility = ViewStates.Visible;
                         }

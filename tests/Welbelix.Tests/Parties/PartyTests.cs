@@ -54,8 +54,9 @@ namespace Welbelix.Tests.Parties
             Assert.StartsWith("== PartyDetailActivity", screen);
             Assert.Contains("party_name TextView \"Karaoke night\"", screen);
             Assert.Contains("desc TextView \"bring songs\"", screen);
+            Assert.StartsWith("== PartyTalkActivity \"消息(Karaoke night)\"", Run(phone, "tap talkpanel"));
             Assert.Contains("party_item_name=\"Karaoke night\" | party_item_desc=\"bring songs\" | party_item_time=\"" + Day20(19).ToString("MM-dd HH:mm")
-                + "\" | party_item_location=\"Star KTV\"", Run(phone, "back"));
+                + "\" | party_item_location=\"Star KTV\"", Run(phone, "back", "back"));
             var p = f.Store.Parties.Values.Single(o => o.name == "Karaoke night");
             Assert.Equal(("type2", "Star KTV"), (p.party_type, p.location));
             Assert.Contains(f.Store.LocationPlans, o => o.party_id == p.party_id && o.location == "Moon KTV");
