@@ -53,7 +53,7 @@ namespace Welbelix
             if (!string.IsNullOrEmpty(partyid))
             {
                 // A non-numeric or missing id leaves partyid at 0, so no party is looked up and
-                // party stays null; LoadMessages in OnResume then dereferences it.
+                // party stays null; the activity then finishes below.
                 int.TryParse(partyid, out this.partyid);
             }
             if (this.partyid > 0)
@@ -64,6 +64,11 @@ namespace Welbelix
                 {
                     this.SetTitle("消息(" + this.party.Name + ")");
                 }
+            }
+            // Without a known party there is no talk to show.
+            if (this.party == null)
+            {
+                this.Finish();
             }
 
             this.list.Touch += OnListTouch;
@@ -398,12 +403,8 @@ namespace Welbelix
                         {
                             LoadContinuousMessages();
                         }
-                        else
-                        {
-                            // Only the failure path ends the refresh here; on success it is left
-                            // to the continuous reload.
-                            list.RefreshComplete();
-                        }
+                        // The refresh ends here whether or not the reload succeeded.
+                        list.RefreshComplete();
                     });
                 });
             }

@@ -43,6 +43,7 @@ namespace Welbelix.Tests.Talk
                 screen = Run(phone, "pull listViewMessage", "wait");
                 Assert.Contains("content=\"hello Ben\"", screen);
                 Assert.True(screen.IndexOf("hello Ben") < screen.IndexOf("[ee_1]"));
+                Assert.Contains("RefreshListView_Head_tv_tips TextView \"下拉刷新\"", Run(phone, "pull listViewMessage", "wait"));
             }
         }
 
