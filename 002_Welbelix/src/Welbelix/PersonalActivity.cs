@@ -106,7 +106,7 @@ namespace Welbelix
                 case DATE_DIALOG_ID:
                     // Months in DatePickerDialog are 0-based, so March (3) is passed as 2; with no
                     // birthday today is shown.
-                    DateTime dt = myProfile.Birthday.HasValue ? myProfile.Birthday.Value.Date : DateTime.Now.Date;
+                    DateTime dt = myProfile != null && myProfile.Birthday.HasValue ? myProfile.Birthday.Value.Date : DateTime.Now.Date;
                     return new DatePickerDialog (this, OnDateSet, dt.Year, dt.Month - 1, dt.Day);
             }
             return null;
@@ -312,7 +312,7 @@ namespace Welbelix
                 // The "data" extra holds a bitmap when the picker returns one directly; otherwise
                 // the picked image's uri is sent on for cropping.
                 Bundle extras = data.Extras;  
-                if(extras != null)
+                if(extras != null && extras.Get("data") != null)
                 {
                     //取得bitmap  
                     var photo = (Bitmap)extras.Get("data");
