@@ -29,7 +29,7 @@ namespace Welbelix
         private String keyword;
 
         /// <summary>
-        /// Page counter; LoadMore does not use it, it always searches the same keyword.
+        /// Page counter: page 1 is the list the activity opens with, and each LoadMore asks for the next page.
         /// </summary>
         private int index = 1;
 
@@ -57,7 +57,7 @@ namespace Welbelix
 
         public async void LoadMore(object sender)
         {
-            IList<Profile> result = await ProfileManager.SearchPeople(keyword);
+            IList<Profile> result = await ProfileManager.SearchPeople(keyword, ++index);
             // Union drops profiles already in the list; when profiles is null, nothing is added.
             if (result != null && profiles != null)
                 profiles = profiles.Union(result).ToList();
