@@ -259,22 +259,37 @@ namespace Welbelix
         }
 
         /// <summary>
-        /// The panel is reloaded once the server has answered, so the status shows the switch's state.
+        /// The panel is reloaded once the server has answered, or the call has failed with a message, so
+        /// the switch and the status show the stored state.
         /// </summary>
         private async void CancelShareLocation()
         {
-            bool retval = await Welbelix.BL.MemberLocationManager.CancelShareMyLocationAsync(party.PartyId, true);
+            try
+            {
+                bool retval = await Welbelix.BL.MemberLocationManager.CancelShareMyLocationAsync(party.PartyId, true);
+            }
+            catch (Exception ex)
+            {
+                NotifyHelper.NotifyError(context, ex.Message);
+            }
             PopulateData();
         }
 
         /// <summary>
         /// A shared location expires one hour from now, for example 14:05 becomes 15:05. Once the
-        /// server has answered, the loading indicator shown before this call is hidden and the
-        /// panel reloaded, so the status shows the switch's state.
+        /// server has answered, or the call has failed with a message, the loading indicator shown
+        /// before this call is hidden and the panel reloaded, so the status shows the switch's state.
         /// </summary>
         private async void ShareMyLocation(AMapLocation location)
         {
-            bool retval = await Welbelix.BL.MemberLocationManager.ShareMyLocationAsync(party.PartyId, location.Latitude, location.Longitude, DateTime.Now.AddHours(1));
+            try
+            {
+                bool retval = await Welbelix.BL.MemberLocationManager.ShareMyLocationAsync(party.PartyId, location.Latitude, location.Longitude, DateTime.Now.AddHours(1));
+            }
+            catch (Exception ex)
+            {
+                NotifyHelper.NotifyError(context, ex.Message);
+            }
             LoadingHelper.HideLoading(context);
             PopulateData();
         }

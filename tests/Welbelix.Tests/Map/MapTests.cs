@@ -62,6 +62,12 @@ namespace Welbelix.Tests.Map
                 var screen = Run(phone, "location 39.91 116.40", "tap MapButton2", "check tbMyLocation", "wait");
                 Assert.Contains("tvMyLocationStatus TextView \"公开\"", screen);
                 lock (f.Store) Assert.Contains(f.Store.Locations, l => l.party_id == party.PartyId && l.latitude == 39.91 && l.longitude == 116.40);
+                var client = (SAL.BaseClient)MemberLocationManager.Locator.Get<SAL.ILocationClient>();
+                var host = client.ServerHost;
+                client.ServerHost = "http://127.0.0.1:1/"; // the network is down
+                try { screen = Run(phone, "check tbMyLocation", "wait"); }
+                finally { client.ServerHost = host; }
+                Assert.Contains("tbMyLocation ToggleButton [x]", screen);
             }
             using (var phone = Map("b", b))
             {
