@@ -25,61 +25,61 @@ namespace Welbelix.BL
 
 
     /// <summary>
-    /// Values run 0 to 8 and the generic member names carry no meaning; only the doc comments say
-    /// which kind each is, so map by number, not by name.
+    /// Values run 0 to 8. A party keeps its kind by member name in lower case ("type1".."type9"),
+    /// and Party.GetTypeName gives the label the user picks it by, as in the doc comments.
     /// </summary>
     public enum PartyType
     {
         /// <summary>
-        /// 旅行
+        /// 聚餐
         /// </summary>
         Type1 = 0,
 
 
         /// <summary>
-        /// 派对
+        /// K歌
         /// </summary>
         Type2 = 1,
 
 
         /// <summary>
-        /// 运动
+        /// 逛街
         /// </summary>
         Type3 = 2,
 
 
         /// <summary>
-        /// 聚餐
+        /// 运动
         /// </summary>
         Type4 = 3,
 
 
         /// <summary>
-        /// 社交
+        /// 游乐场
         /// </summary>
         Type5 = 4,
 
 
         /// <summary>
-        /// 会议
+        /// 郊游
         /// </summary>
         Type6 = 5,
 
 
         /// <summary>
-        /// 购物
+        /// 游戏
         /// </summary>
         Type7 = 6,
 
 
         /// <summary>
-        /// 看电影
+        /// 酒吧
         /// </summary>
         Type8 = 7,
 
 
         /// <summary>
-        /// 自定义
+        /// 电影
         /// </summary>
         Type9 = 8,
     }
